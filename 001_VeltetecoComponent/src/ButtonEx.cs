@@ -14,7 +14,7 @@ namespace Veltetec.oComponent
         private ButtonStatus buttonStatus;
         private ButtonStatus ButtonStatus { 
             get {
-                return this.ButtonStatus;
+                return buttonStatus;
             }
             set{
                 // This acts only on a real state change, so repeated mouse events do not repaint.
