@@ -7,11 +7,8 @@ namespace Veltetec
 {
 	public partial class MainForm : KoPaLayoutForm, IMessageFilter
 	{
-        public FrameClass frame;
         public ImageSizeSet iss;
         public Veltetec.oComponent.TabControlEx tabTool;
-        public Veltetec.oTool.TheUpperToolbar.ObjectTool objectTool;
-        public Veltetec.oTool.TheUpperToolbar.ObjectTool DocobjectTool;
         public Veltetec.oTool.VideoTool videoTool;
         public System.Windows.Forms.Label lbVideoToolsText;
         public Veltetec.oTool.VideoAdj videoAdj;
@@ -29,13 +26,8 @@ namespace Veltetec
 		private System.Windows.Forms.Label lbrd4000;
 		private System.Windows.Forms.Label lbrdlowlight;
         public System.Windows.Forms.Panel pb_SSKDK0;
-		public Veltetec.oComponent.TabControlEx tabPage;
 		private Veltetec.oComponent.RadioButtonEx RdZinXian;
 
-        private bool Is_1200UsbCamera;
-        private bool Is_Open_grabberThread;
-		private bool IsG3_FW;
-		private bool IsGetImage;
 
         private void CbSnapRes_SelectedIndexChanged(object sender, EventArgs e)
         {

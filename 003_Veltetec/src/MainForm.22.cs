@@ -9,51 +9,20 @@ namespace Veltetec
 {
     public partial class MainForm : KoPaLayoutForm, IMessageFilter
     {
-        /// <summary>
-        /// The fields below hold, per firmware family and mirror type, the last auto-WB state and
-        /// R/B values written to the ini file.
-        /// </summary>
-        public FrameClass frame;
-        public VideoParam videoParam;
 
         //xw32 (標準斜鏡)
-        private bool xw32_GongYe_autoWhiteBalance_Val;
-        private int xw32_GongYe_B_Val;
-        private int xw32_GongYe_R_Val;
 
         //xw32 (高角度斜鏡)
-        private bool xw32_ShenWu_autoWhiteBalance_Val;
-        private int xw32_ShenWu_B_Val;
-        private int xw32_ShenWu_R_Val;
 
         //xw32 (反射鏡)
-        private bool xw32_ShenWu_2_autoWhiteBalance_Val;
-        private int xw32_ShenWu_2_B_Val;
-        private int xw32_ShenWu_2_R_Val;
 
         //G3 (標準斜鏡)
-        private bool G3_GongYe_autoWhiteBalance_Val;
-        private int G3_GongYe_B_Val;
-        private int G3_GongYe_R_Val;
 
         //G3 (高角度斜鏡)
-        private bool G3_ShenWu_autoWhiteBalance_Val;
-        private int G3_ShenWu_B_Val;
-        private int G3_ShenWu_R_Val;
 
         //G3 (反射鏡)
-        private bool G3_ShenWu_2_autoWhiteBalance_Val;
-        private int G3_ShenWu_2_B_Val;
-        private int G3_ShenWu_2_R_Val;
 
         //是否為1200Cam
-        private bool Is_1200UsbCamera;
-        /// <summary>
-        /// These flags select which ini section is written: xw32 when both IsG3_FW and is_wx32 are
-        /// set, otherwise G3.
-        /// </summary>
-        private bool IsG3_FW;
-        private bool is_wx32;
 
         /// <summary>
         /// Handles the auto white balance checkbox. It sets the camera's white balance mode,

@@ -10,73 +10,26 @@ namespace Veltetec
 {
     public partial class MainForm : KoPaLayoutForm, IMessageFilter
     {
-        public FrameClass frame;
 
         #region --- ---
 
-        private hwVideoParam[] wifiCameraVideoParm;
 
         #endregion
 
-        public VideoParam videoParam;
 
         #region Designer
 
         private RadioButtonEx RdShenWu;
-        private GroupBoxEx G3_WBfanWeiBox;
 
         #region 神武工具 静态成员
-        private bool is_G3_ShenWu = false;
 
-        private int xw32_ShenWu_Brightness_DefalutVal;
-        private int xw32_ShenWu_Contrast_DefalutVal;
-        private int xw32_ShenWu_Saturation_DefalutVal;
-        private int xw32_ShenWu_Sharpness_DefalutVal;
-        private int xw32_ShenWu_Gamma_DefalutVal;
-        private int xw32_ShenWu_Gain_DefalutVal;
 
-        private int xw32_ShenWu_Brightness_Val;
-        private int xw32_ShenWu_Contrast_Val;
-        private int xw32_ShenWu_Saturation_Val;
-        private int xw32_ShenWu_Sharpness_Val;
-        private int xw32_ShenWu_Gamma_Val;
-        private int xw32_ShenWu_Gain_Val;
-        private bool xw32_ShenWu_autoWhiteBalance_Val;
-        private int xw32_ShenWu_B_Val;
-        private int xw32_ShenWu_R_Val;
-        private bool xw32_ShenWu_autoExposure_Val;
-        private int xw32_ShenWu_Exposure_Val;
 
-        private int G3_ShenWu_Brightness_DefalutVal;
-        private int G3_ShenWu_Contrast_DefalutVal;
-        private int G3_ShenWu_Saturation_DefalutVal;
-        private int G3_ShenWu_Sharpness_DefalutVal;
-        private int G3_ShenWu_Gamma_DefalutVal;
-        private int G3_ShenWu_Gain_DefalutVal;
 
-        private int G3_ShenWu_Brightness_Val;
-        private int G3_ShenWu_Contrast_Val;
-        private int G3_ShenWu_Saturation_Val;
-        private int G3_ShenWu_Sharpness_Val;
-        private int G3_ShenWu_Gamma_Val;
-        private int G3_ShenWu_Gain_Val;
-        private bool G3_ShenWu_autoWhiteBalance_Val;
-        private int G3_ShenWu_B_Val;
-        private int G3_ShenWu_R_Val;
-        private bool G3_ShenWu_autoExposure_Val;
-        private int G3_ShenWu_Exposure_Val;
 
-        private bool Is_FenGuangXi;
-        private bool IsWiFiCam;
-        private bool IsShenWu_first;
-        private bool IsG3_FW;
-        private bool is_wx32;
 
         #endregion
 
-        private RadioButtonEx rd7500;
-        private RadioButtonEx rd4000;
-        private RadioButtonEx rdlowlight;
 
         /// <summary>
         /// This is the preset capture mode handler. It does nothing when no camera is selected or

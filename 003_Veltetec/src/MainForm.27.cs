@@ -14,82 +14,14 @@ using System.IO.Ports;
 namespace Veltetec {
     public partial class MainForm : KoPaLayoutForm, IMessageFilter
     {
-        public FrameClass frame;
 
         hwVideoParam[] wifiCameraVideoParm;
 
-        public ObjectTool objectTool;
-        public ObjectTool DocobjectTool;
 
-        public VideoParam videoParam;
 
-        private RadioButtonEx rd7500;
-        private RadioButtonEx rd4000;
         private RadioButtonEx rdlowlight;
-        public TabControlEx tabPage;
-        /// <summary>
-        /// Defaults for the xw32 preset. They start at 50 and are replaced by the values the camera
-        /// reports on the first WiFi selection.
-        /// </summary>
-        int xw32_ShenWu_Brightness_DefalutVal = 50;
-        int xw32_ShenWu_Contrast_DefalutVal = 50;
-        int xw32_ShenWu_Saturation_DefalutVal = 50;
-        int xw32_ShenWu_Sharpness_DefalutVal = 50;
-        int xw32_ShenWu_Gamma_DefalutVal = 50;
-        int xw32_ShenWu_Gain_DefalutVal = 50;
-        /// <summary>
-        /// Current xw32 values that the colour-temperature option applies to the camera and the
-        /// sliders.
-        /// </summary>
-        int xw32_ShenWu_Brightness_Val = 50;
-        int xw32_ShenWu_Contrast_Val = 50;
-        int xw32_ShenWu_Saturation_Val = 50;
-        int xw32_ShenWu_Sharpness_Val = 50;
-        int xw32_ShenWu_Gamma_Val = 50;
-        int xw32_ShenWu_Gain_Val = 50;
-        /// <summary>
-        /// Automatic white balance with zero R and B offsets, and automatic exposure with zero
-        /// exposure, matching the values written to the settings file on a reset.
-        /// </summary>
-        bool xw32_ShenWu_autoWhiteBalance_Val = true;
-        int xw32_ShenWu_B_Val = 0;
-        int xw32_ShenWu_R_Val = 0;
-        bool xw32_ShenWu_autoExposure_Val = true;
-        int xw32_ShenWu_Exposure_Val = 0;
 
-        /// <summary>
-        /// Defaults for the G3 preset. They also change when the xw32 branch reads new camera
-        /// values.
-        /// </summary>
-        int G3_ShenWu_Brightness_DefalutVal = 50;
-        int G3_ShenWu_Contrast_DefalutVal = 50;
-        int G3_ShenWu_Saturation_DefalutVal = 50;
-        int G3_ShenWu_Sharpness_DefalutVal = 50;
-        int G3_ShenWu_Gamma_DefalutVal = 50;
-        int G3_ShenWu_Gain_DefalutVal = 50;
-        /// <summary>
-        /// Current G3 values that the preset applies when the xw32 path is not taken.
-        /// </summary>
-        int G3_ShenWu_Brightness_Val = 50;
-        int G3_ShenWu_Contrast_Val = 50;
-        int G3_ShenWu_Saturation_Val = 50;
-        int G3_ShenWu_Sharpness_Val = 50;
-        int G3_ShenWu_Gamma_Val = 50;
-        int G3_ShenWu_Gain_Val = 50;
-        bool G3_ShenWu_autoWhiteBalance_Val = true;
-        int G3_ShenWu_B_Val = 0;
-        int G3_ShenWu_R_Val = 0;
-        bool G3_ShenWu_autoExposure_Val = true;
-        int G3_ShenWu_Exposure_Val = 0;
 
-        bool Is_FenGuangXi = false;
-        bool IsWiFiCam = false;   
-        /// <summary>
-        /// Cleared after the first WiFi selection, so the defaults sync runs once per session.
-        /// </summary>
-        bool IsShenWu_first = true;
-        bool IsG3_FW = false;
-        bool is_wx32=false;
         /// <summary>
         /// Applies the stored picture preset when this colour-temperature option becomes checked.
         /// Unchecking is ignored. On the first selection for a WiFi camera, it also syncs the

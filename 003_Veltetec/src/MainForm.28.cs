@@ -30,8 +30,6 @@ namespace Veltetec
         public TheLowerToolbar theLowerToolbar;
         public System.Windows.Forms.TextBox txtInsertText;
 
-        public VideoAdj videoAdj;                                     
-        public VideoParam videoParam;
         public drawsetting Docdrawset;
 
         public Veltetec.oComponent.ComboBoxEx cbMeasureUnit;
@@ -49,8 +47,6 @@ namespace Veltetec
         [DllImport("user32")]
         static public extern int ClientToScreen(int hwnd, ref POINTAPI lpPoint);
 
-        private bool Is_1200UsbCamera = false;                    //是否是1200画素的USB摄像头
-        M8.PHOTO_FORMAT m8SnapFormat = M8.PHOTO_FORMAT.PHOTO_FORMAT_JPG;
         #endregion
         /// <summary>
         /// Reads the saved line type, width, transparency and colour from the product's ini file
@@ -196,9 +192,6 @@ namespace Veltetec
             }
         }
 
-        public int SaveDemarcateUnit;
-        public bool IsFirstOpenVideDis;
-        public bool IsFirstOpenDocDis;
 
         /// <summary>
         /// Finds the calibration record whose id matches VideoIdflag and selects its unit in both
@@ -315,7 +308,6 @@ namespace Veltetec
 
             }
         }
-        bool IsG3_FW;
 
         /// <summary>
         /// The preview must be stopped and the device closed before reopening it by VID and PID;
@@ -738,7 +730,6 @@ namespace Veltetec
             }
         }
 
-        public static string WifiCameraIP_selcet;
         private void videoParam_TeBacklightComp_VisibleChanged(object sender, EventArgs e)
         {
             TrackEditBarEx sender1 = sender as TrackEditBarEx;

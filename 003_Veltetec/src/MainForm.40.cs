@@ -11,10 +11,6 @@ namespace Veltetec
     public partial class MainForm : KoPaLayoutForm, IMessageFilter
     {
         #region 讀取 Camera WB值
-        private byte isAwb;        //Bit.0 ---> 0:Auto WB, 1:Manual WB
-        private UInt16 wbR;
-        private UInt16 wbG;
-        private UInt16 wbB;
         private bool HttpGetWB(string sIP, ref byte isAwb, ref UInt16 wbR, ref UInt16 wbG, ref UInt16 wbB)
         {
             try
@@ -190,24 +186,6 @@ namespace Veltetec
         #endregion
 
         #region 設定單一項目 Get 最大與最小值
-        private int G34K1200_MinGamma = 0;
-        private int G34K1200_MaxGamma = 0;
-        private int G34K1200_MinBrightness = 0;
-        private int G34K1200_MaxBrightness = 0;
-        private int G34K1200_MinHue = 0;
-        private int G34K1200_MaxHue = 0;
-        private int G34K1200_MinSHARPNESS = 0;
-        private int G34K1200_MaxSHARPNESS = 0;
-        private int G34K1200_MinContrast = 0;
-        private int G34K1200_MaxContrast = 0;
-        private int G34K1200_MinSaturation = 0;
-        private int G34K1200_MaxSaturation = 0;
-        private int G34K1200_MaxExp = 0;
-        private int G34K1200_MinExp = 0;
-        private int G34K1200_MaxWBR = 0;
-        private int G34K1200_MinWBR = 0;
-        private int G34K1200_MaxWBB = 0;
-        private int G34K1200_MinWBB = 0;
         private bool HttpGetVideoParameterMaxAndMin(string sIP)
         {
             try

@@ -14,113 +14,31 @@ namespace Veltetec
     public partial class MainForm : KoPaLayoutForm, IMessageFilter
     {
         #region Defined
-        public FrameClass frame;
         #endregion
         #region IsWifiMsgChcekOK
-        /// <summary>
-        /// Set by Tread_WifiMsgChcek. It is true only after the wireless camera has answered the
-        /// UDP probe.
-        /// </summary>
-        public bool IsWifiMsgChcekOK = false;
         #endregion
 
         #region XW32注册表
 
         //工业相机1---xw32注册表定义
-        private int xw32_GongYe_Brightness_Val;
-        /// <summary>
-        /// Each variant block holds the same eleven settings. Brightness, contrast, saturation,
-        /// sharpness, gamma, gain, B, R and exposure are integers. Auto white balance and auto
-        /// exposure are flags. All of them are filled by Get_G3_xw32_Val.
-        /// </summary>
-        private int xw32_GongYe_Contrast_Val;
-        private int xw32_GongYe_Saturation_Val;
-        private int xw32_GongYe_Sharpness_Val;
-        private int xw32_GongYe_Gamma_Val;
-        private int xw32_GongYe_Gain_Val;
-        private bool xw32_GongYe_autoWhiteBalance_Val;
-        private int xw32_GongYe_B_Val;
-        private int xw32_GongYe_R_Val;
-        private bool xw32_GongYe_autoExposure_Val;
-        private int xw32_GongYe_Exposure_Val;
 
         //工业相机2-神物3----xw32注册表定义
-        private int xw32_ShenWu_Brightness_Val;
-        private int xw32_ShenWu_Contrast_Val;
-        private int xw32_ShenWu_Saturation_Val;
-        private int xw32_ShenWu_Sharpness_Val;
-        private int xw32_ShenWu_Gamma_Val;
-        private int xw32_ShenWu_Gain_Val;
-        private bool xw32_ShenWu_autoWhiteBalance_Val;
-        private int xw32_ShenWu_B_Val;
-        private int xw32_ShenWu_R_Val;
-        private bool xw32_ShenWu_autoExposure_Val;
-        private int xw32_ShenWu_Exposure_Val;
 
         //工业相机2-神物2----xw32注册表定义
-        private int xw32_ShenWu_2_Brightness_Val;
-        private int xw32_ShenWu_2_Contrast_Val;
-        private int xw32_ShenWu_2_Saturation_Val;
-        private int xw32_ShenWu_2_Sharpness_Val;
-        private int xw32_ShenWu_2_Gamma_Val;
-        private int xw32_ShenWu_2_Gain_Val;
-        private bool xw32_ShenWu_2_autoWhiteBalance_Val;
-        private int xw32_ShenWu_2_B_Val;
-        private int xw32_ShenWu_2_R_Val;
-        private bool xw32_ShenWu_2_autoExposure_Val;
-        private int xw32_ShenWu_2_Exposure_Val;
 
         #endregion
         #region G3注冊表
 
         //工业相机1---G3注册表定义
-        private int G3_GongYe_Brightness_Val;
-        /// <summary>
-        /// G3 blocks mirror the xw32 blocks key for key. They are read from the G3 section of the
-        /// same INI file.
-        /// </summary>
-        private int G3_GongYe_Contrast_Val;
-        private int G3_GongYe_Saturation_Val;
-        private int G3_GongYe_Sharpness_Val;
-        private int G3_GongYe_Gamma_Val;
-        private int G3_GongYe_Gain_Val;
-        private bool G3_GongYe_autoWhiteBalance_Val;
-        private int G3_GongYe_B_Val;
-        private int G3_GongYe_R_Val;
-        private bool G3_GongYe_autoExposure_Val;
-        private int G3_GongYe_Exposure_Val;
 
         //工业相机2-神物3----G3注册表定义
-        private int G3_ShenWu_Brightness_Val;
-        private int G3_ShenWu_Contrast_Val;
-        private int G3_ShenWu_Saturation_Val;
-        private int G3_ShenWu_Sharpness_Val;
-        private int G3_ShenWu_Gamma_Val;
-        private int G3_ShenWu_Gain_Val;
-        private bool G3_ShenWu_autoWhiteBalance_Val;
-        private int G3_ShenWu_B_Val;
-        private int G3_ShenWu_R_Val;
-        private bool G3_ShenWu_autoExposure_Val;
-        private int G3_ShenWu_Exposure_Val;
 
         //工业相机2-神物2----G3注册表定义
-        private int G3_ShenWu_2_Brightness_Val;
-        private int G3_ShenWu_2_Contrast_Val;
-        private int G3_ShenWu_2_Saturation_Val;
-        private int G3_ShenWu_2_Sharpness_Val;
-        private int G3_ShenWu_2_Gamma_Val;
-        private int G3_ShenWu_2_Gain_Val;
-        private bool G3_ShenWu_2_autoWhiteBalance_Val;
-        private int G3_ShenWu_2_B_Val;
-        private int G3_ShenWu_2_R_Val;
-        private bool G3_ShenWu_2_autoExposure_Val;
-        private int G3_ShenWu_2_Exposure_Val;
 
 
         #endregion
         #region WifiUdp
         //Wifi 获取ip_selcet
-        public static string WifiCameraIP_selcet;
         #endregion
 
         /// <summary>

@@ -34,32 +34,19 @@ namespace Veltetec
 {
     public partial class MainForm : KoPaLayoutForm, IMessageFilter
     {
-        public FrameClass frame;
-        public KoWindow wnds;
-        public CalibrationForm cf;
 
         //大屏
         private hw[] hw_Players;
 
         #region 工具控件
         //标定单位
-        public ComboBoxEx cbMeasureUnit;
         //文档标定单位
-        public ComboBoxEx DoccbMeasureUnit;
         //显示面板
-        public Panel pb_SSKDK0;
         //选择的标定
         public ComboBoxEx cbSelectDiaoding;
         //多屏控件
-        public AxKoDraw MultipleScreen;
         #endregion
 
-        private int DocIdflag = 0;
-        private int VideoIdflag = 0; //标定编号取对应控件
-        public int SaveDemarcateUnit = 4;
-        public int IsIPCAM_mode = 0; // 检测是否要把手机相机看成USB相机
-        private int igeHeigh = 0;     // 播放大屏高
-        private int igeWidth = 0;      // 播放大屏宽
         /// <summary>
         /// 改变了视频标定单位
         /// </summary>

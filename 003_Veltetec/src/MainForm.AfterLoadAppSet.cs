@@ -21,8 +21,6 @@ namespace Veltetec
 {
     public partial class MainForm : KoPaLayoutForm
     {
-        public FrameClass frame;
-        public KoWindow wnds;
         public CalibrationForm cf;
         public SetScaleForm SetScaleform;
         public Veltetec.oTool.measure measure;
@@ -32,10 +30,6 @@ namespace Veltetec
         private Panel panel1;
         public AxKoDrawLib.AxKoDraw MultipleScreen;
         public Veltetec.oComponent.TabControlEx tabPage;
-        public int IsIPCAM_mode = 0;
-        private string strDemarcate;//用来保存刻度线信息的全局变量
-        private List<int> AllDiaoDinId = new List<int>();//用于存放kodraw上所有的标定标签I的detechment
-        private List<object[]> NoDefalut_DiaoDin = new List<object[]>();
 
         /// <summary>
         /// Adds four fixed calibration lines, ids 0 to 3 for 4X, 10X, 40X and 100X, to every view
