@@ -4,7 +4,6 @@ using System;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using oCommon;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;

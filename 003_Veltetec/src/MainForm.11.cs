@@ -7,16 +7,9 @@ using System.Runtime.Serialization.Json;
 using System.Windows.Forms.Layout;
 using AxKoDrawLib;
 using Veltetec;
-using Veltetec.Controls;
-using Veltetec.Camera;
-using Veltetec.Graphic.Image;
-using Veltetec.Graphic.Overlay;
-using Veltetec.Graphic.Pattern;
 using Veltetec.Properties;
-using Veltetec.Device;
 using System.Net.Sockets;
 using System.Security.Cryptography;
-using Veltetec.Utility;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.HPSF;
@@ -24,9 +17,6 @@ using NPOI.HSSF.Util;
 using NPOI.HSSF.UserModel;
 using System.Runtime.InteropServices.ComTypes;
 using System.Net.Mail;
-using Accord.Imaging;
-using Accord.Imaging.Filters;
-using Veltetec.Device.Device_Class;
 
 namespace Veltetec
 {

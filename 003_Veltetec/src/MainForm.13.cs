@@ -5,10 +5,8 @@ using System.Windows.Forms;
 using System.Security;
 
 using Veltetec.oComponent;
-using Veltetec.oComponent.Utility;
 using Veltetec.oTool;
 
-using Veltetec.Ctrl;
 using System.Threading;
 using Veltetec.Properties;
 using System.Text.RegularExpressions;
@@ -1843,8 +1841,8 @@ namespace Veltetec
                 trmAFtrue.Tick += tmrAFtrue_Tick;
                 AfOK.Tick -= AfOK_Tick;
                 AfOK.Tick += AfOK_Tick;
-                ProScopeButtonTimer.Tick -= ProScopeButtonTimer_Tick;
-                ProScopeButtonTimer.Tick += ProScopeButtonTimer_Tick;
+                SelvaLixButtonTimer.Tick -= ProScopeButtonTimer_Tick;
+                SelvaLixButtonTimer.Tick += ProScopeButtonTimer_Tick;
                 theLowerToolbar.btVideoImageMove.MouseDown -= btVideoImageMove_MouseDown;
                 theLowerToolbar.btVideoImageMove.MouseDown += btVideoImageMove_MouseDown;
 

@@ -2,7 +2,6 @@ using AxKoDrawLib;
 using Veltetec.oComponent;
 using Veltetec.oTool;
 using Veltetec.oTool.TheUpperToolbar;
-using Veltetec.VX2;
 using System;
 using System.Text;
 using System.Windows.Forms;

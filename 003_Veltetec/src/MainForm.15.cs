@@ -4,15 +4,10 @@ using System.Windows.Forms;
 using System.Text;
 using System.Threading;
 
-using Accord.Imaging;
-using Accord.Imaging.Filters;
 using System.Net.Sockets;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
-using Veltetec.oTool.CustomTools;
 using Veltetec.oComponent;
-using Microsoft.Office.Interop.Excel;
-using Veltetec.oTool.AdvanTools.ManageData;
 
 using Microsoft.Office.Interop.Word;
 using Veltetec.oTool.TheUpperToolbar;

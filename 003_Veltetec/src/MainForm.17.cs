@@ -5,13 +5,10 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Runtime.ConstrainedExecution;
 using Veltetec.oComponent;
-using Veltetec.oTOOL4;
 using System.Net.Mail;//用于邮件发送配置。
 using System.Net.Configuration;
 using System.Security.Authentication;//登录邮箱认证
 using System.Security.Cryptography.X509Certificates;
-using Accord.Video.VFW;
-using Accord.Video;
 namespace Veltetec
 {
     public partial class MainForm : KoPaLayoutForm, IMessageFilter

@@ -4,13 +4,10 @@ using Veltetec.oComponent;
 using Veltetec.oTool;
 using System.Threading;
 using System.Net.Sockets;
-using Accord.Imaging;
-using Accord.Imaging.Filters;
-using Veltetec.Capture.FormManager;
 using Newtonsoft.Json;
 namespace Veltetec
 {
-    public partial class MainForm : SelneZoLayoutForm, IMessageFilter
+    public partial class MainForm : KoPaLayoutForm, IMessageFilter
     {
         #region 文件菜单
         #region 相机默认出厂参数

@@ -2,14 +2,8 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Skin_Color;
-using Skin_VS2010;
 using System.Drawing.Imaging;
-using Infrastructure;
 using System.Drawing.Drawing2D;
-using oCommon;
-using oOCR;
-using oVideoCapture;
 
 namespace Veltetec
 {
@@ -290,22 +284,22 @@ namespace Veltetec
             // 
             // PixitPro_left_logo
             //
-            this.PixitPro_left_logo.Location = new System.Drawing.Point(318, 244);
-            this.PixitPro_left_logo.Name = "PixitPro_left_logo";
-            this.PixitPro_left_logo.Size = new System.Drawing.Size(125, 62);
-            this.PixitPro_left_logo.TabIndex = 104;
-            this.PixitPro_left_logo.TabStop = false;
-            this.PixitPro_left_logo.Visible = false;
+            this.SymerixPro_left_logo.Location = new System.Drawing.Point(318, 244);
+            this.SymerixPro_left_logo.Name = "PixitPro_left_logo";
+            this.SymerixPro_left_logo.Size = new System.Drawing.Size(125, 62);
+            this.SymerixPro_left_logo.TabIndex = 104;
+            this.SymerixPro_left_logo.TabStop = false;
+            this.SymerixPro_left_logo.Visible = false;
             // 
             // pixit_pro_A_leftlogo
             //
-            this.pixit_pro_A_leftlogo.BackColor = System.Drawing.Color.FromArgb(255, 128, 128);
-            this.pixit_pro_A_leftlogo.Location = new System.Drawing.Point(18, 12);
-            this.pixit_pro_A_leftlogo.Name = "pixit_pro_A_leftlogo";
-            this.pixit_pro_A_leftlogo.Size = new System.Drawing.Size(195, 30);
-            this.pixit_pro_A_leftlogo.TabIndex = 105;
-            this.pixit_pro_A_leftlogo.TabStop = false;
-            this.pixit_pro_A_leftlogo.Visible = false;
+            this.symerix_pro_A_leftlogo.BackColor = System.Drawing.Color.FromArgb(255, 128, 128);
+            this.symerix_pro_A_leftlogo.Location = new System.Drawing.Point(18, 12);
+            this.symerix_pro_A_leftlogo.Name = "pixit_pro_A_leftlogo";
+            this.symerix_pro_A_leftlogo.Size = new System.Drawing.Size(195, 30);
+            this.symerix_pro_A_leftlogo.TabIndex = 105;
+            this.symerix_pro_A_leftlogo.TabStop = false;
+            this.symerix_pro_A_leftlogo.Visible = false;
             // 
             // textProgressBar1
             //
@@ -338,7 +332,7 @@ namespace Veltetec
             this.BackColor = System.Drawing.Color.FromArgb(185, 185, 185);
             this.ClientSize = new System.Drawing.Size(1024, 728);
             this.Controls.Add(this.Cb_FriendlyName);
-            this.Controls.Add(this.pixit_pro_A_leftlogo);
+            this.Controls.Add(this.symerix_pro_A_leftlogo);
             this.Controls.Add(this.pb_FullScreen);
             this.Controls.Add(this.plBottom);
             this.Controls.Add(this.toolStrip1);
@@ -376,7 +370,7 @@ namespace Veltetec
             this.Controls.SetChildIndex(this.toolStrip1, 0);
             this.Controls.SetChildIndex(this.plBottom, 0);
             this.Controls.SetChildIndex(this.pb_FullScreen, 0);
-            this.Controls.SetChildIndex(this.pixit_pro_A_leftlogo, 0);
+            this.Controls.SetChildIndex(this.symerix_pro_A_leftlogo, 0);
             this.Controls.SetChildIndex(this.Cb_FriendlyName, 0);
             this.pnBot.ResumeLayout(false);
             this.pnBot.PerformLayout();
@@ -489,8 +483,8 @@ namespace Veltetec
             ((System.ComponentModel.ISupportInitialize)(this.pnDoc3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pnDoc4)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.MultipleScreen)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.PixitPro_left_logo)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pixit_pro_A_leftlogo)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SymerixPro_left_logo)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.symerix_pro_A_leftlogo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pd_wireeles_top)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -1,6 +1,5 @@
 using AxKoDrawLib;
 using System.Security.Cryptography;
-using JCAMTool;
 using Microsoft.Win32;
 using Microsoft.Win32.SafeHandles;
 using Newtonsoft.Json;

@@ -1,8 +1,6 @@
-using Accord.Imaging.Filters;
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Interop.Outlook;
 using Microsoft.Office.Interop.Word;
 using System.Data;

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using oDefine;
-using oEnum;
-using oStruct;
 using Veltetec.oTool;
 
 namespace Veltetec

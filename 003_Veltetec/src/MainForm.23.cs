@@ -1,16 +1,9 @@
 using System;
 using System.Windows.Forms;
-using Keyence.AR.Communication;
 using Veltetec;
-using Veltetec.Kdl;
 using Veltetec.oComponent;
 using Veltetec.oTool;
-using Veltetec.UI;
-using Wx32Protocol;
 using MessAGE = System.Windows.Forms.MessageBox;
-using model = Veltetec.Data.Model;
-using oRectangle = Veltetec.oComponent.oRectangle;
-using Veltetec.Lh;
 
 namespace Veltetec
 {

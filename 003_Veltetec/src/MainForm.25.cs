@@ -2,16 +2,8 @@ using System;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using Veltetec.oComponent;
-using Veltetec.Log;
 using NPOI.HSSF.UserModel;
 using Veltetec.oTool;
-using Veltetec.Models.VO;
-using Veltetec.Models.Response;
-using Veltetec.Models;
-using Veltetec.Common;
-using Excel = Microsoft.Office.Interop.Excel;
-using Accord.Imaging.Filters;
-using Entity;
 using AppSetZentatoId;
 
 namespace Veltetec

@@ -6,7 +6,6 @@ using Veltetec.oTool;
 using System.Runtime.CompilerServices;
 using System.Security.Permissions;
 using Veltetec;
-using Veltetec.Imaging;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using NPOI.XSSF.UserModel;
@@ -19,7 +18,6 @@ using NPOI.XSSF.UserModel.Extensions;
 using System.Net.Mail;
 using System.Xml.Serialization;
 using Outlook = Microsoft.Office.Interop.Outlook;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 namespace Veltetec
@@ -72,12 +70,12 @@ namespace Veltetec
                         this.G3_ShenWu_2_Gamma_DefalutVal = this.wifiCameraVideoParm[0].Gamma;
                         this.G3_ShenWu_2_Gain_DefalutVal = this.wifiCameraVideoParm[0].Gain;
                         
-                        string G3_ShenWu_2_Brightness_DefalutVal_buff = oLang.oReadStringFromIni("VideoParam", "G3_ShenWu_2_Brightness_DefalutVal", Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                        string G3_ShenWu_2_Contrast_DefalutVal_buff = oLang.oReadStringFromIni("VideoParam", "G3_ShenWu_2_Contrast_DefalutVal", Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                        string G3_ShenWu_2_Saturation_DefalutVal_buff = oLang.oReadStringFromIni("VideoParam", "G3_ShenWu_2_Saturation_DefalutVal", Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                        string G3_ShenWu_2_Sharpness_DefalutVal_buff = oLang.oReadStringFromIni("VideoParam", "G3_ShenWu_2_Sharpness_DefalutVal", Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                        string G3_ShenWu_2_Gamma_DefalutVal_buff = oLang.oReadStringFromIni("VideoParam", "G3_ShenWu_2_Gamma_DefalutVal", Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                        string G3_ShenWu_2_Gain_DefalutVal_buff = oLang.oReadStringFromIni("VideoParam", "G3_ShenWu_2_Gain_DefalutVal", Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                        string G3_ShenWu_2_Brightness_DefalutVal_buff = oLang.oReadStringFromIni("VideoParam", "G3_ShenWu_2_Brightness_DefalutVal", AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                        string G3_ShenWu_2_Contrast_DefalutVal_buff = oLang.oReadStringFromIni("VideoParam", "G3_ShenWu_2_Contrast_DefalutVal", AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                        string G3_ShenWu_2_Saturation_DefalutVal_buff = oLang.oReadStringFromIni("VideoParam", "G3_ShenWu_2_Saturation_DefalutVal", AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                        string G3_ShenWu_2_Sharpness_DefalutVal_buff = oLang.oReadStringFromIni("VideoParam", "G3_ShenWu_2_Sharpness_DefalutVal", AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                        string G3_ShenWu_2_Gamma_DefalutVal_buff = oLang.oReadStringFromIni("VideoParam", "G3_ShenWu_2_Gamma_DefalutVal", AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                        string G3_ShenWu_2_Gain_DefalutVal_buff = oLang.oReadStringFromIni("VideoParam", "G3_ShenWu_2_Gain_DefalutVal", AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
                         // The camera's current defaults are compared as text against the ones
                         // stored in the ini by an earlier run. A difference in any one of the six
                         // values counts as a change and triggers the reset below.
@@ -96,28 +94,28 @@ namespace Veltetec
                         // purpose, so they can't be applied to a camera whose defaults differ.
                         if (flag)//生物流2设置过参数了，重新将保存的参数赋值新相机
                         {
-                            oLang.WritePrivateProfileString("G3", "G3_ShenWu_2_Brightness_Val", G3_ShenWu_2_Brightness_DefalutVal.ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("G3", "G3_ShenWu_2_Contrast_Val", G3_ShenWu_2_Contrast_DefalutVal.ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("G3", "G3_ShenWu_2_Saturation_Val", G3_ShenWu_2_Saturation_DefalutVal.ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("G3", "G3_ShenWu_2_Sharpness_Val", G3_ShenWu_2_Sharpness_DefalutVal.ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("G3", "G3_ShenWu_2_Gamma_Val", G3_ShenWu_2_Gamma_DefalutVal.ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("G3", "G3_ShenWu_2_Gain_Val", G3_ShenWu_2_Gain_DefalutVal.ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("G3", "G3_ShenWu_2_Brightness_Val", G3_ShenWu_2_Brightness_DefalutVal.ToString(), AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("G3", "G3_ShenWu_2_Contrast_Val", G3_ShenWu_2_Contrast_DefalutVal.ToString(), AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("G3", "G3_ShenWu_2_Saturation_Val", G3_ShenWu_2_Saturation_DefalutVal.ToString(), AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("G3", "G3_ShenWu_2_Sharpness_Val", G3_ShenWu_2_Sharpness_DefalutVal.ToString(), AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("G3", "G3_ShenWu_2_Gamma_Val", G3_ShenWu_2_Gamma_DefalutVal.ToString(), AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("G3", "G3_ShenWu_2_Gain_Val", G3_ShenWu_2_Gain_DefalutVal.ToString(), AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
 
-                            oLang.WritePrivateProfileString("G3", "G3_ShenWu_2_autoWhiteBalance_Val", "true".ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("G3", "G3_ShenWu_2_B_Val", "0".ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("G3", "G3_ShenWu_2_R_Val", "0".ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("G3", "G3_ShenWu_2_autoExposure_Val", "true".ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("G3", "G3_ShenWu_2_Exposure_Val", "0".ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("G3", "G3_ShenWu_2_autoWhiteBalance_Val", "true".ToString(), AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("G3", "G3_ShenWu_2_B_Val", "0".ToString(), AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("G3", "G3_ShenWu_2_R_Val", "0".ToString(), AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("G3", "G3_ShenWu_2_autoExposure_Val", "true".ToString(), AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("G3", "G3_ShenWu_2_Exposure_Val", "0".ToString(), AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
 
                             // The new defaults are stored after the reset, so the next start
                             // compares against this camera. Without this step the reset would
                             // repeat on every first switch.
-                            oLang.WritePrivateProfileString("VideoParam", "G3_ShenWu_2_Brightness_DefalutVal", G3_ShenWu_2_Brightness_DefalutVal.ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("VideoParam", "G3_ShenWu_2_Contrast_DefalutVal", G3_ShenWu_2_Contrast_DefalutVal.ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("VideoParam", "G3_ShenWu_2_Saturation_DefalutVal", G3_ShenWu_2_Saturation_DefalutVal.ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("VideoParam", "G3_ShenWu_2_Sharpness_DefalutVal", G3_ShenWu_2_Sharpness_DefalutVal.ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("VideoParam", "G3_ShenWu_2_Gamma_DefalutVal", G3_ShenWu_2_Gamma_DefalutVal.ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("VideoParam", "G3_ShenWu_2_Gain_DefalutVal", G3_ShenWu_2_Gain_DefalutVal.ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("VideoParam", "G3_ShenWu_2_Brightness_DefalutVal", G3_ShenWu_2_Brightness_DefalutVal.ToString(), AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("VideoParam", "G3_ShenWu_2_Contrast_DefalutVal", G3_ShenWu_2_Contrast_DefalutVal.ToString(), AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("VideoParam", "G3_ShenWu_2_Saturation_DefalutVal", G3_ShenWu_2_Saturation_DefalutVal.ToString(), AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("VideoParam", "G3_ShenWu_2_Sharpness_DefalutVal", G3_ShenWu_2_Sharpness_DefalutVal.ToString(), AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("VideoParam", "G3_ShenWu_2_Gamma_DefalutVal", G3_ShenWu_2_Gamma_DefalutVal.ToString(), AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("VideoParam", "G3_ShenWu_2_Gain_DefalutVal", G3_ShenWu_2_Gain_DefalutVal.ToString(), AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
                         }
                     }
                     else if (this.IsG3_FW && this.is_wx32)
@@ -132,12 +130,12 @@ namespace Veltetec
                         this.xw32_ShenWu_2_Gamma_DefalutVal = this.G3_ShenWu_2_Gamma_DefalutVal = this.wifiCameraVideoParm[0].Gamma;
                         this.xw32_ShenWu_2_Gain_DefalutVal = this.G3_ShenWu_2_Gain_DefalutVal = this.wifiCameraVideoParm[0].Gain;
 
-                        string xw32_ShenWu_2_Brightness_DefalutVal_buff = oLang.oReadStringFromIni("VideoParam", "xw32_ShenWu_2_Brightness_DefalutVal", Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                        string xw32_ShenWu_2_Contrast_DefalutVal_buff = oLang.oReadStringFromIni("VideoParam", "xw32_ShenWu_2_Contrast_DefalutVal", Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                        string xw32_ShenWu_2_Saturation_DefalutVal_buff = oLang.oReadStringFromIni("VideoParam", "xw32_ShenWu_2_Saturation_DefalutVal", Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                        string xw32_ShenWu_2_Sharpness_DefalutVal_buff = oLang.oReadStringFromIni("VideoParam", "xw32_ShenWu_2_Sharpness_DefalutVal", Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                        string xw32_ShenWu_2_Gamma_DefalutVal_buff = oLang.oReadStringFromIni("VideoParam", "xw32_ShenWu_2_Gamma_DefalutVal", Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                        string xw32_ShenWu_2_Gain_DefalutVal_buff = oLang.oReadStringFromIni("VideoParam", "xw32_ShenWu_2_Gain_DefalutVal", Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                        string xw32_ShenWu_2_Brightness_DefalutVal_buff = oLang.oReadStringFromIni("VideoParam", "xw32_ShenWu_2_Brightness_DefalutVal", AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                        string xw32_ShenWu_2_Contrast_DefalutVal_buff = oLang.oReadStringFromIni("VideoParam", "xw32_ShenWu_2_Contrast_DefalutVal", AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                        string xw32_ShenWu_2_Saturation_DefalutVal_buff = oLang.oReadStringFromIni("VideoParam", "xw32_ShenWu_2_Saturation_DefalutVal", AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                        string xw32_ShenWu_2_Sharpness_DefalutVal_buff = oLang.oReadStringFromIni("VideoParam", "xw32_ShenWu_2_Sharpness_DefalutVal", AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                        string xw32_ShenWu_2_Gamma_DefalutVal_buff = oLang.oReadStringFromIni("VideoParam", "xw32_ShenWu_2_Gamma_DefalutVal", AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                        string xw32_ShenWu_2_Gain_DefalutVal_buff = oLang.oReadStringFromIni("VideoParam", "xw32_ShenWu_2_Gain_DefalutVal", AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
                         if (xw32_ShenWu_2_Brightness_DefalutVal_buff != this.xw32_ShenWu_2_Brightness_DefalutVal.ToString()
                             || xw32_ShenWu_2_Contrast_DefalutVal_buff != this.xw32_ShenWu_2_Contrast_DefalutVal.ToString()
                             || xw32_ShenWu_2_Saturation_DefalutVal_buff != this.xw32_ShenWu_2_Saturation_DefalutVal.ToString()
@@ -152,25 +150,25 @@ namespace Veltetec
                         // the same ini file.
                         if (flag)//生物流2设置过参数了，重新将保存的参数赋值新相机
                         {
-                            oLang.WritePrivateProfileString("xw32", "xw32_ShenWu_2_Brightness_Val", xw32_ShenWu_2_Brightness_DefalutVal.ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("xw32", "xw32_ShenWu_2_Contrast_Val", xw32_ShenWu_2_Contrast_DefalutVal.ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("xw32", "xw32_ShenWu_2_Saturation_Val", xw32_ShenWu_2_Saturation_DefalutVal.ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("xw32", "xw32_ShenWu_2_Sharpness_Val", xw32_ShenWu_2_Sharpness_DefalutVal.ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("xw32", "xw32_ShenWu_2_Gamma_Val", xw32_ShenWu_2_Gamma_DefalutVal.ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("xw32", "xw32_ShenWu_2_Gain_Val", xw32_ShenWu_2_Gain_DefalutVal.ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("xw32", "xw32_ShenWu_2_Brightness_Val", xw32_ShenWu_2_Brightness_DefalutVal.ToString(), AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("xw32", "xw32_ShenWu_2_Contrast_Val", xw32_ShenWu_2_Contrast_DefalutVal.ToString(), AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("xw32", "xw32_ShenWu_2_Saturation_Val", xw32_ShenWu_2_Saturation_DefalutVal.ToString(), AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("xw32", "xw32_ShenWu_2_Sharpness_Val", xw32_ShenWu_2_Sharpness_DefalutVal.ToString(), AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("xw32", "xw32_ShenWu_2_Gamma_Val", xw32_ShenWu_2_Gamma_DefalutVal.ToString(), AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("xw32", "xw32_ShenWu_2_Gain_Val", xw32_ShenWu_2_Gain_DefalutVal.ToString(), AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
 
-                            oLang.WritePrivateProfileString("xw32", "xw32_ShenWu_2_autoWhiteBalance_Val", "true".ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("xw32", "xw32_ShenWu_2_B_Val", "0".ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("xw32", "xw32_ShenWu_2_R_Val", "0".ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("xw32", "xw32_ShenWu_2_autoExposure_Val", "true".ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("xw32", "xw32_ShenWu_2_Exposure_Val", "0".ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("xw32", "xw32_ShenWu_2_autoWhiteBalance_Val", "true".ToString(), AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("xw32", "xw32_ShenWu_2_B_Val", "0".ToString(), AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("xw32", "xw32_ShenWu_2_R_Val", "0".ToString(), AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("xw32", "xw32_ShenWu_2_autoExposure_Val", "true".ToString(), AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("xw32", "xw32_ShenWu_2_Exposure_Val", "0".ToString(), AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + this.frame.AppProductName + ".ini");
 
-                            oLang.WritePrivateProfileString("VideoParam", "xw32_ShenWu_2_Brightness_DefalutVal", xw32_ShenWu_2_Brightness_DefalutVal.ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("VideoParam", "xw32_ShenWu_2_Contrast_DefalutVal", xw32_ShenWu_2_Contrast_DefalutVal.ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("VideoParam", "xw32_ShenWu_2_Saturation_DefalutVal", xw32_ShenWu_2_Saturation_DefalutVal.ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("VideoParam", "xw32_ShenWu_2_Sharpness_DefalutVal", xw32_ShenWu_2_Sharpness_DefalutVal.ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("VideoParam", "xw32_ShenWu_2_Gamma_DefalutVal", xw32_ShenWu_2_Gamma_DefalutVal.ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
-                            oLang.WritePrivateProfileString("VideoParam", "xw32_ShenWu_2_Gain_DefalutVal", xw32_ShenWu_2_Gain_DefalutVal.ToString(), Veltetec.AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("VideoParam", "xw32_ShenWu_2_Brightness_DefalutVal", xw32_ShenWu_2_Brightness_DefalutVal.ToString(), AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("VideoParam", "xw32_ShenWu_2_Contrast_DefalutVal", xw32_ShenWu_2_Contrast_DefalutVal.ToString(), AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("VideoParam", "xw32_ShenWu_2_Saturation_DefalutVal", xw32_ShenWu_2_Saturation_DefalutVal.ToString(), AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("VideoParam", "xw32_ShenWu_2_Sharpness_DefalutVal", xw32_ShenWu_2_Sharpness_DefalutVal.ToString(), AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("VideoParam", "xw32_ShenWu_2_Gamma_DefalutVal", xw32_ShenWu_2_Gamma_DefalutVal.ToString(), AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
+                            oLang.WritePrivateProfileString("VideoParam", "xw32_ShenWu_2_Gain_DefalutVal", xw32_ShenWu_2_Gain_DefalutVal.ToString(), AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + this.frame.AppProductName + ".ini");
 
                         }
                     }

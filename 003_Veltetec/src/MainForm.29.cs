@@ -1,36 +1,11 @@
 namespace Veltetec
 {
-    using AppSet;
     using AppSetZentatoId;
-    using DALSA.SaperaLT.Examples.Acquisition;
-    using kovisService;
-    using KoPa;
-    using KoPa.CommPm;
-    using KoPa.Comps.BoardInput;
-    using KoPa.Comps.BoardSN;
-    using KoPa.Comps.BoardUD;
-    using KoPa.Comps.Loader;
-    using KoPa.Doc;
-    using KoPa.Doc.GmesDB;
-    using KoPa.Doc.Optic;
-    using KoPa.Frame;
-    using KoPa.Global;
-    using KoPa.Global.Recipe;
-    using KoPa.Module.OpAoi;
-    using koVIS2500;
-    using Logger;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
     using NPOI.HPSF;
     using NPOI.HSSF.UserModel;
     using NPOI.POIFS.FileSystem;
-    using Office;
-    using oLib;
-    using oLibOLD;
-    using veltetecCMC;
-    using VeltetecHsvConvert;
-    using PCI_B15B_AD_DA_DIO_;
-    using PCIS_Do;
     using System.Drawing.Drawing2D;
     using System.Drawing.Imaging;
     using System.IO.Ports;
@@ -39,10 +14,6 @@ namespace Veltetec
     using System.Runtime.Versioning;
     using System.Windows.Forms;
     using System.Xml.Serialization;
-    using AxInterop.KoDrawLib;
-    using IO.OpenMURA;
-    using VELTETEC_OSMachineMML.AAConfig;
-    using VELTETEC_OSMachineMML.OS.AAConfig;
 
 
 

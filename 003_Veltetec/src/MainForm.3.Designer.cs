@@ -4,9 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using oToolEx;
 
-using oImage;
 using System.Threading;
 
 namespace Veltetec

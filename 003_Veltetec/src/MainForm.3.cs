@@ -1,16 +1,8 @@
 namespace Veltetec
 {
-    using Accord.Imaging.Converters;
     using Veltetec.oComponent;
-    using Veltetec.oComponent.Onstudy;
-    using Veltetec.oComponent.Utility;
     using Veltetec.oTool;
-    using Veltetec.oTool.Down;
-    using Veltetec.oTool.Excel;
-    using Veltetec.oTool.Json;
-    using Veltetec.oTool.PDF;
-    using Veltetec.oTool.Utility;
-    using Veltetec.oTool.Zip;
+    using Veltetec.oComponent.Utility.Enum;
     using System;
     using System.Data;
     using System.Diagnostics;
@@ -25,7 +17,6 @@ namespace Veltetec
     using Point = System.Drawing.Point;
     using File = System.IO.File;
     using DataTable = System.Data.DataTable;
-    using ComboBox = Veltetec.oComponent.new2010.ComboBox;
     using CheckBox = System.Windows.Forms.CheckBox;
     using Label = System.Windows.Forms.Label;
     using Button = Veltetec.oComponent.TipButton;
@@ -35,7 +26,7 @@ namespace Veltetec
     using NPOI.HSSF.UserModel;
     using NPOI.SS.UserModel;
 
-    public partial class MainForm : SelneZoLayoutForm, IMessageFilter
+    public partial class MainForm : KoPaLayoutForm, IMessageFilter
     {
         private void tsmnCzech_Click(object sender, EventArgs e)
         {

@@ -7,15 +7,9 @@ using System.IO;
 using System.IO.Compression;
 using System.Windows.Forms;
 using AxKoDrawLib;
-using KO300;
 using Newtonsoft.Json;
-using Veltetec.Download;
-using Veltetec.Helpers;
-using Veltetec.NPOITest;
 using Veltetec.oComponent;
 using Veltetec.oTool.TheUpperToolbar;
-using Veltetec.SelectDB;
-using Veltetec.TextRecognition;
 using Path = System.IO.Path;
 
 namespace Veltetec

@@ -1,11 +1,6 @@
 using AxKoDrawLib;
-using Veltetec.Library;
 using Veltetec.oComponent;
-using Veltetec.oRegion.Editer;
-using Veltetec.oRegion.Generate.DynamicNotes;
 using Veltetec.oTool.TheUpperToolbar;
-using Veltetec.Report;
-using Veltetec.Time;
 using System;
 using System.Diagnostics;
 using System.Drawing;
@@ -16,7 +11,6 @@ using System.Timers;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
-using Excel = Microsoft.Office.Interop.Excel;
 using Outlook = Microsoft.Office.Interop.Outlook;
 using Newtonsoft.Json.Linq;
 using System.Drawing.Imaging;
@@ -24,8 +18,6 @@ using Word = Microsoft.Office.Interop.Word;
 using NPOI.XWPF;
 using NPOI;
 using Veltetec.oTool;
-using Veltetec.Common;
-using Veltetec.FormInputParameter;
 
 namespace Veltetec
 {

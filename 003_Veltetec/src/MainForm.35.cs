@@ -20,7 +20,6 @@ using NPOI.HSSF.Util;
 using NPOI.HPSF;
 using NPOI.POIFS.FileSystem;
 using NPOI.SS.UserModel;
-using GuidCreater;
 
 namespace Veltetec
 {

@@ -7,8 +7,6 @@ using System.Xml.Schema;
 using System.Xml.XPath;
 
 using AxKoDrawLib;
-using oComponent4;
-using oTool4;
 
 namespace Veltetec
 {

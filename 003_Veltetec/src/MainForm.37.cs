@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;
-using Accord.Imaging.Filters;
 
 using Veltetec;
 using Veltetec.oComponent;

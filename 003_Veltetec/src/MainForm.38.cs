@@ -14,11 +14,8 @@ using Microsoft.Win32;
 using Veltetec.oComponent;
 using Veltetec.oComponent.FormEx;
 using Veltetec.oTool;
-using Veltetec.oTool.Lib;
-using Accord.Imaging.Converters;
 
 
-using System.Data.SQLite;
 using System.Net.Sockets;
 
 
@@ -26,7 +23,6 @@ using System.Net.Sockets;
 using System.Printing;
 using System.Net.NetworkInformation;
 
-using Veltetec.oComponent.Control;
 
 using System.Runtime.InteropServices.ComTypes;
 using System.Timers;
@@ -35,7 +31,6 @@ using System.Security.Policy;
 using System.Drawing.Drawing2D;
 
 using Veltetec.oTool;
-using Veltetec.oTool.Lib;
 
 using System.Threading;
 

@@ -1,30 +1,10 @@
 namespace Veltetec
 {
-    using ExcelClipLib;
-    using LiquidDetectLib;
     using Microsoft.Win32;
-    using Veltetec.DataBase;
-    using Veltetec.DataBase.Interface;
-    using Veltetec.FWUpdate;
-    using Veltetec.GLUE;
-    using Veltetec.I2C;
-    using Veltetec.Logger;
     using Veltetec.oComponent;
-    using Veltetec.oComponent.Utility.Class;
-    using Veltetec.oComponent.Utility.Delegate;
     using Veltetec.oComponent.Utility.Enum;
-    using Veltetec.oComponent.Utility.Struct;
     using Veltetec.oTool;
-    using Veltetec.oTool.TheLowerToolbar;
     using Veltetec.oTool.TheUpperToolbar;
-    using Veltetec.Restructure.Utility;
-    using Veltetec.Stitch.AutoStitching;
-    using Veltetec.Tool.CrossRuler;
-    using Veltetec.UpdateSoftware;
-    using Veltetec.UsbBoardEx;
-    using Veltetec.Utility;
-    using Veltetec.Utility.Delegate;
-    using Veltetec.Utility.Struct;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
     using NPOI.HPSF;
@@ -45,7 +25,7 @@ namespace Veltetec
     using System.Windows.Forms;
     using UvcCam;
 
-    public partial class MainForm : SelneZoLayoutForm, IMessageFilter
+    public partial class MainForm : KoPaLayoutForm, IMessageFilter
     {
         /// <summary>
         /// Prepares the main form for the live preview page of the given frame. It hides the

@@ -1,40 +1,9 @@
-  using Accord.Imaging;
-  using Core;
-  using Core.Color;
-  using Core.DW5816A;
-  using Core.Info;
-  using Core.Info.EthernetParams;
-  using Core.RecordGrid;
-  using Core.Report;
-  using Core.Scanner;
-  using Core.Serial;
-  using Core.Skins.Green;
-  using Core.Skins.Olive;
-  using Core.Skins.XP;
-  using Core.User;
-  using Core.Welding;
-  using DW5816ANet;
-  using HHSDKNet;
-  using KoDrawLib;
-  using KoDrawLib.KoScale;
-  using KoDrawLib.KoScale.ClassLib;
   using Microsoft.Office.Interop.Word;
   using Newtonsoft.Json;
   using Newtonsoft.Json.Linq;
   using NPOI.SS.UserModel;
   using NPOI.XSSF.UserModel;
   using Veltetec;
-  using Veltetec.Controls.BendControls;
-  using Veltetec.Controls.Device;
-  using Veltetec.Controls.Measurement;
-  using Veltetec.DDMarkA;
-  using Veltetec.DW5816A;
-  using Veltetec.Dxf;
-  using Veltetec.IntelHex;
-  using Veltetec.MsgHandler;
-  using Veltetec.ToShapeRaw;
-  using Veltetec.ToShapeRaw.Structure;
-  using Oterms_Board;
   using System;
   using System.Drawing.Drawing2D;
   using System.Drawing.Imaging;
@@ -43,12 +12,11 @@
   using System.Runtime.InteropServices;
   using System.Windows.Forms;
   using System.Xml.Serialization;
-  using ZHD.Gauge;
 
 
   namespace Veltetec {
 
-      public partial class MainForm : Core.KoPaLayoutForm, IMessageFilter {
+      public partial class MainForm : KoPaLayoutForm, IMessageFilter {
 
           #region 设备 - 得到视频参数（普通摄像机） 
 

@@ -2,23 +2,15 @@ using System;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using KoPaPlayerLib;
 using Veltetec.oTool;
 using Veltetec.oComponent;
 using Microsoft.Win32;
 using System.Media;
-using Accord.Imaging.Filters;
-using Accord.Math;
-using Accord.Imaging;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Net;
 using System.Threading;
-using AForge.Video.DirectShow;
 using AxKoDrawLib;
-using KoDrawLib;
-using Veltetec.oTool.Properties;
-using Veltetec.oTool.odb;
 using System.Linq;
 
 namespace Veltetec

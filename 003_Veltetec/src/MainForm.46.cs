@@ -4,26 +4,10 @@ using System.Windows.Forms;
 using System.Timers;
 
 using System.Runtime.InteropServices;
-using Veltetec.Debug;
-using Veltetec.Xml;
-using Veltetec.Common;
-using Veltetec.CsvClass;
-using Veltetec.ExcelTools;
-using Veltetec.License;
-using Veltetec.Multicom;
-using Veltetec.RS232;
-using Veltetec.MistTools;
-using Veltetec.Mvc;
-using Veltetec.Example;
-using Veltetec.Export;
 using Microsoft.Win32.SafeHandles;
-using KxMT;
 using System.Xml.Serialization;
-using Veltetec.Comm.IPFunc;
 
-using Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Interop.Outlook;
-using StringLibrary;
 
 using Veltetec.oComponent;
 

@@ -1,4 +1,3 @@
-using KoTool;
 
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -9,7 +8,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-using static mCam.Win32.User32;
 
 namespace Veltetec
 {

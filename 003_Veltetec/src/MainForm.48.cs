@@ -10,7 +10,6 @@ using System.IO;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using oPhotoAlbum2;
-using oRS232;
 
 using AxKoDrawLib;
 using Veltetec;

@@ -1,4 +1,3 @@
-using AccordKitLib;
 using AppSetZentatoId;
 using System;
 using System.Data;
@@ -7,7 +6,6 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Net;
 using System.Net.Sockets;
-using AccordZentatoLib;
 
 namespace Veltetec
 {

@@ -14,18 +14,15 @@ using StreamCallback = System.IntPtr;
 using RecvCallback = System.IntPtr;
 using System.Security.Principal;
 using System.Collections;
-using Accord.Imaging.Filters;
 using System.Collections.Specialized;
 using oComponent = Veltetec.oComponent;
 using AxKoDrawLib;
-using Purebrain.Neuron;
 using Veltetec;
+using Veltetec.Forms;
 using System.Text.RegularExpressions;
 using System.Net.NetworkInformation;
 using System.Reflection.Emit;
 using System.Media;
-using BardCodeDll;
-using GXCAPTURE;
 #endregion
 namespace Veltetec
 {

@@ -6,12 +6,7 @@ using System.IO;
 using System.Threading;
 
 using Veltetec.oComponent;
-using Veltetec.oComponent.oUtilities;
-using Veltetec.oComponent.oUtilities.oDrawing;
-using Veltetec.oComponent.oFile;
-using Veltetec.oComponent.oBarCode;
 using Veltetec.oTool;
-using Veltetec.oToolEx;
 
 namespace Veltetec
 {

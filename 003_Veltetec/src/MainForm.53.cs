@@ -5,20 +5,9 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using System.Xml.XPath;
 
-using KO4Lib;
-using KoCtrlLib;
-using KoAlg;
-using KoDrawLib;
-using OtLib;
-using KoData;
-using ChartFX.WinForms;
-using ChartFX.WinForms.Adornments;
-using ChartFX.WinForms.DataGrid;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Security.Cryptography;
-using Accord.Imaging;
-using Veltetec.Alignment;
 
 namespace Veltetec
 {

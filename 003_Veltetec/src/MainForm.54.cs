@@ -17,7 +17,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using FloatingToolStrip;
-using WindowsApplication1;
 
 using Veltetec.oTool;
 using Veltetec.oComponent;
@@ -345,7 +344,7 @@ namespace Veltetec
 
             if (Application.ProductName == "Proscope Capture")
             {
-                ProScopeButtonTimer.Start();
+                SelvaLixButtonTimer.Start();
             }
             // The empty catch lets start-up go on when the settings file or key cannot be read.
             if (Application.ProductName == "GlassQM")

@@ -9,13 +9,8 @@ using Veltetec.oComponent.Controls;
 using Veltetec.oComponent;
 using Veltetec.oComponent.Utility.Enum;
 using Veltetec.oTool;
-using Veltetec.Util;
-using Veltetec.oTool.Data;
-using Veltetec.oComponent.Parameter;
 using System.Resources;
 using AxKoDrawLib;
-using Veltetec.Tech;
-using Veltetec.Config;
 using System.Diagnostics;
 using Microsoft.Win32;
 using NPOI.XSSF.UserModel;
@@ -24,7 +19,6 @@ using System.Net.Sockets;
 using Newtonsoft.Json;
 using System.Threading;
 using System.Drawing.Printing;
-using Veltetec.Printing;
 
 namespace Veltetec
 {
@@ -689,12 +683,12 @@ namespace Veltetec
                 {
                     // On these two product names the logo height is taken off the left panel in
                     // the Min state, and the logo is pinned just above the bottom bar.
-                    Page1.Height = videoParam.Height = videoParam.Height - pixit_pro_A_leftlogo.Height;
+                    Page1.Height = videoParam.Height = videoParam.Height - symerix_pro_A_leftlogo.Height;
                 }
-                pixit_pro_A_leftlogo.Image = Properties.Resources.Pixi_Pro_A1_leftLogo;
-                pixit_pro_A_leftlogo.Size = new System.Drawing.Size(Properties.Resources.Pixi_Pro_A1_leftLogo.Width, Properties.Resources.Pixi_Pro_A1_leftLogo.Height);
-                pixit_pro_A_leftlogo.Location = new Point(plBottom.Location.X, plBottom.Location.Y - pixit_pro_A_leftlogo.Height);
-                pixit_pro_A_leftlogo.Visible = true;
+                symerix_pro_A_leftlogo.Image = Properties.Resources.Pixi_Pro_A1_leftLogo;
+                symerix_pro_A_leftlogo.Size = new System.Drawing.Size(Properties.Resources.Pixi_Pro_A1_leftLogo.Width, Properties.Resources.Pixi_Pro_A1_leftLogo.Height);
+                symerix_pro_A_leftlogo.Location = new Point(plBottom.Location.X, plBottom.Location.Y - symerix_pro_A_leftlogo.Height);
+                symerix_pro_A_leftlogo.Visible = true;
             }
             #endregion
             #region 外置窗口

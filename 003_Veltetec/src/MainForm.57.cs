@@ -97,36 +97,36 @@ namespace Veltetec
             
             //多语言
             cf.Font = frame.CurFont;
-            cf.Text = this.oLang.oReadLangFromIni("CalibrationForm", "Text_measureFormtext");
+            cf.Text = oLang.oReadLangFromIni("CalibrationForm", "Text_measureFormtext");
             cf.dataGV.Font = frame.CurFont;
-            cf.dataGV.Columns[0].Text = this.oLang.oReadLangFromIni("CalibrationForm", "Text_col_No");
-            cf.dataGV.Columns[1].Text = this.oLang.oReadLangFromIni("CalibrationForm", "Text_col_Name");
-            cf.dataGV.Columns[2].Text = this.oLang.oReadLangFromIni("CalibrationForm", "Text_col_scr_length");
-            cf.dataGV.Columns[3].Text = this.oLang.oReadLangFromIni("CalibrationForm", "Text_col_dst_length");
-            cf.dataGV.Columns[4].Text = this.oLang.oReadLangFromIni("CalibrationForm", "Text_col_unit");
-            cf.dataGV.Columns[5].Text = this.oLang.oReadLangFromIni("CalibrationForm", "Text_Column6");
-            cf.dataGV.Columns[6].Text = this.oLang.oReadLangFromIni("CalibrationForm", "Text_xiaoshudian");
-            cf.lbXiaoShuDian.Text = this.oLang.oReadLangFromIni("CalibrationForm", "Text_xiaoshudian");
+            cf.dataGV.Columns[0].Text = oLang.oReadLangFromIni("CalibrationForm", "Text_col_No");
+            cf.dataGV.Columns[1].Text = oLang.oReadLangFromIni("CalibrationForm", "Text_col_Name");
+            cf.dataGV.Columns[2].Text = oLang.oReadLangFromIni("CalibrationForm", "Text_col_scr_length");
+            cf.dataGV.Columns[3].Text = oLang.oReadLangFromIni("CalibrationForm", "Text_col_dst_length");
+            cf.dataGV.Columns[4].Text = oLang.oReadLangFromIni("CalibrationForm", "Text_col_unit");
+            cf.dataGV.Columns[5].Text = oLang.oReadLangFromIni("CalibrationForm", "Text_Column6");
+            cf.dataGV.Columns[6].Text = oLang.oReadLangFromIni("CalibrationForm", "Text_xiaoshudian");
+            cf.lbXiaoShuDian.Text = oLang.oReadLangFromIni("CalibrationForm", "Text_xiaoshudian");
             cf.Label1.Font = frame.CurFont;
-            cf.Label1.Text = this.oLang.oReadLangFromIni("CalibrationForm", "Text_label1");
+            cf.Label1.Text = oLang.oReadLangFromIni("CalibrationForm", "Text_label1");
             cf.Label2.Font = frame.CurFont;
-            cf.Label2.Text = this.oLang.oReadLangFromIni("CalibrationForm", "Text_label2");
+            cf.Label2.Text = oLang.oReadLangFromIni("CalibrationForm", "Text_label2");
             cf.label3.Font = frame.CurFont;
-            cf.Label3.Text = this.oLang.oReadLangFromIni("CalibrationForm", "Text_label3");
+            cf.Label3.Text = oLang.oReadLangFromIni("CalibrationForm", "Text_label3");
             cf.label4.Font = frame.CurFont;
-            cf.Label4.Text = this.oLang.oReadLangFromIni("CalibrationForm", "Text_label4");
+            cf.Label4.Text = oLang.oReadLangFromIni("CalibrationForm", "Text_label4");
             cf.GroupBoxEx4.Font = frame.CurFont;
-            cf.GroupBoxEx4.Text = this.oLang.oReadLangFromIni("CalibrationForm", "Text_groupBoxEx4");
+            cf.GroupBoxEx4.Text = oLang.oReadLangFromIni("CalibrationForm", "Text_groupBoxEx4");
             cf.BtcfAdd.Font = frame.CurFont;
-            cf.BtcfAdd.Text = this.oLang.oReadLangFromIni("CalibrationForm", "Text_btcfAdd");
+            cf.BtcfAdd.Text = oLang.oReadLangFromIni("CalibrationForm", "Text_btcfAdd");
             cf.btcfEdit.Font = frame.CurFont;
-            cf.btcfEdit.Text = this.oLang.oReadLangFromIni("CalibrationForm", "Text_btcfEdit");
+            cf.btcfEdit.Text = oLang.oReadLangFromIni("CalibrationForm", "Text_btcfEdit");
             cf.Btcfdel.Font = frame.CurFont;
-            cf.Btcfdel.Text = this.oLang.oReadLangFromIni("CalibrationForm", "Text_btcfdel");
+            cf.Btcfdel.Text = oLang.oReadLangFromIni("CalibrationForm", "Text_btcfdel");
             cf.BtOk.Font = frame.CurFont;
-            cf.BtOk.Text = this.oLang.oReadLangFromIni("CalibrationForm", "Text_btOK");
+            cf.BtOk.Text = oLang.oReadLangFromIni("CalibrationForm", "Text_btOK");
             cf.BtCancel.Font = frame.CurFont;
-            cf.BtCancel.Text = this.oLang.oReadLangFromIni("CalibrationForm", "Text_btCancel");
+            cf.BtCancel.Text = oLang.oReadLangFromIni("CalibrationForm", "Text_btCancel");
             
             // The saved unit is applied only if it is a valid index into the current unit list, so
             // a stale value cannot throw when it is assigned.

@@ -13,14 +13,12 @@ using AxKoDrawLib;
 using Timer = System.Timers.Timer;
 
 using Veltetec.oComponent;
-using Accord.Imaging.Filters;
 
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Drawing.Drawing2D;
 
 using Veltetec.oTool;
-using Excel = Microsoft.Office.Interop.Excel;
 
 using System.Linq;
 using Point = System.Drawing.Point;

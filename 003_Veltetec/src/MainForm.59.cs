@@ -11,16 +11,12 @@ using System.Drawing.Imaging;
 
 
 
-using EGIOBJ2;
 
-using Velneto;
 
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Proxies;
 using System.Runtime.Remoting.Messaging;
 
-using Veltetec.KoFramework;
-using reg = Veltetec.KoFramework.Regedit;
 
 namespace Veltetec
 {

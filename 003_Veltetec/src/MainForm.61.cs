@@ -9,12 +9,7 @@ namespace Veltetec
     using NPOI.HSSF.UserModel;
     using NPOI.SS.UserModel;
     using NPOI.XSSF.UserModel;
-    using oComponent;
-    using oHardwareInformation.Micrometer;
     using Veltetec.oTool;
-    using oTool;
-    using oTool4;
-    using oTool4.PackingDString;
     using System;
     using System.Drawing;
     using System.Drawing.Imaging;
@@ -72,9 +67,9 @@ namespace Veltetec
                     application.Selection.Cells.VerticalAlignment = WdCellVerticalAlignment.wdCellAlignVerticalCenter;
                     // Header texts come from the language file so the report follows the UI
                     // language.
-                    table.Cell(1, 1).Range.Text = oTool4.oLang.oReadLangFromIni("ExportText", "text1");
-                    table.Cell(1, 2).Range.Text = oTool4.oLang.oReadLangFromIni("ExportText", "text2");
-                    table.Cell(1, 3).Range.Text = oTool4.oLang.oReadLangFromIni("ExportText", "text3");
+                    table.Cell(1, 1).Range.Text = oLang.oReadLangFromIni("ExportText", "text1");
+                    table.Cell(1, 2).Range.Text = oLang.oReadLangFromIni("ExportText", "text2");
+                    table.Cell(1, 3).Range.Text = oLang.oReadLangFromIni("ExportText", "text3");
                     // Only screens 0 and 1 have result lists; any other index gives a table with
                     // the header alone.
                     int index = this.GetDispalyScreensIndex();
@@ -252,7 +247,7 @@ namespace Veltetec
                         else
                         {
                             StringBuilder builder4 = new StringBuilder(260);
-                            oTool4.oDshowEx.GetSnapFilePath(this.frame.SelectedCam.DevPtr, builder4);
+                            oDshowEx.GetSnapFilePath(this.frame.SelectedCam.DevPtr, builder4);
                             path = builder4.ToString();
                         }
                         // A PDF snapshot cannot go into Word as a picture, so the view is saved as

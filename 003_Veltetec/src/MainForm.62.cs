@@ -5,7 +5,6 @@ using AxKoDrawLib;
 using Newtonsoft.Json;
 using Veltetec.oTool;
 using Veltetec.oComponent;
-using Accord.Imaging;
 using System.Drawing.Imaging;
 
 

@@ -2,14 +2,11 @@ using System;
 using System.Windows.Forms;
 using System.IO.Ports;
 using AxKoDrawLib;
-using Veltetec.mc;
 using Veltetec;
 using Newtonsoft.Json;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
 
-using Accord.Imaging.Filters;
-using Accord.Imaging;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 #pragma warning disable CS1591

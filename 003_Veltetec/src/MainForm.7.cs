@@ -2,21 +2,12 @@ using System;
 using System.Windows.Forms;
 using Veltetec.oComponent;
 using System.Threading;
-using com.lib.kowin;
 using Microsoft.VisualBasic;
 using Veltetec.oTool;
-using KoAviFileLib;
-using KovaCcsLib;
 using Newtonsoft.Json;
-using LibLogic4_3;
 using System.Runtime.InteropServices.ComTypes;
 using AxKoDrawLib;
 using Microsoft.Win32;
-using Accord.Imaging.Filters;
-using Accord.Imaging;
-using Accord.Imaging.ColorReduction;
-using Accord.Math.ComplexNumbers;
-using Veltetec.Libraries.sysfunc;
 
 namespace Veltetec
 {

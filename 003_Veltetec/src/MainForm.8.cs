@@ -10,13 +10,9 @@ using Microsoft.Win32;
 using Veltetec.oTool;
 using Veltetec.oComponent;
 using Veltetec.oComponent.Utility.Enum;
-using Veltetec.oComponent.Utility.Struct;
-using Veltetec.oComponent.Utility;
 
 using AxKoDrawLib;
 
-using Accord.Imaging.Filters;
-using Accord.Imaging;
 
 
 namespace Veltetec

@@ -1,16 +1,7 @@
-using Accord.Imaging.Filters;
-using AccordToOpencv;
 using AppSetZentatoId;
-using KoExFunctionClass;
-using KoPaint;
 using Veltetec.oComponent;
-using Veltetec.oComponent.Utility;
 using Veltetec.oTool;
-using Veltetec.oTool.Input;
-using Veltetec.oTool.TheToolBarKoPaint;
 using Veltetec.oTool.TheUpperToolbar;
-using oTool.Measure;
-using Premier;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

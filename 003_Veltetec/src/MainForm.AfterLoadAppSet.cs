@@ -5,14 +5,7 @@ using System.Windows.Forms;
 using System.Text;
 using Veltetec.oTool;
 using Veltetec.oTool.TheUpperToolbar;
-using BlueBrick;
-using Blueboy;
-using Veltetec.Utilitys;
-using WELSANO.MoreLabel;
-using WELSANO.ReftencChange;
-using System.Speech.Synthesis;
 using AxKoDrawLib;
-using KoDrawLib;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 

@@ -1,13 +1,3 @@
-using Extensibility;
-using KoBBCodec;
-using KogakuDigitalCommon;
-using KxDataTable.Setting;
-using KxSerialComm;
-using Veltetec.Dialog;
-using Veltetec.KogakuDigital.oComponent;
-using Veltetec.PDF.Imaging;
-using opennetlib;
-using SDC;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -698,7 +688,7 @@ namespace Veltetec
             // 
             // ProScopeButtonTimer
             // 
-            this.ProScopeButtonTimer.Interval = 3000;
+            this.SelvaLixButtonTimer.Interval = 3000;
             // 
             // button3
             // 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using oCapture4.deCapture;
 using AxKoDrawLib;
 using System.Drawing;
 

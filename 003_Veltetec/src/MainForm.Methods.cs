@@ -6,8 +6,6 @@ using System.Net.Cache;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using Accord.Imaging.ColorReduction;
-using Accord.Imaging.Converters;
 using Microsoft.Office.Interop.Word;
 using Microsoft.Win32;
 using Newtonsoft.Json;

@@ -7,7 +7,6 @@ using System.IO;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
-using AccordImage = Accord.Imaging;
 using Newtonsoft.Json;
 using Veltetec;
 using Veltetec.oComponent;

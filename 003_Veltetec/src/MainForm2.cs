@@ -3,7 +3,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Drawing;
-using Accord.Imaging.Filters;
 using System.Diagnostics;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
@@ -15,15 +14,9 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.Remoting;
 using System.Security.Cryptography;
 using Microsoft.Win32;
-using UsbSDK;
 using AxKoDrawLib;
 using Veltetec.oTool;
-using Veltetec.oIniFile;
 using Newtonsoft.Json.Linq;
-using Veltetec.oTool.oIOTool;
-using Veltetec.iOS_Measure.iOSMeasureTool;
-using iOSMeasureInterface;
-using iOSMeasureV2_Tools;
 namespace Veltetec
 {
     public partial class MainForm : Veltetec.KoPaLayoutForm

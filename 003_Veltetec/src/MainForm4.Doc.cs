@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using AxKoDrawLib;
-using KoDrawLib;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -11,7 +10,6 @@ using Newtonsoft.Json.Linq;
 using Veltetec.oComponent;
 using Veltetec.oTool;
 using Veltetec.oTool.TheUpperToolbar;
-using Veltetec.oTool.DocToolbox;
 using FloatingToolStrip;
 
 namespace Veltetec

@@ -8,8 +8,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Drawing;
 using Veltetec.oComponent;
-using Accord.Imaging;
-using Accord.Imaging.Filters;
 using AxKoDrawLib;
 using System.Drawing.Imaging;
 using Veltetec.oTool;

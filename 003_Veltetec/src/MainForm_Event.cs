@@ -3,14 +3,12 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Threading;
-using oFunctionLib;
 using Microsoft.Win32;
 using System.Text.RegularExpressions;
 using System.Security.Cryptography;
 using System.Timers;
 using Newtonsoft.Json.Linq;
 using System.Net;
-using Veltetec.oLogger;
 
 
 namespace Veltetec
@@ -349,7 +347,7 @@ namespace Veltetec
              }
              // The first tick may use any interval. After it, the detection setup repeats every
              // second.
-             ProScopeButtonTimer.Interval = 1000;
+             SelvaLixButtonTimer.Interval = 1000;
          }
          private void Flit_SelectedIndexChanged(object sender, System.EventArgs e)
          {

@@ -8,8 +8,7 @@ using System.IO.Ports;
 
 using Veltetec.oComponent;
 using Veltetec.oTool;
-using Veltetec.Library.ImageLibrary;
-using dShare.Helper;
+using Veltetec.Forms;
 
 namespace Veltetec
 {
