@@ -7,7 +7,8 @@ namespace Veltetec.oComponent
 {
     /// <summary>
     /// 带边框与角标的面板, 用作分屏中的一个屏幕。
-    /// BoarderStyle 指定画哪几条边; 选中时四边都用前景色画出; ShowLabel 时在 LabelLocation 角显示 LableText。
+    /// BoarderStyle 指定用前景色画哪几条边; ShowLabel 时在 LabelLocation 角显示 LableText;
+    /// Selected 表示该屏幕被选中(由 ScreenPanelEx 标出)。
     /// </summary>
     public class PanelEx : Panel
     {
@@ -28,7 +29,16 @@ namespace Veltetec.oComponent
         public int Index { get { return index; } set { index = value; } }
 
         [Category("Custom"), DefaultValue(false)]
-        public bool Selected { get { return selected; } set { if (selected != value) { selected = value; Invalidate(); } } }
+        public bool Selected
+        {
+            get { return selected; }
+            set
+            {
+                if (selected == value) return;
+                selected = value;
+                if (Parent != null) Parent.Invalidate();
+            }
+        }
 
         [Category("Custom"), DefaultValue(false)]
         public bool ShowLabel { get { return showLabel; } set { showLabel = value; Invalidate(); } }
@@ -47,8 +57,8 @@ namespace Veltetec.oComponent
             base.OnPaint(e);
             Graphics g = e.Graphics;
             Rectangle rc = new Rectangle(0, 0, Width - 1, Height - 1);
-            AnchorStyles sides = selected ? (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right) : boarderStyle;
-            using (Pen pen = new Pen(ForeColor, selected ? 2 : 1))
+            AnchorStyles sides = boarderStyle;
+            using (Pen pen = new Pen(ForeColor))
             {
                 if ((sides & AnchorStyles.Top) != 0) g.DrawLine(pen, rc.Left, rc.Top, rc.Right, rc.Top);
                 if ((sides & AnchorStyles.Bottom) != 0) g.DrawLine(pen, rc.Left, rc.Bottom, rc.Right, rc.Bottom);

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace Veltetec.oComponent
+{
+    /// <summary>
+    /// 分组框
+    /// </summary>
+    public class GroupBoxEx : GroupBox
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace Veltetec.oComponent
+{
+    /// <summary>
+    /// 文本框
+    /// </summary>
+    public class TextBoxEx : TextBox
+    {
+    }
+}
