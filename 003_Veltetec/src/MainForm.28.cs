@@ -47,6 +47,54 @@ namespace Veltetec
         [DllImport("user32")]
         static public extern int ClientToScreen(int hwnd, ref POINTAPI lpPoint);
 
+        // The other Windows calls and message numbers MainForm uses.
+        private const int WM_KEYDOWN = 0x0100;
+        private const int WM_MOUSEMOVE = 0x0200;
+        private const int WM_LBUTTONDOWN = 0x0201;
+        private const int WM_RBUTTONDOWN = 0x0204;
+        private const int WM_MOUSEWHEEL = 0x020A;
+        private const int WM_FindWiFiCamera = 0x0400 + 100;   // WM_USER + n: the program's own messages
+        private const int WM_IPCamPreRs = 0x0400 + 101;
+        private const int CSIDL_COMMON_DOCUMENTS = 0x002E;
+        private const int VK_SPACE = 0x20;
+
+        [DllImport("user32")]
+        static extern bool GetWindowRect(IntPtr hWnd, ref System.Drawing.Rectangle lpRect);
+        [DllImport("user32")]
+        static extern bool GetWindowRect(IntPtr hWnd, ref RECT lpRect);
+        [DllImport("user32")]
+        static extern IntPtr SetFocus(IntPtr hWnd);
+        [DllImport("user32")]
+        static extern bool GetCursorPos(out POINT lpPoint);
+        [DllImport("user32")]
+        static extern bool SetCursorPos(int X, int Y);
+        [DllImport("user32")]
+        static extern void mouse_event(int dwFlags, int dx, int dy, int dwData, IntPtr dwExtraInfo);
+        [DllImport("user32")]
+        static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
+        [DllImport("user32")]
+        static extern bool PostMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
+        [DllImport("user32")]
+        static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
+        [DllImport("user32")]
+        static extern int GetWindowPlacement(IntPtr hWnd, ref WINDOWPLACEMENT lpwndpl);
+        [DllImport("user32")]
+        static extern IntPtr GetDC(IntPtr hWnd);
+        [DllImport("user32")]
+        static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
+        [DllImport("gdi32")]
+        static extern int GetDeviceCaps(IntPtr hdc, int nIndex);
+        [DllImport("user32")]
+        static extern bool UnregisterHotKey(IntPtr hWnd, int id);
+        [DllImport("shell32")]
+        static extern IntPtr ShellExecute(IntPtr hwnd, string lpOperation, string lpFile, string lpParameters, string lpDirectory, int nShowCmd);
+        [DllImport("shell32")]
+        static extern bool SHGetSpecialFolderPath(IntPtr hwndOwner, StringBuilder lpszPath, int nFolder, int fCreate);
+        [DllImport("kernel32")]
+        static extern bool SetProcessWorkingSetSize(IntPtr hProcess, int dwMinimumWorkingSetSize, int dwMaximumWorkingSetSize);
+        [DllImport("psapi")]
+        static extern bool EmptyWorkingSet(IntPtr hProcess);
+
         #endregion
         /// <summary>
         /// Reads the saved line type, width, transparency and colour from the product's ini file

@@ -607,6 +607,23 @@ namespace Veltetec
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
         public delegate void CallbackDelegateVideoSizeCB(int width, int height, IntPtr context);
 
+        // The network camera stream decoder: a context per player, drawing into a window handle.
+        [DllImport("hwDecodeSDK", CallingConvention = CallingConvention.Cdecl)]
+        public static extern IntPtr Decode_CreateCtrl();
+        [DllImport("hwDecodeSDK", CallingConvention = CallingConvention.Cdecl)]
+        public static extern void Decode_DestroyCtrl(IntPtr ctx);
+        [DllImport("hwDecodeSDK", CallingConvention = CallingConvention.Cdecl)]
+        public static extern void Decode_SetVideoSizeCallBack(IntPtr ctx, CallbackDelegateVideoSizeCB callback, IntPtr user);
+        /// <summary>Returns 0 when playback of the url starts.</summary>
+        [DllImport("hwDecodeSDK", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int Decode_StartVideo(IntPtr ctx, int mode, IntPtr hwnd, string url);
+        [DllImport("hwDecodeSDK", CallingConvention = CallingConvention.Cdecl)]
+        public static extern void Decode_GetSize(IntPtr ctx, ref int width, ref int height);
+        [DllImport("hwDecodeSDK", CallingConvention = CallingConvention.Cdecl)]
+        public static extern void Decode_StartRecorder(IntPtr ctx, string path);
+        [DllImport("hwDecodeSDK", CallingConvention = CallingConvention.Cdecl)]
+        public static extern void Decode_StopRecorder(IntPtr ctx);
+
         /// <summary>
         /// Implicit values start at 0. Reordering members changes the numbers they stand for.
         /// </summary>
