@@ -269,7 +269,7 @@ namespace Veltetec
                 ct_anchor.locked = false;
                 ct_anchor.layoutInCell = true;
                 ct_anchor.allowOverlap = true;
-                NPOI.OpenXmlFormats.Dml.WordProcessing.CT_Positive2D ct_positive = new NPOI.OpenXmlFormats.Dml.WordProcessing.CT_Positive2D();
+                NPOI.OpenXmlFormats.Dml.CT_Point2D ct_positive = NPOI.OpenXmlFormats.Dml.CT_Point2D.Parse(new System.Xml.XmlDocument().CreateElement("wp:simplePos", "http://schemas.openxmlformats.org/drawingml/2006/wordprocessingDrawing"), null); // parsed so NPOI writes it as wp:simplePos
                 ct_positive.x = 0;
                 ct_positive.y = 0;
                 NPOI.OpenXmlFormats.Dml.WordProcessing.CT_EffectExtent ct_effect = new NPOI.OpenXmlFormats.Dml.WordProcessing.CT_EffectExtent();
@@ -406,8 +406,11 @@ namespace Veltetec
                     bb = 2500000;
                 }
                 fs = new FileStream(savepath, FileMode.Open, FileAccess.Read);           //直接用图片路径初始化有占用
-                r0.AddPicture(fs, (int) NPOI.XWPF.UserModel.PictureType.PNG, "1.jpg", aa, bb, ct_h, ct_v, (object) ct_wrap, ct_anchor,
-                    ct_positive, ct_effect);//第2个参数是图片的类型
+                r0.AddPicture(fs, (int) NPOI.XWPF.UserModel.PictureType.PNG, "1.jpg", aa, bb);//第2个参数是图片的类型
+                var ct_drawing = r0.GetCTR().GetDrawingArray(0); var ct_inline = ct_drawing.inline[0]; // NPOI adds it inline: move it into the floating anchor
+                ct_anchor.simplePos = ct_positive; ct_anchor.positionH = ct_h; ct_anchor.positionV = ct_v; ct_anchor.wrapSquare = ct_wrap; ct_anchor.effectExtent = ct_effect;
+                ct_anchor.extent = ct_inline.extent; ct_anchor.docPr = ct_inline.docPr; ct_anchor.graphic = ct_inline.graphic;
+                ct_drawing.inline.Clear(); ct_drawing.anchor = new System.Collections.Generic.List<NPOI.OpenXmlFormats.Dml.WordProcessing.CT_Anchor> { ct_anchor };
                 fs.Close();
 
                 doc.Write(ms);

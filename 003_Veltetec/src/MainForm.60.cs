@@ -256,7 +256,7 @@ namespace Veltetec
                     Anchor.layoutInCell = true;
                     Anchor.allowOverlap = true;
 
-                    CT_Positive2D extent = new CT_Positive2D();
+                    CT_Point2D extent = CT_Point2D.Parse(new System.Xml.XmlDocument().CreateElement("wp:simplePos", "http://schemas.openxmlformats.org/drawingml/2006/wordprocessingDrawing"), null); // parsed so NPOI writes it as wp:simplePos
                     extent.x = 0;
                     extent.y = 0;
                     CT_EffectExtent effectExtent = new CT_EffectExtent();
@@ -290,7 +290,11 @@ namespace Veltetec
                     // The image stream is read by AddPicture and closed straight afterwards. A
                     // failure between open and close skips the Close.
                     fs = new FileStream(templatePath, FileMode.Open, FileAccess.Read);
-                    r.AddPicture(fs, (int)NPOI.XWPF.UserModel.PictureType.PNG, "1.jpg", image_width, image_height, posH, posV, square, Anchor, extent, effectExtent);
+                    r.AddPicture(fs, (int)NPOI.XWPF.UserModel.PictureType.PNG, "1.jpg", image_width, image_height);
+                    var ct_drawing = r.GetCTR().GetDrawingArray(0); var ct_inline = ct_drawing.inline[0]; // NPOI adds it inline: move it into the floating anchor
+                    Anchor.simplePos = extent; Anchor.positionH = posH; Anchor.positionV = posV; Anchor.wrapSquare = square; Anchor.effectExtent = effectExtent;
+                    Anchor.extent = ct_inline.extent; Anchor.docPr = ct_inline.docPr; Anchor.graphic = ct_inline.graphic;
+                    ct_drawing.inline.Clear(); ct_drawing.anchor = new System.Collections.Generic.List<CT_Anchor> { Anchor };
                     fs.Close();
                     // The whole document is serialised to memory before anything touches the
                     // chosen file. A failure while building it leaves the target untouched.

@@ -57,7 +57,7 @@ namespace Veltetec
                     application.Selection.TypeParagraph();
                     // The table starts with two rows: the header and the first data row. Each
                     // filled row below adds one more.
-                    Table table = document.Tables.Add(application.Selection.Range, 2, 3, ref missingType, ref missingType);
+                    Microsoft.Office.Interop.Word.Table table = document.Tables.Add(application.Selection.Range, 2, 3, ref missingType, ref missingType);
                     table.Borders.OutsideLineStyle = WdLineStyle.wdLineStyleThickThinLargeGap;
                     table.Borders.InsideLineStyle = WdLineStyle.wdLineStyleSingle;
                     // Column widths are in points, 470 in total.
