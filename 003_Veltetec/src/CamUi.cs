@@ -230,7 +230,7 @@ namespace Veltetec
                 if (Application.ProductName == "JCAM")
                     keys = KeyList.JCAMcamKeyList;
                 else if (Application.ProductName == "KoPa Cam" || Application.ProductName == "Anyty FILM READER")
-                    keys = KeyList.KoPaCamcamKeyList;
+                    keys = KeyList.SelneZoCamcamKeyList;
                 else if (Application.ProductName == "GR Cam")
                     keys = KeyList.RGcamKeyList;
                 else if (Application.ProductName == "3R Anyty  Microscope 03U" || Application.ProductName == "3R Anyty SSDT Microscope")//(U)
@@ -238,19 +238,19 @@ namespace Veltetec
                 else if (Application.ProductName == "3R Anyty  Microscope 03W")//(W)
                     keys = KeyList.RRR_W_KeyList;
                 else if (Application.ProductName == "JinSong")
-                    keys = KeyList.JinSongKeyList;
+                    keys = KeyList.camKeyList; // KeyList holds no JinSong table
                 else if (Application.ProductName == "GXCAM")
-                    keys = KeyList.GXCAMKeyList;
+                    keys = KeyList.camKeyList; // KeyList holds no GXCAM table
                 else if (Application.ProductName == "AnytyWiFiMicroscope")
-                    keys = KeyList.AnytyWiFiMicroscopeKeyList;
+                    keys = KeyList.ValmelinWiFiMicroscopeKeyList;
                 else if (Application.ProductName == "DIGIPHOT CAM")
-                    keys = KeyList.DIGIPHOTCAMKeyList;
+                    keys = KeyList.CYDEVIOCAMKeyList;
                 else if (Application.ProductName == "GXCapture-O")
-                    keys = KeyList.GXCAPTUREKeyList;
+                    keys = KeyList.MELBETORKeyList;
                 else if (Application.ProductName == "Proscope Capture")
-                    keys = KeyList.ProscopeCaptureKeyList;
+                    keys = KeyList.SelvalixCaptureKeyList;
                 else if (Application.ProductName == "Pixit Pro" || Application.ProductName == "Pixit Pro.A" || Application.ProductName == "Pixit Pro.A4")
-                    keys = KeyList.PixitProKeyList;
+                    keys = KeyList.camKeyList; // KeyList holds no Pixit Pro table
                 else if (Application.ProductName == "ISM-DM40" || Application.ProductName == "ISM-ZS60")
                     keys = KeyList.INSIZEISMDM40CamKeyList;
                 else if (Application.ProductName == "Micro Capture" ||
@@ -288,7 +288,7 @@ namespace Veltetec
              )
                     keys = KeyList.MicroCamKeyList;
                 else if (Application.ProductName == "KoPa Capture" && Application.ProductVersion == "9.9.9.9")
-                    keys = KeyList.KoPaCaptureVersionKeyList;
+                    keys = KeyList.SelneZoCaptureVersionKeyList;
                 else
                     keys = KeyList.camKeyList;
                 // This getter has side effects. The first matching key in list order wins and sets

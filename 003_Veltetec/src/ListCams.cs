@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using ZentatoForm.Win64;
-using oUvcLib64;
 
 using System.Threading;
 

@@ -4,12 +4,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ZentatoForm.Win64;
 
 using Veltetec.oComponent.Controls;
 
 using System.Collections.Generic;
-using oUvcLib64;
 
 namespace Veltetec
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.IO;
 using System.Collections.Specialized;
-using oTool4;
 using System.Runtime.InteropServices;
 namespace oPhotoAlbum2
 {
