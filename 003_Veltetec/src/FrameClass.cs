@@ -103,8 +103,8 @@ namespace Veltetec
         /// <summary>
         /// Reads the product's settings file. The product's own values are in the section named
         /// after the product (where "Language" is kept too); the default cameras are in
-        /// [DefaultCam] and IsSaveVideoParam in [VideoParam], as the rest of the program keeps
-        /// them.
+        /// [DefaultCam], IsSaveVideoParam in [VideoParam] and IsWiFi in [AdsetForm], where the
+        /// rest of the program keeps them.
         /// </summary>
         public FrameClass(string iniFilePath)
         {
@@ -130,7 +130,7 @@ namespace Veltetec
 
             IsDocToVideo = Read(ini, app, "IsDocToVideo", "False") == "True";
             IsRecordAudio = Read(ini, app, "IsRecordAudio", "False") == "True";
-            IsWiFi = Read(ini, app, "IsWiFi", "false") == "true";
+            IsWiFi = Read(ini, "AdsetForm", "IsWiFi", "false") == "true";
             IsSaveVideoParam = Read(ini, "VideoParam", "IsSaveVideoParam", "False") == "True";
             int degree;
             videoDegree = int.TryParse(Read(ini, app, "videoDegree", "0"), out degree) ? degree : 0;
