@@ -45,6 +45,9 @@ namespace Veltetec.oTool
             this.cbPreviewRes = new oComponent.ComboBoxEx();
             this.cbSnapRes = new oComponent.ComboBoxEx();
             this.cbSnapFileType = new oComponent.ComboBoxEx();
+            this.plHDMI_Rs = new System.Windows.Forms.Panel();
+            this.lbcbHDMI_Rs = new System.Windows.Forms.Label();
+            this.cbHDMI_Rs = new oComponent.ComboBoxEx();
             this.btCA800_LanStat = new oComponent.TipButton();
             this.dpibox = new oComponent.GroupBoxEx();
             this.radioButtonEx1 = new oComponent.RadioButtonEx();
@@ -61,6 +64,7 @@ namespace Veltetec.oTool
             this.KoWndClipBox.SuspendLayout();
             this.TwoCamBox.SuspendLayout();
             this.dpibox.SuspendLayout();
+            this.plHDMI_Rs.SuspendLayout();
             this.SuspendLayout();
             // 
             // fpnVideoAdjust
@@ -77,6 +81,8 @@ namespace Veltetec.oTool
             this.fpnVideoAdjust.Controls.Add(this.cbSnapRes);
             this.fpnVideoAdjust.Controls.Add(this.pllbcbSnapFileType);
             this.fpnVideoAdjust.Controls.Add(this.cbSnapFileType);
+            this.fpnVideoAdjust.Controls.Add(this.plHDMI_Rs);
+            this.fpnVideoAdjust.Controls.Add(this.cbHDMI_Rs);
             this.fpnVideoAdjust.Controls.Add(this.Ck_ImageAdd_4K_3840);
             this.fpnVideoAdjust.Controls.Add(this.btCA800_LanStat);
             this.fpnVideoAdjust.Controls.Add(this.dpibox);
@@ -390,6 +396,34 @@ namespace Veltetec.oTool
             this.cbSnapFileType.Visible = false;
             this.cbSnapFileType.VisibleChanged += new System.EventHandler(this.cbSnapFileType_VisibleChanged);
             // 
+            // plHDMI_Rs
+            // 
+            this.plHDMI_Rs.Controls.Add(this.lbcbHDMI_Rs);
+            this.plHDMI_Rs.Location = new System.Drawing.Point(13, 462);
+            this.plHDMI_Rs.Name = "plHDMI_Rs";
+            this.plHDMI_Rs.Size = new System.Drawing.Size(202, 22);
+            this.plHDMI_Rs.TabIndex = 131;
+            this.plHDMI_Rs.Visible = false;
+            // 
+            // lbcbHDMI_Rs
+            // 
+            this.lbcbHDMI_Rs.Location = new System.Drawing.Point(23, 4);
+            this.lbcbHDMI_Rs.Name = "lbcbHDMI_Rs";
+            this.lbcbHDMI_Rs.Size = new System.Drawing.Size(170, 14);
+            this.lbcbHDMI_Rs.TabIndex = 0;
+            this.lbcbHDMI_Rs.Text = "HDMI分辨率";
+            // 
+            // cbHDMI_Rs
+            // 
+            this.cbHDMI_Rs.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbHDMI_Rs.FormattingEnabled = true;
+            this.cbHDMI_Rs.Location = new System.Drawing.Point(33, 485);
+            this.cbHDMI_Rs.Margin = new System.Windows.Forms.Padding(23, 1, 3, 3);
+            this.cbHDMI_Rs.Name = "cbHDMI_Rs";
+            this.cbHDMI_Rs.Size = new System.Drawing.Size(110, 20);
+            this.cbHDMI_Rs.TabIndex = 132;
+            this.cbHDMI_Rs.Visible = false;
+            // 
             // btCA800_LanStat
             // 
             this.btCA800_LanStat.Exclusion = true;
@@ -470,6 +504,7 @@ namespace Veltetec.oTool
             this.KoWndClipBox.PerformLayout();
             this.TwoCamBox.ResumeLayout(false);
             this.dpibox.ResumeLayout(false);
+            this.plHDMI_Rs.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
@@ -507,5 +542,11 @@ namespace Veltetec.oTool
         public System.Windows.Forms.Label lbcbSnapRes;
         public System.Windows.Forms.PictureBox pixit_pro_A_left_logo;
         public oComponent.TipButton btCA800_LanStat;
+        /// <summary>
+        /// HDMI 输出分辨率: 标题栏与下拉框, 由主窗体按设备显示并填入选项
+        /// </summary>
+        public System.Windows.Forms.Panel plHDMI_Rs;
+        private System.Windows.Forms.Label lbcbHDMI_Rs;
+        public oComponent.ComboBoxEx cbHDMI_Rs;
     }
 }

@@ -44,6 +44,7 @@ namespace Veltetec.oTool
                 this.cbSnapFileType.BackColor = value;
                 this.cbPreviewRes.BackColor = value;
                 this.cbSnapRes.BackColor = value;
+                this.cbHDMI_Rs.BackColor = value;
                 this.displayCtrlW.BackColor = value;
             }
         }
@@ -82,6 +83,8 @@ namespace Veltetec.oTool
 
                 this.cbPreviewRes.ForeColor = value; 
                this.cbSnapRes.ForeColor = value;
+                this.lbcbHDMI_Rs.ForeColor = value;
+                this.cbHDMI_Rs.ForeColor = value;
                 this.cbSnapFileType.ForeColor = value;               
                 this.dpibox.ForeColor = value;
                 this.displayCtrlW.ForeColor = value;

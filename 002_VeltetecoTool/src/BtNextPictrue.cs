@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+
+namespace Veltetec.oTool
+{
+    /// <summary>
+    /// 下一张图片的按钮
+    /// </summary>
+    public partial class BtNextPictrue : UserControl
+    {
+        public BtNextPictrue()
+        {
+            InitializeComponent();
+            Rs.SetImages(btNext, "oTool.Resources.BtNextPictrue.btNext");
+        }
+    }
+}

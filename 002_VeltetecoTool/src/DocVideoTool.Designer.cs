@@ -1,0 +1,207 @@
+namespace Veltetec.oTool
+{
+    partial class DocVideoTool
+    {
+        /// <summary>
+        /// 必需的设计器变量
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.bt0 = new Veltetec.oComponent.TipButton();
+            this.bt1 = new Veltetec.oComponent.TipButton();
+            this.bt2 = new Veltetec.oComponent.TipButton();
+            this.bt3 = new Veltetec.oComponent.TipButton();
+            this.bt4 = new Veltetec.oComponent.TipButton();
+            this.bt5 = new Veltetec.oComponent.TipButton();
+            this.bt6 = new Veltetec.oComponent.TipButton();
+            this.bt7 = new Veltetec.oComponent.TipButton();
+            this.bt8 = new Veltetec.oComponent.TipButton();
+            this.bt9 = new Veltetec.oComponent.TipButton();
+            this.bt10 = new Veltetec.oComponent.TipButton();
+            this.SuspendLayout();
+            // 
+            // bt0
+            // 
+            this.bt0.Exclusion = true;
+            this.bt0.ExclusionContainer = this;
+            this.bt0.ForeColor = System.Drawing.Color.White;
+            this.bt0.Location = new System.Drawing.Point(4, 4);
+            this.bt0.Name = "bt0";
+            this.bt0.SelfLocking = true;
+            this.bt0.Size = new System.Drawing.Size(30, 30);
+            this.bt0.TabIndex = 0;
+            this.bt0.Text = "影像调整";
+            // 
+            // bt1
+            // 
+            this.bt1.Exclusion = true;
+            this.bt1.ExclusionContainer = this;
+            this.bt1.ForeColor = System.Drawing.Color.White;
+            this.bt1.Location = new System.Drawing.Point(4, 60);
+            this.bt1.Name = "bt1";
+            this.bt1.SelfLocking = true;
+            this.bt1.Size = new System.Drawing.Size(30, 30);
+            this.bt1.TabIndex = 1;
+            this.bt1.Text = "影像参数";
+            // 
+            // bt2
+            // 
+            this.bt2.Exclusion = true;
+            this.bt2.ExclusionContainer = this;
+            this.bt2.ForeColor = System.Drawing.Color.White;
+            this.bt2.Location = new System.Drawing.Point(4, 116);
+            this.bt2.Name = "bt2";
+            this.bt2.SelfLocking = true;
+            this.bt2.Size = new System.Drawing.Size(30, 30);
+            this.bt2.TabIndex = 2;
+            this.bt2.Text = "绘图";
+            // 
+            // bt3
+            // 
+            this.bt3.Exclusion = true;
+            this.bt3.ExclusionContainer = this;
+            this.bt3.ForeColor = System.Drawing.Color.White;
+            this.bt3.Location = new System.Drawing.Point(4, 172);
+            this.bt3.Name = "bt3";
+            this.bt3.SelfLocking = true;
+            this.bt3.Size = new System.Drawing.Size(30, 30);
+            this.bt3.TabIndex = 3;
+            this.bt3.Text = "测量";
+            // 
+            // bt4
+            // 
+            this.bt4.Exclusion = true;
+            this.bt4.ExclusionContainer = this;
+            this.bt4.ForeColor = System.Drawing.Color.White;
+            this.bt4.Location = new System.Drawing.Point(4, 228);
+            this.bt4.Name = "bt4";
+            this.bt4.SelfLocking = true;
+            this.bt4.Size = new System.Drawing.Size(30, 30);
+            this.bt4.TabIndex = 4;
+            this.bt4.Text = "功能";
+            // 
+            // bt5
+            // 
+            this.bt5.Exclusion = true;
+            this.bt5.ExclusionContainer = this;
+            this.bt5.ForeColor = System.Drawing.Color.White;
+            this.bt5.Location = new System.Drawing.Point(4, 284);
+            this.bt5.Name = "bt5";
+            this.bt5.SelfLocking = true;
+            this.bt5.Size = new System.Drawing.Size(30, 30);
+            this.bt5.TabIndex = 5;
+            this.bt5.Text = "特效";
+            // 
+            // bt6
+            // 
+            this.bt6.Exclusion = true;
+            this.bt6.ExclusionContainer = this;
+            this.bt6.ForeColor = System.Drawing.Color.White;
+            this.bt6.Location = new System.Drawing.Point(4, 340);
+            this.bt6.Name = "bt6";
+            this.bt6.SelfLocking = true;
+            this.bt6.Size = new System.Drawing.Size(30, 30);
+            this.bt6.TabIndex = 6;
+            this.bt6.Text = "工具栏";
+            // 
+            // bt7
+            // 
+            this.bt7.Exclusion = true;
+            this.bt7.ExclusionContainer = this;
+            this.bt7.ForeColor = System.Drawing.Color.White;
+            this.bt7.Location = new System.Drawing.Point(4, 396);
+            this.bt7.Name = "bt7";
+            this.bt7.SelfLocking = true;
+            this.bt7.Size = new System.Drawing.Size(30, 30);
+            this.bt7.TabIndex = 7;
+            this.bt7.Text = "橡皮擦";
+            // 
+            // bt8
+            // 
+            this.bt8.Exclusion = true;
+            this.bt8.ExclusionContainer = this;
+            this.bt8.ForeColor = System.Drawing.Color.White;
+            this.bt8.Location = new System.Drawing.Point(4, 452);
+            this.bt8.Name = "bt8";
+            this.bt8.SelfLocking = true;
+            this.bt8.Size = new System.Drawing.Size(30, 30);
+            this.bt8.TabIndex = 8;
+            this.bt8.Text = "插入";
+            // 
+            // bt9
+            // 
+            this.bt9.Exclusion = true;
+            this.bt9.ExclusionContainer = this;
+            this.bt9.ForeColor = System.Drawing.Color.White;
+            this.bt9.Location = new System.Drawing.Point(4, 508);
+            this.bt9.Name = "bt9";
+            this.bt9.SelfLocking = true;
+            this.bt9.Size = new System.Drawing.Size(30, 30);
+            this.bt9.TabIndex = 9;
+            this.bt9.Text = "十字线";
+            // 
+            // bt10
+            // 
+            this.bt10.Exclusion = true;
+            this.bt10.ExclusionContainer = this;
+            this.bt10.ForeColor = System.Drawing.Color.White;
+            this.bt10.Location = new System.Drawing.Point(4, 564);
+            this.bt10.Name = "bt10";
+            this.bt10.SelfLocking = true;
+            this.bt10.Size = new System.Drawing.Size(30, 30);
+            this.bt10.TabIndex = 10;
+            this.bt10.Text = "标记";
+            // 
+            // DocVideoTool
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.Controls.Add(this.bt0);
+            this.Controls.Add(this.bt1);
+            this.Controls.Add(this.bt2);
+            this.Controls.Add(this.bt3);
+            this.Controls.Add(this.bt4);
+            this.Controls.Add(this.bt5);
+            this.Controls.Add(this.bt6);
+            this.Controls.Add(this.bt7);
+            this.Controls.Add(this.bt8);
+            this.Controls.Add(this.bt9);
+            this.Controls.Add(this.bt10);
+            this.Name = "DocVideoTool";
+            this.Size = new System.Drawing.Size(164, 598);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private Veltetec.oComponent.TipButton bt0;
+        private Veltetec.oComponent.TipButton bt1;
+        private Veltetec.oComponent.TipButton bt2;
+        private Veltetec.oComponent.TipButton bt3;
+        private Veltetec.oComponent.TipButton bt4;
+        private Veltetec.oComponent.TipButton bt5;
+        private Veltetec.oComponent.TipButton bt6;
+        private Veltetec.oComponent.TipButton bt7;
+        private Veltetec.oComponent.TipButton bt8;
+        private Veltetec.oComponent.TipButton bt9;
+        private Veltetec.oComponent.TipButton bt10;
+    }
+}

@@ -1,0 +1,78 @@
+namespace Veltetec.oTool
+{
+    partial class ScanOcr
+    {
+        /// <summary>
+        /// 必需的设计器变量
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.bt0 = new Veltetec.oComponent.TipButton();
+            this.bt1 = new Veltetec.oComponent.TipButton();
+            this.bt2 = new Veltetec.oComponent.TipButton();
+            this.SuspendLayout();
+            // 
+            // bt0
+            // 
+            this.bt0.ForeColor = System.Drawing.Color.White;
+            this.bt0.Location = new System.Drawing.Point(4, 2);
+            this.bt0.Name = "bt0";
+            this.bt0.Size = new System.Drawing.Size(30, 30);
+            this.bt0.TabIndex = 0;
+            this.bt0.Text = "拍照";
+            // 
+            // bt1
+            // 
+            this.bt1.ForeColor = System.Drawing.Color.White;
+            this.bt1.Location = new System.Drawing.Point(40, 2);
+            this.bt1.Name = "bt1";
+            this.bt1.Size = new System.Drawing.Size(30, 30);
+            this.bt1.TabIndex = 1;
+            this.bt1.Text = "连拍";
+            // 
+            // bt2
+            // 
+            this.bt2.ForeColor = System.Drawing.Color.White;
+            this.bt2.Location = new System.Drawing.Point(76, 2);
+            this.bt2.Name = "bt2";
+            this.bt2.Size = new System.Drawing.Size(30, 30);
+            this.bt2.TabIndex = 2;
+            this.bt2.Text = "暂停预览";
+            // 
+            // ScanOcr
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.Controls.Add(this.bt0);
+            this.Controls.Add(this.bt1);
+            this.Controls.Add(this.bt2);
+            this.Name = "ScanOcr";
+            this.Size = new System.Drawing.Size(112, 34);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private Veltetec.oComponent.TipButton bt0;
+        private Veltetec.oComponent.TipButton bt1;
+        private Veltetec.oComponent.TipButton bt2;
+    }
+}

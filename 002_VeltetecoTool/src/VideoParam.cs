@@ -1,0 +1,71 @@
+using System.Windows.Forms;
+
+namespace Veltetec.oTool
+{
+    /// <summary>
+    /// 摄像头参数面板: 曝光, 白平衡, 亮度/对比度/饱和度/清晰度/伽玛/背光补偿, 电源频率, 补光灯, 对焦。
+    /// 各子控件由主窗体按摄像头的能力显示、设值并挂接事件。
+    /// </summary>
+    public partial class VideoParam : UserControl
+    {
+        public VideoParam()
+        {
+            InitializeComponent();
+            const string rootDir = "oTool.Resources.VideoParam.";
+            Rs.SetImages(btUserExp, rootDir + "btUserExp");
+            Rs.SetImages(btOneExp, rootDir + "btOneExp");
+            Rs.SetImages(btUserWB, rootDir + "btUserWB");
+            Rs.SetImages(btOneWB, rootDir + "btOneWB");
+            Rs.SetImages(btDefaultVideoParma, rootDir + "btDefaultVideoParma");
+        }
+
+        /// <summary>
+        /// Label4, Label6, Label7, Label9, Label10 are the captions of brightness, contrast,
+        /// saturation, power line frequency and backlight compensation.
+        /// </summary>
+        public Label Label4
+        {
+            get { return lbteBrightness; }
+        }
+
+        public Label Label6
+        {
+            get { return lbteContrast; }
+        }
+
+        public Label Label7
+        {
+            get { return lbteSaturation; }
+        }
+
+        public Label Label9
+        {
+            get { return lbcbPowerline; }
+        }
+
+        public Label Label10
+        {
+            get { return lbteBacklightComp; }
+        }
+
+        public Label LbteSharpeness
+        {
+            get { return lbteSharpeness; }
+        }
+
+        public Label LbteR
+        {
+            get { return lbteR; }
+        }
+
+        public Label LbteG
+        {
+            get { return lbteG; }
+        }
+
+        public Label LbteB
+        {
+            get { return lbteB; }
+        }
+    }
+}
