@@ -1,5 +1,4 @@
 using System;
-using System.Deployment.Application;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;

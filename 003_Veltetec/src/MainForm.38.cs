@@ -20,7 +20,6 @@ using System.Net.Sockets;
 
 
 
-using System.Printing;
 using System.Net.NetworkInformation;
 
 

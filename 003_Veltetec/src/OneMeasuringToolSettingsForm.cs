@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using Veltetec;
 using Veltetec.oComponent;
-using Veltetec.oComponent.Render2D;
 using Veltetec.oComponent.FormEx;
 using Veltetec.oTool;
 

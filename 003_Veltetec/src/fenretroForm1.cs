@@ -2,12 +2,9 @@ using System;
 using System.Windows.Forms;
 
 
-using Veltetec.oComponent.Vectormath;
 using Veltetec.oTool;
 using Veltetec.oComponent.FormEx;
-using Veltetec.oComponent.Common;
 using Veltetec.oComponent;
-using Veltetec.oComponent.Render2D;
 
 namespace Veltetec
 {
