@@ -41,15 +41,15 @@ namespace Veltetec.oTool
             // 
             // flowLayoutPanel1
             // 
-            this.flowLayoutPanel1.Controls.Add(this.videoTeRotate1);
-            this.flowLayoutPanel1.Controls.Add(this.teRotate);
-            this.flowLayoutPanel1.Controls.Add(this.fitMirror);
-            this.flowLayoutPanel1.Controls.Add(this.flip);
-            this.flowLayoutPanel1.Controls.Add(this.tezoom);
-            this.flowLayoutPanel1.Controls.Add(this.zoomControl);
-            this.flowLayoutPanel1.Controls.Add(this.changeScreen);
-            this.flowLayoutPanel1.Controls.Add(this.btScreenSyn);
             this.flowLayoutPanel1.Controls.Add(this.splitDocScreen);
+            this.flowLayoutPanel1.Controls.Add(this.btScreenSyn);
+            this.flowLayoutPanel1.Controls.Add(this.changeScreen);
+            this.flowLayoutPanel1.Controls.Add(this.zoomControl);
+            this.flowLayoutPanel1.Controls.Add(this.tezoom);
+            this.flowLayoutPanel1.Controls.Add(this.flip);
+            this.flowLayoutPanel1.Controls.Add(this.fitMirror);
+            this.flowLayoutPanel1.Controls.Add(this.teRotate);
+            this.flowLayoutPanel1.Controls.Add(this.videoTeRotate1);
             this.flowLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.flowLayoutPanel1.FlowDirection = System.Windows.Forms.FlowDirection.LeftToRight;
             this.flowLayoutPanel1.Location = new System.Drawing.Point(0, 0);

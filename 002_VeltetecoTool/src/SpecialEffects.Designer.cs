@@ -95,7 +95,7 @@ namespace Veltetec.oTool
             this.bt3.Exclusion = true;
             this.bt3.ExclusionContainer = this;
             this.bt3.ForeColor = System.Drawing.Color.White;
-            this.bt3.Location = new System.Drawing.Point(19, 54);
+            this.bt3.Location = new System.Drawing.Point(19, 56);
             this.bt3.Name = "bt3";
             this.bt3.SelfLocking = true;
             this.bt3.Size = new System.Drawing.Size(30, 30);
@@ -107,7 +107,7 @@ namespace Veltetec.oTool
             this.bt4.Exclusion = true;
             this.bt4.ExclusionContainer = this;
             this.bt4.ForeColor = System.Drawing.Color.White;
-            this.bt4.Location = new System.Drawing.Point(83, 54);
+            this.bt4.Location = new System.Drawing.Point(83, 56);
             this.bt4.Name = "bt4";
             this.bt4.SelfLocking = true;
             this.bt4.Size = new System.Drawing.Size(30, 30);
@@ -119,7 +119,7 @@ namespace Veltetec.oTool
             this.bt5.Exclusion = true;
             this.bt5.ExclusionContainer = this;
             this.bt5.ForeColor = System.Drawing.Color.White;
-            this.bt5.Location = new System.Drawing.Point(147, 54);
+            this.bt5.Location = new System.Drawing.Point(147, 56);
             this.bt5.Name = "bt5";
             this.bt5.SelfLocking = true;
             this.bt5.Size = new System.Drawing.Size(30, 30);
@@ -131,7 +131,7 @@ namespace Veltetec.oTool
             this.bt6.Exclusion = true;
             this.bt6.ExclusionContainer = this;
             this.bt6.ForeColor = System.Drawing.Color.White;
-            this.bt6.Location = new System.Drawing.Point(19, 104);
+            this.bt6.Location = new System.Drawing.Point(19, 108);
             this.bt6.Name = "bt6";
             this.bt6.SelfLocking = true;
             this.bt6.Size = new System.Drawing.Size(30, 30);
@@ -143,7 +143,7 @@ namespace Veltetec.oTool
             this.bt7.Exclusion = true;
             this.bt7.ExclusionContainer = this;
             this.bt7.ForeColor = System.Drawing.Color.White;
-            this.bt7.Location = new System.Drawing.Point(83, 104);
+            this.bt7.Location = new System.Drawing.Point(83, 108);
             this.bt7.Name = "bt7";
             this.bt7.SelfLocking = true;
             this.bt7.Size = new System.Drawing.Size(30, 30);
@@ -155,7 +155,7 @@ namespace Veltetec.oTool
             this.bt8.Exclusion = true;
             this.bt8.ExclusionContainer = this;
             this.bt8.ForeColor = System.Drawing.Color.White;
-            this.bt8.Location = new System.Drawing.Point(147, 104);
+            this.bt8.Location = new System.Drawing.Point(147, 108);
             this.bt8.Name = "bt8";
             this.bt8.SelfLocking = true;
             this.bt8.Size = new System.Drawing.Size(30, 30);
@@ -167,7 +167,7 @@ namespace Veltetec.oTool
             this.bt9.Exclusion = true;
             this.bt9.ExclusionContainer = this;
             this.bt9.ForeColor = System.Drawing.Color.White;
-            this.bt9.Location = new System.Drawing.Point(19, 154);
+            this.bt9.Location = new System.Drawing.Point(19, 160);
             this.bt9.Name = "bt9";
             this.bt9.SelfLocking = true;
             this.bt9.Size = new System.Drawing.Size(30, 30);
@@ -179,7 +179,7 @@ namespace Veltetec.oTool
             this.bt10.Exclusion = true;
             this.bt10.ExclusionContainer = this;
             this.bt10.ForeColor = System.Drawing.Color.White;
-            this.bt10.Location = new System.Drawing.Point(83, 154);
+            this.bt10.Location = new System.Drawing.Point(83, 160);
             this.bt10.Name = "bt10";
             this.bt10.SelfLocking = true;
             this.bt10.Size = new System.Drawing.Size(30, 30);
@@ -191,7 +191,7 @@ namespace Veltetec.oTool
             this.bt11.Exclusion = true;
             this.bt11.ExclusionContainer = this;
             this.bt11.ForeColor = System.Drawing.Color.White;
-            this.bt11.Location = new System.Drawing.Point(147, 154);
+            this.bt11.Location = new System.Drawing.Point(147, 160);
             this.bt11.Name = "bt11";
             this.bt11.SelfLocking = true;
             this.bt11.Size = new System.Drawing.Size(30, 30);
@@ -203,7 +203,7 @@ namespace Veltetec.oTool
             this.bt12.Exclusion = true;
             this.bt12.ExclusionContainer = this;
             this.bt12.ForeColor = System.Drawing.Color.White;
-            this.bt12.Location = new System.Drawing.Point(19, 204);
+            this.bt12.Location = new System.Drawing.Point(19, 212);
             this.bt12.Name = "bt12";
             this.bt12.SelfLocking = true;
             this.bt12.Size = new System.Drawing.Size(30, 30);
@@ -215,7 +215,7 @@ namespace Veltetec.oTool
             this.lb0.AutoEllipsis = true;
             this.lb0.Location = new System.Drawing.Point(4, 36);
             this.lb0.Name = "lb0";
-            this.lb0.Size = new System.Drawing.Size(60, 14);
+            this.lb0.Size = new System.Drawing.Size(60, 16);
             this.lb0.TabIndex = 13;
             this.lb0.Text = "特效1";
             this.lb0.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -225,7 +225,7 @@ namespace Veltetec.oTool
             this.lb1.AutoEllipsis = true;
             this.lb1.Location = new System.Drawing.Point(68, 36);
             this.lb1.Name = "lb1";
-            this.lb1.Size = new System.Drawing.Size(60, 14);
+            this.lb1.Size = new System.Drawing.Size(60, 16);
             this.lb1.TabIndex = 14;
             this.lb1.Text = "特效2";
             this.lb1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -235,7 +235,7 @@ namespace Veltetec.oTool
             this.lb2.AutoEllipsis = true;
             this.lb2.Location = new System.Drawing.Point(132, 36);
             this.lb2.Name = "lb2";
-            this.lb2.Size = new System.Drawing.Size(60, 14);
+            this.lb2.Size = new System.Drawing.Size(60, 16);
             this.lb2.TabIndex = 15;
             this.lb2.Text = "特效3";
             this.lb2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -243,9 +243,9 @@ namespace Veltetec.oTool
             // lb3
             // 
             this.lb3.AutoEllipsis = true;
-            this.lb3.Location = new System.Drawing.Point(4, 86);
+            this.lb3.Location = new System.Drawing.Point(4, 88);
             this.lb3.Name = "lb3";
-            this.lb3.Size = new System.Drawing.Size(60, 14);
+            this.lb3.Size = new System.Drawing.Size(60, 16);
             this.lb3.TabIndex = 16;
             this.lb3.Text = "特效4";
             this.lb3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -253,9 +253,9 @@ namespace Veltetec.oTool
             // lb4
             // 
             this.lb4.AutoEllipsis = true;
-            this.lb4.Location = new System.Drawing.Point(68, 86);
+            this.lb4.Location = new System.Drawing.Point(68, 88);
             this.lb4.Name = "lb4";
-            this.lb4.Size = new System.Drawing.Size(60, 14);
+            this.lb4.Size = new System.Drawing.Size(60, 16);
             this.lb4.TabIndex = 17;
             this.lb4.Text = "特效5";
             this.lb4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -263,9 +263,9 @@ namespace Veltetec.oTool
             // lb5
             // 
             this.lb5.AutoEllipsis = true;
-            this.lb5.Location = new System.Drawing.Point(132, 86);
+            this.lb5.Location = new System.Drawing.Point(132, 88);
             this.lb5.Name = "lb5";
-            this.lb5.Size = new System.Drawing.Size(60, 14);
+            this.lb5.Size = new System.Drawing.Size(60, 16);
             this.lb5.TabIndex = 18;
             this.lb5.Text = "特效6";
             this.lb5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -273,9 +273,9 @@ namespace Veltetec.oTool
             // lb6
             // 
             this.lb6.AutoEllipsis = true;
-            this.lb6.Location = new System.Drawing.Point(4, 136);
+            this.lb6.Location = new System.Drawing.Point(4, 140);
             this.lb6.Name = "lb6";
-            this.lb6.Size = new System.Drawing.Size(60, 14);
+            this.lb6.Size = new System.Drawing.Size(60, 16);
             this.lb6.TabIndex = 19;
             this.lb6.Text = "特效7";
             this.lb6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -283,9 +283,9 @@ namespace Veltetec.oTool
             // lb7
             // 
             this.lb7.AutoEllipsis = true;
-            this.lb7.Location = new System.Drawing.Point(68, 136);
+            this.lb7.Location = new System.Drawing.Point(68, 140);
             this.lb7.Name = "lb7";
-            this.lb7.Size = new System.Drawing.Size(60, 14);
+            this.lb7.Size = new System.Drawing.Size(60, 16);
             this.lb7.TabIndex = 20;
             this.lb7.Text = "特效8";
             this.lb7.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -293,9 +293,9 @@ namespace Veltetec.oTool
             // lb8
             // 
             this.lb8.AutoEllipsis = true;
-            this.lb8.Location = new System.Drawing.Point(132, 136);
+            this.lb8.Location = new System.Drawing.Point(132, 140);
             this.lb8.Name = "lb8";
-            this.lb8.Size = new System.Drawing.Size(60, 14);
+            this.lb8.Size = new System.Drawing.Size(60, 16);
             this.lb8.TabIndex = 21;
             this.lb8.Text = "特效9";
             this.lb8.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -303,9 +303,9 @@ namespace Veltetec.oTool
             // lb9
             // 
             this.lb9.AutoEllipsis = true;
-            this.lb9.Location = new System.Drawing.Point(4, 186);
+            this.lb9.Location = new System.Drawing.Point(4, 192);
             this.lb9.Name = "lb9";
-            this.lb9.Size = new System.Drawing.Size(60, 14);
+            this.lb9.Size = new System.Drawing.Size(60, 16);
             this.lb9.TabIndex = 22;
             this.lb9.Text = "特效10";
             this.lb9.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -313,9 +313,9 @@ namespace Veltetec.oTool
             // lb10
             // 
             this.lb10.AutoEllipsis = true;
-            this.lb10.Location = new System.Drawing.Point(68, 186);
+            this.lb10.Location = new System.Drawing.Point(68, 192);
             this.lb10.Name = "lb10";
-            this.lb10.Size = new System.Drawing.Size(60, 14);
+            this.lb10.Size = new System.Drawing.Size(60, 16);
             this.lb10.TabIndex = 23;
             this.lb10.Text = "特效11";
             this.lb10.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -323,9 +323,9 @@ namespace Veltetec.oTool
             // lb11
             // 
             this.lb11.AutoEllipsis = true;
-            this.lb11.Location = new System.Drawing.Point(132, 186);
+            this.lb11.Location = new System.Drawing.Point(132, 192);
             this.lb11.Name = "lb11";
-            this.lb11.Size = new System.Drawing.Size(60, 14);
+            this.lb11.Size = new System.Drawing.Size(60, 16);
             this.lb11.TabIndex = 24;
             this.lb11.Text = "特效12";
             this.lb11.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -333,9 +333,9 @@ namespace Veltetec.oTool
             // lb12
             // 
             this.lb12.AutoEllipsis = true;
-            this.lb12.Location = new System.Drawing.Point(4, 236);
+            this.lb12.Location = new System.Drawing.Point(4, 244);
             this.lb12.Name = "lb12";
-            this.lb12.Size = new System.Drawing.Size(60, 14);
+            this.lb12.Size = new System.Drawing.Size(60, 16);
             this.lb12.TabIndex = 25;
             this.lb12.Text = "特效13";
             this.lb12.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -370,7 +370,7 @@ namespace Veltetec.oTool
             this.Controls.Add(this.bt11);
             this.Controls.Add(this.bt12);
             this.Name = "SpecialEffects";
-            this.Size = new System.Drawing.Size(196, 258);
+            this.Size = new System.Drawing.Size(196, 268);
             this.ResumeLayout(false);
         }
 

@@ -46,20 +46,20 @@ namespace Veltetec.oTool
             // 
             // flowLayoutPanel1
             // 
-            this.flowLayoutPanel1.Controls.Add(this.btVideoImageMove);
-            this.flowLayoutPanel1.Controls.Add(this.btTraf);
-            this.flowLayoutPanel1.Controls.Add(this.scanOcr);
-            this.flowLayoutPanel1.Controls.Add(this.videoTeRotate);
-            this.flowLayoutPanel1.Controls.Add(this.btVideoRotate1);
-            this.flowLayoutPanel1.Controls.Add(this.teRotate);
-            this.flowLayoutPanel1.Controls.Add(this.fitMirror);
-            this.flowLayoutPanel1.Controls.Add(this.flip);
-            this.flowLayoutPanel1.Controls.Add(this.tezoom);
-            this.flowLayoutPanel1.Controls.Add(this.zoomControl);
-            this.flowLayoutPanel1.Controls.Add(this.btFullsen);
-            this.flowLayoutPanel1.Controls.Add(this.changeScreen);
-            this.flowLayoutPanel1.Controls.Add(this.splitVideoScreen);
             this.flowLayoutPanel1.Controls.Add(this.record1);
+            this.flowLayoutPanel1.Controls.Add(this.splitVideoScreen);
+            this.flowLayoutPanel1.Controls.Add(this.changeScreen);
+            this.flowLayoutPanel1.Controls.Add(this.btFullsen);
+            this.flowLayoutPanel1.Controls.Add(this.zoomControl);
+            this.flowLayoutPanel1.Controls.Add(this.tezoom);
+            this.flowLayoutPanel1.Controls.Add(this.flip);
+            this.flowLayoutPanel1.Controls.Add(this.fitMirror);
+            this.flowLayoutPanel1.Controls.Add(this.teRotate);
+            this.flowLayoutPanel1.Controls.Add(this.btVideoRotate1);
+            this.flowLayoutPanel1.Controls.Add(this.videoTeRotate);
+            this.flowLayoutPanel1.Controls.Add(this.scanOcr);
+            this.flowLayoutPanel1.Controls.Add(this.btTraf);
+            this.flowLayoutPanel1.Controls.Add(this.btVideoImageMove);
             this.flowLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.flowLayoutPanel1.FlowDirection = System.Windows.Forms.FlowDirection.LeftToRight;
             this.flowLayoutPanel1.Location = new System.Drawing.Point(0, 0);

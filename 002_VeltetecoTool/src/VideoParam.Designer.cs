@@ -105,37 +105,37 @@ namespace Veltetec.oTool
             // 
             // fpnVideoParam
             // 
-            this.fpnVideoParam.Controls.Add(this.gB_Debug);
-            this.fpnVideoParam.Controls.Add(this.btDefaultVideoParma);
-            this.fpnVideoParam.Controls.Add(this.plSaveVideoParam);
-            this.fpnVideoParam.Controls.Add(this.plAutoAf);
-            this.fpnVideoParam.Controls.Add(this.plLed);
-            this.fpnVideoParam.Controls.Add(this.CbPowerline);
-            this.fpnVideoParam.Controls.Add(this.lbcbPowerline);
-            this.fpnVideoParam.Controls.Add(this.TeBacklightComp);
-            this.fpnVideoParam.Controls.Add(this.plBacklightComp);
-            this.fpnVideoParam.Controls.Add(this.TeGamma);
-            this.fpnVideoParam.Controls.Add(this.plGamma);
-            this.fpnVideoParam.Controls.Add(this.TeSharpeness);
-            this.fpnVideoParam.Controls.Add(this.plSharpeness);
-            this.fpnVideoParam.Controls.Add(this.TeSaturation);
-            this.fpnVideoParam.Controls.Add(this.plSaturation);
-            this.fpnVideoParam.Controls.Add(this.TeContrast);
-            this.fpnVideoParam.Controls.Add(this.plContrast);
-            this.fpnVideoParam.Controls.Add(this.TeBrightness);
-            this.fpnVideoParam.Controls.Add(this.plBrightness);
-            this.fpnVideoParam.Controls.Add(this.plOneWB);
-            this.fpnVideoParam.Controls.Add(this.plUserWB);
-            this.fpnVideoParam.Controls.Add(this.ck_UserWB);
-            this.fpnVideoParam.Controls.Add(this.TeB);
-            this.fpnVideoParam.Controls.Add(this.lbteB);
-            this.fpnVideoParam.Controls.Add(this.TeG);
-            this.fpnVideoParam.Controls.Add(this.lbteG);
-            this.fpnVideoParam.Controls.Add(this.TeR);
-            this.fpnVideoParam.Controls.Add(this.lbteR);
-            this.fpnVideoParam.Controls.Add(this.TeWb);
-            this.fpnVideoParam.Controls.Add(this.CkWb);
             this.fpnVideoParam.Controls.Add(this.GbExp);
+            this.fpnVideoParam.Controls.Add(this.CkWb);
+            this.fpnVideoParam.Controls.Add(this.TeWb);
+            this.fpnVideoParam.Controls.Add(this.lbteR);
+            this.fpnVideoParam.Controls.Add(this.TeR);
+            this.fpnVideoParam.Controls.Add(this.lbteG);
+            this.fpnVideoParam.Controls.Add(this.TeG);
+            this.fpnVideoParam.Controls.Add(this.lbteB);
+            this.fpnVideoParam.Controls.Add(this.TeB);
+            this.fpnVideoParam.Controls.Add(this.ck_UserWB);
+            this.fpnVideoParam.Controls.Add(this.plUserWB);
+            this.fpnVideoParam.Controls.Add(this.plOneWB);
+            this.fpnVideoParam.Controls.Add(this.plBrightness);
+            this.fpnVideoParam.Controls.Add(this.TeBrightness);
+            this.fpnVideoParam.Controls.Add(this.plContrast);
+            this.fpnVideoParam.Controls.Add(this.TeContrast);
+            this.fpnVideoParam.Controls.Add(this.plSaturation);
+            this.fpnVideoParam.Controls.Add(this.TeSaturation);
+            this.fpnVideoParam.Controls.Add(this.plSharpeness);
+            this.fpnVideoParam.Controls.Add(this.TeSharpeness);
+            this.fpnVideoParam.Controls.Add(this.plGamma);
+            this.fpnVideoParam.Controls.Add(this.TeGamma);
+            this.fpnVideoParam.Controls.Add(this.plBacklightComp);
+            this.fpnVideoParam.Controls.Add(this.TeBacklightComp);
+            this.fpnVideoParam.Controls.Add(this.lbcbPowerline);
+            this.fpnVideoParam.Controls.Add(this.CbPowerline);
+            this.fpnVideoParam.Controls.Add(this.plLed);
+            this.fpnVideoParam.Controls.Add(this.plAutoAf);
+            this.fpnVideoParam.Controls.Add(this.plSaveVideoParam);
+            this.fpnVideoParam.Controls.Add(this.btDefaultVideoParma);
+            this.fpnVideoParam.Controls.Add(this.gB_Debug);
             this.fpnVideoParam.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fpnVideoParam.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.fpnVideoParam.Location = new System.Drawing.Point(0, 0);
@@ -191,9 +191,9 @@ namespace Veltetec.oTool
             // 
             // lbteGain
             // 
-            this.lbteGain.Location = new System.Drawing.Point(8, 62);
+            this.lbteGain.Location = new System.Drawing.Point(8, 60);
             this.lbteGain.Name = "lbteGain";
-            this.lbteGain.Size = new System.Drawing.Size(170, 14);
+            this.lbteGain.Size = new System.Drawing.Size(170, 16);
             this.lbteGain.TabIndex = 2;
             this.lbteGain.Text = "增益";
             // 
@@ -316,7 +316,7 @@ namespace Veltetec.oTool
             this.lbteR.Location = new System.Drawing.Point(0, 0);
             this.lbteR.Margin = new System.Windows.Forms.Padding(10, 5, 3, 0);
             this.lbteR.Name = "lbteR";
-            this.lbteR.Size = new System.Drawing.Size(174, 14);
+            this.lbteR.Size = new System.Drawing.Size(174, 16);
             this.lbteR.TabIndex = 4;
             this.lbteR.Text = "红";
             // 
@@ -340,7 +340,7 @@ namespace Veltetec.oTool
             this.lbteG.Location = new System.Drawing.Point(0, 0);
             this.lbteG.Margin = new System.Windows.Forms.Padding(10, 5, 3, 0);
             this.lbteG.Name = "lbteG";
-            this.lbteG.Size = new System.Drawing.Size(174, 14);
+            this.lbteG.Size = new System.Drawing.Size(174, 16);
             this.lbteG.TabIndex = 6;
             this.lbteG.Text = "绿";
             // 
@@ -364,7 +364,7 @@ namespace Veltetec.oTool
             this.lbteB.Location = new System.Drawing.Point(0, 0);
             this.lbteB.Margin = new System.Windows.Forms.Padding(10, 5, 3, 0);
             this.lbteB.Name = "lbteB";
-            this.lbteB.Size = new System.Drawing.Size(174, 14);
+            this.lbteB.Size = new System.Drawing.Size(174, 16);
             this.lbteB.TabIndex = 8;
             this.lbteB.Text = "蓝";
             // 
@@ -456,14 +456,14 @@ namespace Veltetec.oTool
             this.plBrightness.Location = new System.Drawing.Point(0, 0);
             this.plBrightness.Margin = new System.Windows.Forms.Padding(10, 5, 3, 0);
             this.plBrightness.Name = "plBrightness";
-            this.plBrightness.Size = new System.Drawing.Size(180, 14);
+            this.plBrightness.Size = new System.Drawing.Size(180, 16);
             this.plBrightness.TabIndex = 13;
             // 
             // lbteBrightness
             // 
             this.lbteBrightness.Location = new System.Drawing.Point(0, 0);
             this.lbteBrightness.Name = "lbteBrightness";
-            this.lbteBrightness.Size = new System.Drawing.Size(180, 14);
+            this.lbteBrightness.Size = new System.Drawing.Size(180, 16);
             this.lbteBrightness.TabIndex = 0;
             this.lbteBrightness.Text = "亮度";
             // 
@@ -488,14 +488,14 @@ namespace Veltetec.oTool
             this.plContrast.Location = new System.Drawing.Point(0, 0);
             this.plContrast.Margin = new System.Windows.Forms.Padding(10, 5, 3, 0);
             this.plContrast.Name = "plContrast";
-            this.plContrast.Size = new System.Drawing.Size(180, 14);
+            this.plContrast.Size = new System.Drawing.Size(180, 16);
             this.plContrast.TabIndex = 15;
             // 
             // lbteContrast
             // 
             this.lbteContrast.Location = new System.Drawing.Point(0, 0);
             this.lbteContrast.Name = "lbteContrast";
-            this.lbteContrast.Size = new System.Drawing.Size(180, 14);
+            this.lbteContrast.Size = new System.Drawing.Size(180, 16);
             this.lbteContrast.TabIndex = 0;
             this.lbteContrast.Text = "对比度";
             // 
@@ -520,14 +520,14 @@ namespace Veltetec.oTool
             this.plSaturation.Location = new System.Drawing.Point(0, 0);
             this.plSaturation.Margin = new System.Windows.Forms.Padding(10, 5, 3, 0);
             this.plSaturation.Name = "plSaturation";
-            this.plSaturation.Size = new System.Drawing.Size(180, 14);
+            this.plSaturation.Size = new System.Drawing.Size(180, 16);
             this.plSaturation.TabIndex = 17;
             // 
             // lbteSaturation
             // 
             this.lbteSaturation.Location = new System.Drawing.Point(0, 0);
             this.lbteSaturation.Name = "lbteSaturation";
-            this.lbteSaturation.Size = new System.Drawing.Size(180, 14);
+            this.lbteSaturation.Size = new System.Drawing.Size(180, 16);
             this.lbteSaturation.TabIndex = 0;
             this.lbteSaturation.Text = "饱和度";
             // 
@@ -552,14 +552,14 @@ namespace Veltetec.oTool
             this.plSharpeness.Location = new System.Drawing.Point(0, 0);
             this.plSharpeness.Margin = new System.Windows.Forms.Padding(10, 5, 3, 0);
             this.plSharpeness.Name = "plSharpeness";
-            this.plSharpeness.Size = new System.Drawing.Size(180, 14);
+            this.plSharpeness.Size = new System.Drawing.Size(180, 16);
             this.plSharpeness.TabIndex = 19;
             // 
             // lbteSharpeness
             // 
             this.lbteSharpeness.Location = new System.Drawing.Point(0, 0);
             this.lbteSharpeness.Name = "lbteSharpeness";
-            this.lbteSharpeness.Size = new System.Drawing.Size(180, 14);
+            this.lbteSharpeness.Size = new System.Drawing.Size(180, 16);
             this.lbteSharpeness.TabIndex = 0;
             this.lbteSharpeness.Text = "清晰度";
             // 
@@ -584,14 +584,14 @@ namespace Veltetec.oTool
             this.plGamma.Location = new System.Drawing.Point(0, 0);
             this.plGamma.Margin = new System.Windows.Forms.Padding(10, 5, 3, 0);
             this.plGamma.Name = "plGamma";
-            this.plGamma.Size = new System.Drawing.Size(180, 14);
+            this.plGamma.Size = new System.Drawing.Size(180, 16);
             this.plGamma.TabIndex = 21;
             // 
             // lbGamma
             // 
             this.lbGamma.Location = new System.Drawing.Point(0, 0);
             this.lbGamma.Name = "lbGamma";
-            this.lbGamma.Size = new System.Drawing.Size(180, 14);
+            this.lbGamma.Size = new System.Drawing.Size(180, 16);
             this.lbGamma.TabIndex = 0;
             this.lbGamma.Text = "伽玛";
             // 
@@ -616,14 +616,14 @@ namespace Veltetec.oTool
             this.plBacklightComp.Location = new System.Drawing.Point(0, 0);
             this.plBacklightComp.Margin = new System.Windows.Forms.Padding(10, 5, 3, 0);
             this.plBacklightComp.Name = "plBacklightComp";
-            this.plBacklightComp.Size = new System.Drawing.Size(180, 14);
+            this.plBacklightComp.Size = new System.Drawing.Size(180, 16);
             this.plBacklightComp.TabIndex = 23;
             // 
             // lbteBacklightComp
             // 
             this.lbteBacklightComp.Location = new System.Drawing.Point(0, 0);
             this.lbteBacklightComp.Name = "lbteBacklightComp";
-            this.lbteBacklightComp.Size = new System.Drawing.Size(180, 14);
+            this.lbteBacklightComp.Size = new System.Drawing.Size(180, 16);
             this.lbteBacklightComp.TabIndex = 0;
             this.lbteBacklightComp.Text = "背光补偿";
             // 
@@ -647,7 +647,7 @@ namespace Veltetec.oTool
             this.lbcbPowerline.Location = new System.Drawing.Point(0, 0);
             this.lbcbPowerline.Margin = new System.Windows.Forms.Padding(10, 5, 3, 0);
             this.lbcbPowerline.Name = "lbcbPowerline";
-            this.lbcbPowerline.Size = new System.Drawing.Size(174, 14);
+            this.lbcbPowerline.Size = new System.Drawing.Size(174, 16);
             this.lbcbPowerline.TabIndex = 25;
             this.lbcbPowerline.Text = "电源频率";
             // 

@@ -46,9 +46,9 @@ namespace Veltetec.oTool
             // 
             // lbbtColorPick
             // 
-            this.lbbtColorPick.Location = new System.Drawing.Point(9, 6);
+            this.lbbtColorPick.Location = new System.Drawing.Point(9, 4);
             this.lbbtColorPick.Name = "lbbtColorPick";
-            this.lbbtColorPick.Size = new System.Drawing.Size(60, 12);
+            this.lbbtColorPick.Size = new System.Drawing.Size(60, 16);
             this.lbbtColorPick.TabIndex = 0;
             this.lbbtColorPick.Text = "颜色";
             // 
@@ -65,14 +65,14 @@ namespace Veltetec.oTool
             // 
             this.koColorPicker.Location = new System.Drawing.Point(9, 66);
             this.koColorPicker.Name = "koColorPicker";
-            this.koColorPicker.Size = new System.Drawing.Size(180, 30);
             this.koColorPicker.TabIndex = 2;
+            this.koColorPicker.Visible = false;
             // 
             // lbteLineWidth
             // 
-            this.lbteLineWidth.Location = new System.Drawing.Point(9, 102);
+            this.lbteLineWidth.Location = new System.Drawing.Point(9, 68);
             this.lbteLineWidth.Name = "lbteLineWidth";
-            this.lbteLineWidth.Size = new System.Drawing.Size(60, 12);
+            this.lbteLineWidth.Size = new System.Drawing.Size(60, 16);
             this.lbteLineWidth.TabIndex = 3;
             this.lbteLineWidth.Text = "线宽";
             // 
@@ -80,7 +80,7 @@ namespace Veltetec.oTool
             // 
             this.teLineWidth.BackColor = System.Drawing.SystemColors.Control;
             this.teLineWidth.ForeColor = System.Drawing.Color.White;
-            this.teLineWidth.Location = new System.Drawing.Point(9, 118);
+            this.teLineWidth.Location = new System.Drawing.Point(9, 86);
             this.teLineWidth.Max = 20;
             this.teLineWidth.Min = 1;
             this.teLineWidth.MinimumSize = new System.Drawing.Size(100, 20);
@@ -92,9 +92,9 @@ namespace Veltetec.oTool
             // 
             // lbteLineParent
             // 
-            this.lbteLineParent.Location = new System.Drawing.Point(9, 144);
+            this.lbteLineParent.Location = new System.Drawing.Point(9, 110);
             this.lbteLineParent.Name = "lbteLineParent";
-            this.lbteLineParent.Size = new System.Drawing.Size(60, 12);
+            this.lbteLineParent.Size = new System.Drawing.Size(60, 16);
             this.lbteLineParent.TabIndex = 5;
             this.lbteLineParent.Text = "透明度";
             // 
@@ -102,7 +102,7 @@ namespace Veltetec.oTool
             // 
             this.teLineParent.BackColor = System.Drawing.SystemColors.Control;
             this.teLineParent.ForeColor = System.Drawing.Color.White;
-            this.teLineParent.Location = new System.Drawing.Point(9, 160);
+            this.teLineParent.Location = new System.Drawing.Point(9, 128);
             this.teLineParent.Max = 100;
             this.teLineParent.Min = 0;
             this.teLineParent.MinimumSize = new System.Drawing.Size(100, 20);
@@ -116,16 +116,16 @@ namespace Veltetec.oTool
             // 
             // lblinetype
             // 
-            this.lblinetype.Location = new System.Drawing.Point(9, 186);
+            this.lblinetype.Location = new System.Drawing.Point(9, 152);
             this.lblinetype.Name = "lblinetype";
-            this.lblinetype.Size = new System.Drawing.Size(60, 12);
+            this.lblinetype.Size = new System.Drawing.Size(60, 16);
             this.lblinetype.TabIndex = 7;
             this.lblinetype.Text = "线型";
             // 
             // cblineType
             // 
             this.cblineType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cblineType.Location = new System.Drawing.Point(9, 202);
+            this.cblineType.Location = new System.Drawing.Point(9, 170);
             this.cblineType.Name = "cblineType";
             this.cblineType.Size = new System.Drawing.Size(175, 20);
             this.cblineType.TabIndex = 8;
@@ -133,7 +133,7 @@ namespace Veltetec.oTool
             // rbLineFontz
             // 
             this.rbLineFontz.Checked = true;
-            this.rbLineFontz.Location = new System.Drawing.Point(9, 230);
+            this.rbLineFontz.Location = new System.Drawing.Point(9, 198);
             this.rbLineFontz.Name = "rbLineFontz";
             this.rbLineFontz.Size = new System.Drawing.Size(56, 16);
             this.rbLineFontz.TabIndex = 9;
@@ -143,7 +143,7 @@ namespace Veltetec.oTool
             // 
             // rbLineFontdz
             // 
-            this.rbLineFontdz.Location = new System.Drawing.Point(69, 230);
+            this.rbLineFontdz.Location = new System.Drawing.Point(69, 198);
             this.rbLineFontdz.Name = "rbLineFontdz";
             this.rbLineFontdz.Size = new System.Drawing.Size(56, 16);
             this.rbLineFontdz.TabIndex = 10;
@@ -152,7 +152,7 @@ namespace Veltetec.oTool
             // 
             // rbLineFontx
             // 
-            this.rbLineFontx.Location = new System.Drawing.Point(129, 230);
+            this.rbLineFontx.Location = new System.Drawing.Point(129, 198);
             this.rbLineFontx.Name = "rbLineFontx";
             this.rbLineFontx.Size = new System.Drawing.Size(56, 16);
             this.rbLineFontx.TabIndex = 11;
@@ -161,7 +161,7 @@ namespace Veltetec.oTool
             // 
             // rbLineFontdx
             // 
-            this.rbLineFontdx.Location = new System.Drawing.Point(9, 250);
+            this.rbLineFontdx.Location = new System.Drawing.Point(9, 218);
             this.rbLineFontdx.Name = "rbLineFontdx";
             this.rbLineFontdx.Size = new System.Drawing.Size(56, 16);
             this.rbLineFontdx.TabIndex = 12;
@@ -170,7 +170,7 @@ namespace Veltetec.oTool
             // 
             // rbLineFontdsdz
             // 
-            this.rbLineFontdsdz.Location = new System.Drawing.Point(69, 250);
+            this.rbLineFontdsdz.Location = new System.Drawing.Point(69, 218);
             this.rbLineFontdsdz.Name = "rbLineFontdsdz";
             this.rbLineFontdsdz.Size = new System.Drawing.Size(56, 16);
             this.rbLineFontdsdz.TabIndex = 13;
@@ -180,7 +180,7 @@ namespace Veltetec.oTool
             // btuplayer
             // 
             this.btuplayer.ForeColor = System.Drawing.Color.White;
-            this.btuplayer.Location = new System.Drawing.Point(9, 274);
+            this.btuplayer.Location = new System.Drawing.Point(9, 242);
             this.btuplayer.Name = "btuplayer";
             this.btuplayer.Size = new System.Drawing.Size(30, 30);
             this.btuplayer.TabIndex = 14;
@@ -189,7 +189,7 @@ namespace Veltetec.oTool
             // btdownlayer
             // 
             this.btdownlayer.ForeColor = System.Drawing.Color.White;
-            this.btdownlayer.Location = new System.Drawing.Point(45, 274);
+            this.btdownlayer.Location = new System.Drawing.Point(45, 242);
             this.btdownlayer.Name = "btdownlayer";
             this.btdownlayer.Size = new System.Drawing.Size(30, 30);
             this.btdownlayer.TabIndex = 15;
@@ -215,7 +215,7 @@ namespace Veltetec.oTool
             this.Controls.Add(this.colorControl1);
             this.Controls.Add(this.lbbtColorPick);
             this.Name = "drawsetting";
-            this.Size = new System.Drawing.Size(197, 310);
+            this.Size = new System.Drawing.Size(197, 278);
             this.ResumeLayout(false);
         }
 
