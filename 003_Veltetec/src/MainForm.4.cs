@@ -788,7 +788,7 @@ camUi.IsDevice("0603", "4090") || camUi.IsDevice("0603", "0300")
             // current value.
             camUi.WndMode = camUi.WndMode;
 
-            camUi.CallbackUserWndProc = new CallbackDelegateUserWndProc(CallbackDelegateUserWndProc);
+            camUi.CallbackUserWndProc = new CallbackDelegateUserWndProc(UserWndProc);
 
             // A new full screen form is created whenever the existing one is null or not yet
             // disposed.

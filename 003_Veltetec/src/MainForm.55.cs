@@ -346,6 +346,9 @@ namespace Veltetec
         /// <returns></returns>
         public bool PreFilterMessage(ref Message m)
         {
+            // The program's own messages, posted to its window by the camera searches.
+            if (m.Msg == WM_FindWiFiCamera) { OnFindWiFiCamera(); return true; }
+            if (m.Msg == WM_IPCamPreRs) { OnIPCamPreRs(); return true; }
             IntPtr msgIndex = m.WParam;
             string strmsgIndex = msgIndex.ToString();
             AppMode curAppMode = frame.AppMode;

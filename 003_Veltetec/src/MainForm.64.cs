@@ -145,7 +145,7 @@ namespace Veltetec
             int height = Convert.ToInt32(iss.TxVV.Text);
             int width = Convert.ToInt32(iss.TxHH.Text);
 
-            filename = frame.CurFilePath[wnds.SelectedWindowIndex];
+            string filename = frame.CurFilePath[wnds.SelectedWindowIndex];
             
                 // The resized copy is written next to the original with "_1" added. For example,
                 // C:\img\a.jpg becomes C:\img\a_1.jpg.
@@ -503,9 +503,9 @@ namespace Veltetec
         public static List<string> listNetCards = new List<string>();
 		public static List<string> WiFiCameraIPList = new List<string>();
         /// <summary>
-        /// Default address used when no camera has been chosen.
+        /// Default address used when no camera has been chosen ([AdsetForm] WifiCameraIP of the settings).
         /// </summary>
-        public static string WifiCameraIP_selcet = "10.10.1.1";
+        public static string WifiCameraIP_selcet = NetSetting("WifiCameraIP", "10.10.1.1");
 
         /// <summary>
         /// Setting IDs are kept as strings. They are not the numeric values of VideoParamid.

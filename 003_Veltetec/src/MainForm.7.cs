@@ -323,7 +323,7 @@ namespace Veltetec
 			{
 				while (true)
 				{
-					this.Delay(100u);
+					Delay(100);
 					// Update repaints only invalidated regions. Calling it from this thread
 					// depends on how the form handles cross-thread access.
 					base.Update();

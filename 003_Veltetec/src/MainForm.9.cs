@@ -133,7 +133,7 @@ namespace Veltetec
                     frame.camUiCtl.cbUvcEnum.SelectionChangeCommitted += new EventHandler(cbUvcEnum_SelectionChangeCommitted); 
                     return;
                 }
-                if (WifiCameraIP_selcet != "10.10.1.1")
+                if (WifiCameraIP_selcet != NetSetting("WifiCameraIP", "10.10.1.1"))
                     oDshowEx.SetWirelessDriverBindedDevice(ui.DevPtr, IntPtr.Zero, 0, WifiCameraIP_selcet);
             }
 

@@ -55,7 +55,7 @@ namespace Veltetec
             udpClient_IPCam.Client.SendTimeout = 7000;
             udpClient_IPCam.Client.ReceiveTimeout = 7000;
 
-            IPAddress sendip = IPAddress.Parse("192.168.30.255");
+            IPAddress sendip = IPAddress.Parse(NetSetting("IPCamBroadcastIP1", "192.168.30.255"));
             ipEndPoint_IPCam = new IPEndPoint(sendip, 8299);
             byte[] data = new byte[200];
 
@@ -85,7 +85,7 @@ namespace Veltetec
             udpClient_IPCam.Client.SendTimeout = 7000;
             udpClient_IPCam.Client.ReceiveTimeout = 7000;
 
-            sendip = IPAddress.Parse("192.168.1.255");
+            sendip = IPAddress.Parse(NetSetting("IPCamBroadcastIP2", "192.168.1.255"));
             ipEndPoint_IPCam = new IPEndPoint(sendip, 8299);
             data = new byte[200];
 

@@ -315,7 +315,7 @@ namespace Veltetec
                                 // Resolutions are compared as text with the '×' multiplication
                                 // sign, never the letter x. A value like "3840x2160" typed with x
                                 // would not match, and no resolution lowering would happen.
-                                if (g.PreviewRes == "2592×1944" || g.PreviewRes == "3840×2160"||g.PreviewRes=="4000×3000"/*Other Device*/
+                                if (_camUi.PreviewRes == "2592×1944" || _camUi.PreviewRes == "3840×2160"||_camUi.PreviewRes=="4000×3000"/*Other Device*/
                                     )
                                 {
                                     if (Is_WiresssCam_Top_)
@@ -325,7 +325,7 @@ namespace Veltetec
 
                                     // The old value is kept so the stop branch can restore it.
                                     // Is5MRecord tells that branch to do so.
-                                    old_PreviewRes = g.PreviewRes.ToString();
+                                    old_PreviewRes = _camUi.PreviewRes.ToString();
                                     Is5MRecord = true;
                                     if (frame.SelectedCam.IsDevice("04f2", "a002")
                                         || frame.SelectedCam.IsDevice("04f2", "a003"))
@@ -377,7 +377,7 @@ namespace Veltetec
                                     }
                                     else
                                     {
-                                        g.PreviewRes = "1280×960";
+                                        _camUi.PreviewRes = "1280×960";
                                         videoAdj.CbPreviewRes.SelectedIndexChanged -= new System.EventHandler(this.CbPreviewRes_SelectedIndexChanged);
                                         videoAdj.CbPreviewRes.SelectedItem = "1280×960";
                                         videoAdj.CbPreviewRes.SelectedIndexChanged += new System.EventHandler(this.CbPreviewRes_SelectedIndexChanged);
