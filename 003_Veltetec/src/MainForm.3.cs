@@ -252,9 +252,9 @@ namespace Veltetec
         }
         /// <summary>
         /// Recursively clears the Selected flag on every TipButton under fControl, at any depth;
-        /// the exact type check skips subclasses of TipButton.
+        /// the exact type check skips subclasses of TipButton. Returns fControl.
         /// </summary>
-        public void FindControl(Control fControl)
+        public Control FindControl(Control fControl)
         {
             foreach (Control osub in fControl.Controls)
             {
@@ -268,6 +268,7 @@ namespace Veltetec
                     FindControl(osub);
                 }
             }
+            return fControl;
         }
         /// <summary>
         /// Collects garbage and waits for finalizers before trimming the working set, so memory
