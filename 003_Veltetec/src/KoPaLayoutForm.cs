@@ -51,7 +51,7 @@ namespace Veltetec
     /// spEx3; spEx2 在 spEx1.Panel1 中, spEx3 在 spEx1.Panel2 中, spEx3.Panel1 是视图, Panel2 是右侧
     /// 工具)、底部 pnBot, 以及预览/文档标签 tabBar。派生窗体的设计器只设定这些控件的属性。
     /// </summary>
-    public class KoPaLayoutForm : Form
+    public class KoPaLayoutForm : Veltetec.oComponent.FormEx.SynchroForm
     {
         protected Panel pnMainFlag;
         protected Panel pnTop;

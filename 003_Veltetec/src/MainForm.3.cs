@@ -377,17 +377,17 @@ namespace Veltetec
             else if (Application.ProductName == "TalmeLix")
                 SSkeyList = KeyList.TalmeLixKeyList;
             else if (Application.ProductName == "GXCAM")
-                SSkeyList = KeyList.GXCAMKeyList;
+                SSkeyList = KeyList.camKeyList; // KeyList holds no GXCAM table
             else if (Application.ProductName == "ValmelinWiFiMicroscope")
                 SSkeyList = KeyList.ValmelinWiFiMicroscopeKeyList;
             else if (Application.ProductName == "CYDEVIO CAM")
                 SSkeyList = KeyList.CYDEVIOCAMKeyList;
             else if (Application.ProductName == "GXCapture-O")
-                SSkeyList = KeyList.GXCAPTUREKeyList;
+                SSkeyList = KeyList.MELBETORKeyList;
             else if (Application.ProductName == "Selvalix Capture")
                 SSkeyList = KeyList.SelvalixCaptureKeyList;
             else if (Application.ProductName == "Symerix Pro" || Application.ProductName == "Symerix Pro.A" || Application.ProductName == "Symerix Pro.A4")
-                SSkeyList = KeyList.SymerixProKeyList;
+                SSkeyList = KeyList.camKeyList; // KeyList holds no Symerix Pro table
             else if (Application.ProductName == "ISM-DM40" || Application.ProductName == "ISM-ZS60")
                 SSkeyList = KeyList.INSIZEISMDM40CamKeyList;
             else if (Application.ProductName == "Micro Capture" || Application.ProductName == "Micro Scanner" ||
