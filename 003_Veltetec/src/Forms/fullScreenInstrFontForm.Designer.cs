@@ -1,0 +1,67 @@
+namespace Veltetec
+{
+    partial class fullScreenInstrFontForm
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.txtInsertText = new System.Windows.Forms.TextBox();
+            this.SuspendLayout();
+            // 
+            // txtInsertText
+            // 
+            this.txtInsertText.BackColor = System.Drawing.Color.White;
+            this.txtInsertText.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtInsertText.Location = new System.Drawing.Point(0, 0);
+            this.txtInsertText.Margin = new System.Windows.Forms.Padding(0);
+            this.txtInsertText.Name = "txtInsertText";
+            this.txtInsertText.Size = new System.Drawing.Size(400, 21);
+            this.txtInsertText.TabIndex = 0;
+            // 
+            // fullScreenInstrFontForm
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.AutoSize = true;
+            this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.ClientSize = new System.Drawing.Size(400, 21);
+            this.Controls.Add(this.txtInsertText);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "fullScreenInstrFontForm";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+            this.Text = "";
+            this.TopMost = true;
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        public System.Windows.Forms.TextBox txtInsertText;
+    }
+}
