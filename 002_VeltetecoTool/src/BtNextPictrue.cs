@@ -11,6 +11,7 @@ namespace Veltetec.oTool
         {
             InitializeComponent();
             Rs.SetImages(btNext, "oTool.Resources.BtNextPictrue.btNext");
+            btNext.Click += (s, e) => OnClick(e); // the program wires the panel's Click
         }
     }
 }

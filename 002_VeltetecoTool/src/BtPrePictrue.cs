@@ -11,6 +11,7 @@ namespace Veltetec.oTool
         {
             InitializeComponent();
             Rs.SetImages(btPre, "oTool.Resources.BtPrePictrue.btPre");
+            btPre.Click += (s, e) => OnClick(e); // the program wires the panel's Click
         }
     }
 }

@@ -398,11 +398,11 @@ namespace Veltetec
         {
             frame.camUiCtl.cbUvcEnum.DataSource = null;
             frame.camUiCtl.cbUvcEnum.Items.Clear();
-            cams.Clear();
             foreach (CamUi tmp in cams)
             {
                 tmp.Dispose();
             }
+            cams.Clear();
         }
 
         /// <summary>

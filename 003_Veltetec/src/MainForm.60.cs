@@ -421,10 +421,10 @@ namespace Veltetec
                     }
                     else
                         templatePath = frame.CurFilePath[wnds.SelectedWindowIndex];
-                    // Merges the row at index Length+3 into a single cell and places the selection
+                    // Merges the row after the data rows (index Length+2) into a single cell and places the selection
                     // there, so the picture is inserted into that cell, centred.
-                    table.Cell(inMeasured_output.Length + 3, 1).Merge(table.Cell(inMeasured_output.Length + 3, 3));
-                    table.Cell(inMeasured_output.Length + 3, 1).Select();
+                    table.Cell(inMeasured_output.Length + 2, 1).Merge(table.Cell(inMeasured_output.Length + 2, 3));
+                    table.Cell(inMeasured_output.Length + 2, 1).Select();
 
                     wordApplication.Selection.Cells.VerticalAlignment = WdCellVerticalAlignment.wdCellAlignVerticalCenter;
                     wordApplication.Selection.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
@@ -579,8 +579,8 @@ namespace Veltetec
                     else
                         templatePath = frame.CurFilePath[wnds.SelectedWindowIndex];
                     // The picture row is merged across both columns here.
-                    table.Cell(inMeasured_output.Length + 3, 1).Merge(table.Cell(inMeasured_output.Length + 3, 2));
-                    table.Cell(inMeasured_output.Length + 3, 1).Select();
+                    table.Cell(inMeasured_output.Length + 2, 1).Merge(table.Cell(inMeasured_output.Length + 2, 2));
+                    table.Cell(inMeasured_output.Length + 2, 1).Select();
 
                     wordApplication.Selection.Cells.VerticalAlignment = WdCellVerticalAlignment.wdCellAlignVerticalCenter;
                     wordApplication.Selection.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;

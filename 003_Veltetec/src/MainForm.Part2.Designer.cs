@@ -417,8 +417,10 @@ namespace Veltetec
             this.view_zoomfit.Text = "适应宽度";
             this.view_aptertoscreen.Name = "view_aptertoscreen";
             this.view_aptertoscreen.Text = "适应屏幕";
+            this.view_aptertoscreen.Click += new System.EventHandler(this.view_aptertoscreen_Click);
             this.view_fullscreen.Name = "view_fullscreen";
             this.view_fullscreen.Text = "全屏";
+            this.view_fullscreen.Click += new System.EventHandler(this.btFullsen_Click);
             this.view_counterclockwise.Name = "view_counterclockwise";
             this.view_counterclockwise.Text = "逆时针旋转";
             this.view_clockwise.Name = "view_clockwise";
@@ -446,6 +448,7 @@ namespace Veltetec
             this.btAcquire.DropDownOpening += new System.EventHandler(this.btAcquire_DropDownOpening);
             this.acquire_Preview.Name = "acquire_Preview";
             this.acquire_Preview.Text = "预览";
+            this.acquire_Preview.Click += new System.EventHandler(this.acquire_Preview_Click);
             this.acquire_.Name = "acquire_";
             this.acquire_.Text = "停止预览";
             this.acquire_.Click += new System.EventHandler(this.acquire_Click);
@@ -758,6 +761,7 @@ namespace Veltetec
             this.t_Preview.Image = ((System.Drawing.Image)(resources.GetObject("t_Preview.Image")));
             this.t_Preview.Name = "t_Preview";
             this.t_Preview.Text = "预览";
+            this.t_Preview.Click += new System.EventHandler(this.acquire_Preview_Click);
             this.t_Preview.CheckedChanged += new System.EventHandler(this.t_Preview_CheckedChanged);
             this.t_Preview.MouseEnter += new System.EventHandler(this.t_Preview_MouseEnter);
             this.t_Preview.MouseLeave += new System.EventHandler(this.t_Open_MouseLeave);
@@ -991,6 +995,7 @@ namespace Veltetec
             this.t_draw.Image = ((System.Drawing.Image)(resources.GetObject("t_draw.Image")));
             this.t_draw.Name = "t_draw";
             this.t_draw.Text = "拖动";
+            this.t_draw.Click += new System.EventHandler(this._edit_drag_Click);
             this.t_draw.CheckedChanged += new System.EventHandler(this.t_draw_CheckedChanged);
             this.t_draw.MouseEnter += new System.EventHandler(this.t_leftRota_MouseEnter);
             this.t_draw.MouseLeave += new System.EventHandler(this.t_leftRota_MouseLeave);
@@ -1010,6 +1015,7 @@ namespace Veltetec
             this.t_deltelOdjte.Image = ((System.Drawing.Image)(resources.GetObject("t_deltelOdjte.Image")));
             this.t_deltelOdjte.Name = "t_deltelOdjte";
             this.t_deltelOdjte.Text = "删除";
+            this.t_deltelOdjte.Click += new System.EventHandler(this._edit_delete_Click);
             this.t_deltelOdjte.MouseEnter += new System.EventHandler(this.t_leftRota_MouseEnter);
             this.t_deltelOdjte.MouseLeave += new System.EventHandler(this.t_leftRota_MouseLeave);
             this.t_copy.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
@@ -1060,6 +1066,12 @@ namespace Veltetec
             this.btFileMenu1SavePicture.Click += new System.EventHandler(this.btFileMenu1SavePicture_Click);
             this.btFileMenu1SaveAs.Click += new System.EventHandler(this.btFileMenu1SaveAs_Click);
             this.btFileMenu1PDF.Click += new System.EventHandler(this.btFileMenu1PDF_Click);
+            this.btFileMenu1PrintSetting.Click += new System.EventHandler(this.btnPrintSet_Click);
+            this.btFileMenu1Print.Click += new System.EventHandler(this.btnPrint2_Click);
+            this._edit_drag.Click += new System.EventHandler(this._edit_drag_Click);
+            this._edit_delete.Click += new System.EventHandler(this._edit_delete_Click);
+            this.t_AdaptSize.Click += new System.EventHandler(this.view_aptertoscreen_Click);
+            this.t_fullscreen.Click += new System.EventHandler(this.btFullsen_Click);
             this.btInputVideoParam.Click += new System.EventHandler(this.btInputVideoParam_Click);
             this.tsmnCzech.Click += new System.EventHandler(this.tsmnCzech_Click);
             this.mnRightPlay.Click += new System.EventHandler(this.mnRightPlay_Click);

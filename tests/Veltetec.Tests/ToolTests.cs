@@ -150,4 +150,19 @@ public class ToolTests
             Assert.Equal(names, raised);
         }
     }
+
+    [Fact]
+    public void Picture_step_panels_raise_their_Click_when_their_button_is_clicked()
+    {
+        using (BtNextPictrue next = new BtNextPictrue())
+        using (BtPrePictrue pre = new BtPrePictrue())
+        {
+            List<object> raised = new List<object>();
+            next.Click += (s, e) => raised.Add(s);
+            pre.Click += (s, e) => raised.Add(s);
+            Click(Child(next, "btNext"));
+            Click(Child(pre, "btPre"));
+            Assert.Equal(new object[] { next, pre }, raised);
+        }
+    }
 }
