@@ -1064,7 +1064,9 @@ namespace Veltetec
         public static string oReadStringFromIni(string Section, string Key, string FilePath)
         {
             string strVal = "";
-            if (System.IO.File.Exists(FilePath.Trim()))
+            // The settings root (C:\Users\Public\Documents) is a relative path under Mono, whose
+            // File.Exists misses a relative name written with '\'; its full path is found.
+            if (System.IO.File.Exists(Path.GetFullPath(FilePath.Trim())))
             {
                 strVal = oLang.GetPrivateProfileString(Section, Key, "", 512, FilePath);
             }
