@@ -116,8 +116,10 @@ namespace Veltetec
             this.tabBar.Name = "tabBar";
             this.tabBar.SelectedIndexChanged += (s, e) => { if (TabBarSelectedIndexChanged != null) TabBarSelectedIndexChanged(this, e); };
 
+            // Not AutoSize: with no text an AutoSize label is 0 px wide, and Mono raises a window
+            // of no width above its siblings, taking the controls below it in z-order along
+            // (pnMainFlag would cover the designer's menu bar).
             this.SkinFormLangSetting.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.SkinFormLangSetting.AutoSize = true;
             this.SkinFormLangSetting.Location = new Point(940, 4);
             this.SkinFormLangSetting.Name = "SkinFormLangSetting";
 
