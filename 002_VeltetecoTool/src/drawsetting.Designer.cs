@@ -125,6 +125,12 @@ namespace Veltetec.oTool
             // cblineType
             // 
             this.cblineType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cblineType.Items.AddRange(new object[] {
+            "0",
+            "1",
+            "2",
+            "3",
+            "4"});
             this.cblineType.Location = new System.Drawing.Point(9, 170);
             this.cblineType.Name = "cblineType";
             this.cblineType.Size = new System.Drawing.Size(175, 20);

@@ -108,6 +108,7 @@ namespace Veltetec
                 parent.Invoke((MethodInvoker)delegate { SetStatus(v); });
                 return;
             }
+            if (OpenStatus == OpenStatus.Close && v != VideoStatus.Stoping) return;     // a closed device streams nothing
             if (v != VideoStatus.Recording) StopRecording();
             if (v == VideoStatus.Pausing && Status != VideoStatus.Pausing) pausedFrame = FrameNumber;
             if (v == VideoStatus.Stoping) HideVideo(); else ShowVideo(parent);
@@ -209,11 +210,11 @@ namespace Veltetec
             recorder = null;
         }
 
-        /// <summary>Writes the current frame at SnapRes into SnapDir as SnapFileType; false when it can't.</summary>
+        /// <summary>Writes the current frame at SnapRes into SnapDir as SnapFileType; false when it can't or the device is closed.</summary>
         public bool SnapShot()
         {
             int w, h;
-            if (!ParseRes(SnapRes, out w, out h)) return false;
+            if (OpenStatus == OpenStatus.Close || !ParseRes(SnapRes, out w, out h)) return false;
             string ext = string.IsNullOrEmpty(SnapFileType) ? ".jpg" : SnapFileType.StartsWith(".") ? SnapFileType : "." + SnapFileType;
             string path = Path.Combine(SnapDir ?? "", Stamp() + ext);
             try

@@ -63,7 +63,7 @@ namespace Veltetec
         /// <summary>The device was unplugged: its stream stops and it closes.</summary>
         public void RemoveDevice() { d.Close(); }
 
-        /// <summary>Previewing shows the stream in HwndParent, Recording also writes it to RecordFileDir, Pausing freezes it, Stoping removes it.</summary>
+        /// <summary>Previewing shows the stream in HwndParent, Recording also writes it to RecordFileDir, Pausing freezes it, Stoping removes it; a closed device stays stopped.</summary>
         public virtual VideoStatus VideoStatus
         {
             get { return d.Status; }
