@@ -241,6 +241,8 @@ namespace Veltetec
             this.pnDoc1.Size = new System.Drawing.Size(51, 42);
             this.pnDoc1.TabIndex = 103;
             this.pnDoc1.Visible = false;
+            this.pnDoc1.OnRButtonUP += new AxKoDrawLib._DKoDrawEvents_OnRButtonUPEventHandler(this.pnDoc1_OnRButtonUP);
+            this.pnDoc1.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.pnDoc1_PreviewKeyDown);
             // 
             // pnDoc2
             //
@@ -251,6 +253,8 @@ namespace Veltetec
             this.pnDoc2.Size = new System.Drawing.Size(51, 42);
             this.pnDoc2.TabIndex = 103;
             this.pnDoc2.Visible = false;
+            this.pnDoc2.OnRButtonUP += new AxKoDrawLib._DKoDrawEvents_OnRButtonUPEventHandler(this.pnDoc2_OnRButtonUP);
+            this.pnDoc2.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.pnDoc2_PreviewKeyDown);
             // 
             // pnDoc3
             //
@@ -261,6 +265,8 @@ namespace Veltetec
             this.pnDoc3.Size = new System.Drawing.Size(51, 42);
             this.pnDoc3.TabIndex = 103;
             this.pnDoc3.Visible = false;
+            this.pnDoc3.OnRButtonUP += new AxKoDrawLib._DKoDrawEvents_OnRButtonUPEventHandler(this.pnDoc3_OnRButtonUP);
+            this.pnDoc3.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.pnDoc3_PreviewKeyDown);
             // 
             // pnDoc4
             //
@@ -271,6 +277,8 @@ namespace Veltetec
             this.pnDoc4.Size = new System.Drawing.Size(51, 42);
             this.pnDoc4.TabIndex = 103;
             this.pnDoc4.Visible = false;
+            this.pnDoc4.OnRButtonUP += new AxKoDrawLib._DKoDrawEvents_OnRButtonUPEventHandler(this.pnDoc4_OnRButtonUP);
+            this.pnDoc4.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.pnDoc4_PreviewKeyDown);
             // 
             // MultipleScreen
             // 
@@ -281,6 +289,7 @@ namespace Veltetec
             this.MultipleScreen.Size = new System.Drawing.Size(51, 42);
             this.MultipleScreen.TabIndex = 103;
             this.MultipleScreen.Visible = false;
+            this.MultipleScreen.OnRButtonUP += new AxKoDrawLib._DKoDrawEvents_OnRButtonUPEventHandler(this.MultipleScreen_OnRButtonUP);
             // 
             // PixitPro_left_logo
             //

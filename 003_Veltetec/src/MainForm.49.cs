@@ -529,6 +529,9 @@ namespace Veltetec
             WBform1.button1.Click-=new System.EventHandler(this.WBform1_button1_Click);
             WBform1.button1.Click += new System.EventHandler(this.WBform1_button1_Click);//执行写操作
 
+            WBform1.btsetRs.Click -= new System.EventHandler(this.WBform1_btsetRs_Click);
+            WBform1.btsetRs.Click += new System.EventHandler(this.WBform1_btsetRs_Click);//设置分辨率
+
         }
 
         /// <summary>

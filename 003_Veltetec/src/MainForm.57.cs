@@ -433,6 +433,18 @@ namespace Veltetec
                 pnDoc2.OnAddCalcEntity += new _DKoDrawEvents_OnAddCalcEntityEventHandler(pnDoc2_OnAddCalcEntity);
                 pnDoc3.OnAddCalcEntity += new _DKoDrawEvents_OnAddCalcEntityEventHandler(pnDoc3_OnAddCalcEntity);
                 pnDoc4.OnAddCalcEntity += new _DKoDrawEvents_OnAddCalcEntityEventHandler(pnDoc4_OnAddCalcEntity);
+                // As in the live branch, removal, undo and redo of measurements and changed scale
+                // lines are hooked together with the added ones.
+                pnDoc1.OnCalcEntityChanged -= new _DKoDrawEvents_OnCalcEntityChangedEventHandler(pnDoc1_OnCalcEntityChanged);
+                pnDoc2.OnCalcEntityChanged -= new _DKoDrawEvents_OnCalcEntityChangedEventHandler(pnDoc2_OnCalcEntityChanged);
+                pnDoc3.OnCalcEntityChanged -= new _DKoDrawEvents_OnCalcEntityChangedEventHandler(pnDoc3_OnCalcEntityChanged);
+                pnDoc4.OnCalcEntityChanged -= new _DKoDrawEvents_OnCalcEntityChangedEventHandler(pnDoc4_OnCalcEntityChanged);
+                pnDoc1.OnCalcEntityChanged += new _DKoDrawEvents_OnCalcEntityChangedEventHandler(pnDoc1_OnCalcEntityChanged);
+                pnDoc2.OnCalcEntityChanged += new _DKoDrawEvents_OnCalcEntityChangedEventHandler(pnDoc2_OnCalcEntityChanged);
+                pnDoc3.OnCalcEntityChanged += new _DKoDrawEvents_OnCalcEntityChangedEventHandler(pnDoc3_OnCalcEntityChanged);
+                pnDoc4.OnCalcEntityChanged += new _DKoDrawEvents_OnCalcEntityChangedEventHandler(pnDoc4_OnCalcEntityChanged);
+                pnDoc1.OnDemarcateChanged -= new _DKoDrawEvents_OnDemarcateChangedEventHandler(pnDoc1_OnDemarcateChanged);
+                pnDoc1.OnDemarcateChanged += new _DKoDrawEvents_OnDemarcateChangedEventHandler(pnDoc1_OnDemarcateChanged);
 
                 // In document mode the list is taken from the first window's calibrations and kept
                 // in the strDemarcate field. It has the same header-plus-rows layout as in live

@@ -635,6 +635,8 @@ namespace Veltetec
             this.SetScaleform.txtWidth.KeyPress += new KeyPressEventHandler(txtWidth_KeyPress);
             this.SetScaleform.btRedo.Click -= new EventHandler(SetScaleform_btRedo_Click);
             this.SetScaleform.btRedo.Click += new EventHandler(SetScaleform_btRedo_Click);
+            this.SetScaleform.btbiaoding.Click -= new EventHandler(SetScaleformbtbiaoding_Click);
+            this.SetScaleform.btbiaoding.Click += new EventHandler(SetScaleformbtbiaoding_Click);
             #region//点击完确定按钮之后会造成操作模式发生改变，导致画线工具没有在显示却还可以通过刻度线设置；这里要先切换回原来的操作模式刻度线设置为默认操作
             // This runs only outside IP-camera mode and only in Preview, to switch back to the
             // drawing tool's mode before scale settings are applied.

@@ -87,6 +87,7 @@ namespace Veltetec
             this.TopMsgText.Name = "TopMsgText";
             this.videoParam.Name = "videoParam";
             this.videoParam.Load += new System.EventHandler(this.videoParam_Load);
+            this.videoParam.TeBacklightComp.VisibleChanged += new System.EventHandler(this.videoParam_TeBacklightComp_VisibleChanged);
             // 
             // SSHDK_VideoPram
             // 
@@ -276,6 +277,7 @@ namespace Veltetec
             this.toolEarse.Name = "toolEarse";
             this.drawsetting.Location = new System.Drawing.Point(9, 260);
             this.drawsetting.Name = "drawsetting";
+            this.drawsetting.KoColorPicker.SelectedColorChanged += new System.EventHandler(this.KoColorPicker_ColorChanged);
             this.Page8.Controls.Add(this.insertFontPic);
             this.Page8.Name = "Page8";
             this.Page8.Text = "Page8";

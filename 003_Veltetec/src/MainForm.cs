@@ -450,6 +450,65 @@ namespace Veltetec
             ExportTool.BtExportExcel.Click -= btSaveAsExcel_Click; //解除事件
             ExportTool.BtExportExcel.Click += btSaveAsExcel_Click; //注册事件
 
+            // 文档工具: the document page's tool panels get the Doc handlers, as RefreshPropSetting
+            // wires the video page's panels of the same types.
+            DocinsertFontPic.BtInsertFont.Click -= DocBtInsertFont_Click;
+            DocinsertFontPic.BtInsertFont.Click += DocBtInsertFont_Click;
+            DocinsertFontPic.BtInsertPic.Click -= DocBtInsertPic_Click;
+            DocinsertFontPic.BtInsertPic.Click += DocBtInsertPic_Click;
+            DocinsertFontPic.BtSetFontSize.Click -= DocBtSetFontSize_Click;
+            DocinsertFontPic.BtSetFontSize.Click += DocBtSetFontSize_Click;
+            DocinsertFontPic.BtSetFontSize.MouseEnter -= DocinsertFontPic_BtSetFontSize_MouseEnter;
+            DocinsertFontPic.BtSetFontSize.MouseEnter += DocinsertFontPic_BtSetFontSize_MouseEnter;
+            DocinsertFontPic.BtSetFontSize.MouseLeave -= DocinsertFontPic_BtSetFontSize_MouseLeave;
+            DocinsertFontPic.BtSetFontSize.MouseLeave += DocinsertFontPic_BtSetFontSize_MouseLeave;
+            DocinsertFontPic.BtScreenShots1.Click -= DocBtScreenShots1_Click;
+            DocinsertFontPic.BtScreenShots1.Click += DocBtScreenShots1_Click;
+            DocinsertFontPic.BtScreenShots2.Click -= DocBtScreenShots2_Click;
+            DocinsertFontPic.BtScreenShots2.Click += DocBtScreenShots2_Click;
+            DocinsertFontPic.BtScreenShots3.Click -= DocBtScreenShots3_Click;
+            DocinsertFontPic.BtScreenShots3.Click += DocBtScreenShots3_Click;
+            DocinsertFontPic.BtScreenShots4.Click -= DocBtScreenShots4_Click;
+            DocinsertFontPic.BtScreenShots4.Click += DocBtScreenShots4_Click;
+            DocinsertFontPic.BtClip.Click -= DocBtClip_Click;
+            DocinsertFontPic.BtClip.Click += DocBtClip_Click;
+            DocinsertFontPic.BtToClipBoard.Click -= DocBtToClipBoard_Click;
+            DocinsertFontPic.BtToClipBoard.Click += DocBtToClipBoard_Click;
+            DocinsertFontPic.CkCapHide.CheckedChanged -= DocinsertFontPic_CkCapHide_CheckedChanged;
+            DocinsertFontPic.CkCapHide.CheckedChanged += DocinsertFontPic_CkCapHide_CheckedChanged;
+            DocinsertFontPic.BtColorPick.Click -= DocBtColorPick_Click;
+            DocinsertFontPic.BtColorPick.Click += DocBtColorPick_Click;
+            DocinsertFontPic.BtInsertTable.Click -= DocBtInsterTable_Click;
+            DocinsertFontPic.BtInsertTable.Click += DocBtInsterTable_Click;
+            DoccrossRulesetting.BtCrossRule.Click -= DocBtCrossRule_Click;
+            DoccrossRulesetting.BtCrossRule.Click += DocBtCrossRule_Click;
+            DoccrossRulesetting.BtSetCrossRuleFontSize.Click -= DocBtSetCrossRuleFontSize_Click;
+            DoccrossRulesetting.BtSetCrossRuleFontSize.Click += DocBtSetCrossRuleFontSize_Click;
+            foreach (drawsetting ds in new drawsetting[] { Docdrawset, Docmeasureset })
+            {
+                ds.Btuplayer.Click -= DocBtuplayer_Click;
+                ds.Btuplayer.Click += DocBtuplayer_Click;
+                ds.Btdownlayer.Click -= DocBtdownlayer_Click;
+                ds.Btdownlayer.Click += DocBtdownlayer_Click;
+            }
+            Docdrawsetting.KoColorPicker.SelectedColorChanged -= DocKoColorPicker_ColorChanged;
+            Docdrawsetting.KoColorPicker.SelectedColorChanged += DocKoColorPicker_ColorChanged;
+            docVideoTool.Bt1.MouseEnter -= docVideoTool_bt1_MouseEnter;
+            docVideoTool.Bt1.MouseEnter += docVideoTool_bt1_MouseEnter;
+            // 文档下方工具条: 分屏, 同步, 显示比例, 缩放, 翻转, 镜像
+            DoctheLowerToolbar.SplitDocScreen.SelectedIndexChanged -= SplitDocScreen_SelectedIndexChanged;
+            DoctheLowerToolbar.SplitDocScreen.SelectedIndexChanged += SplitDocScreen_SelectedIndexChanged;
+            DoctheLowerToolbar.BtScreenSyn.Click -= DocbtScreenSyn_Click;
+            DoctheLowerToolbar.BtScreenSyn.Click += DocbtScreenSyn_Click;
+            DoctheLowerToolbar.ChangeScreen.SelectedIndexChanged -= DocChangeScreen_SelectedIndexChanged;
+            DoctheLowerToolbar.ChangeScreen.SelectedIndexChanged += DocChangeScreen_SelectedIndexChanged;
+            DoctheLowerToolbar.ZoomControl.SelectedIndexChanged -= DocZoomControl_SelectedIndexChanged;
+            DoctheLowerToolbar.ZoomControl.SelectedIndexChanged += DocZoomControl_SelectedIndexChanged;
+            DoctheLowerToolbar.Flip.SelectedIndexChanged -= DocFlit_SelectedIndexChanged;
+            DoctheLowerToolbar.Flip.SelectedIndexChanged += DocFlit_SelectedIndexChanged;
+            DoctheLowerToolbar.FitMirror.SelectedIndexChanged -= DocFitMirrow_SelectedIndexChanged;
+            DoctheLowerToolbar.FitMirror.SelectedIndexChanged += DocFitMirrow_SelectedIndexChanged;
+
             btResLock.ImageDefault = Resources.NewLock1A;
             btResLock.ImageOver = Resources.NewLock1A;
 

@@ -95,6 +95,10 @@ namespace oPhotoAlbum2
             il = new ImageList();
             // 把传进来的ListView进行设置，进行图片预览图片尺寸以及颜色设置
             ListViewInit(list, il);
+            // The list's handle is made before anything is added, so each added image is copied
+            // into the list at once and the callers can dispose theirs. (Mono's ImageList keeps
+            // the caller's image until its handle is made and then fails on a disposed one.)
+            IntPtr handle = il.Handle;
 
             // The thumbnail generator takes its size from the image list as set by ListViewInit,
             // so generated images match the ImageList slots.
@@ -659,6 +663,9 @@ namespace oPhotoAlbum2
             {
                 path = Application.StartupPath + "\\Res\\mkv_icon.png";
             }
+            // The lower-cased path is only for the extension tests: a file thumbnailed from its own
+            // content is read under its own name, as file systems that tell case apart need.
+            if (path == strFilePath.ToLower()) path = strFilePath;
             // hbit is passed through unchanged to the Thumbnail helper.
             img = thumb.GetThumbnail(path, hbit);
             return img;
