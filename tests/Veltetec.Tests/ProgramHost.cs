@@ -1,0 +1,131 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Veltetec;
+
+// The program's start as Program.Main runs it (under Xvfb), shared by the tests that start it:
+// the product's main form, hot-plug set up, shown, and StartPreview with the selected camera.
+// The settings come from the program's build, in a folder of the test's own: the test host is not
+// beside the exe, so the language setting names the shipped language file by its full path, and
+// the save folders are the test's. The program's modal boxes are closed as they appear.
+sealed class ProgramHost : IDisposable
+{
+    readonly string root = AppSetZentatoId.Variables.SettingIniFilePath;
+    public readonly string Dir = Path.Combine(Path.GetTempPath(), "VeltetecStart." + Guid.NewGuid().ToString("N"));
+    public readonly string Pictures;
+    readonly Timer closer = new Timer { Interval = 200 };
+    public SymerixProForm Form;
+    /// <summary>The text of the last box the program showed.</summary>
+    public string BoxText;
+
+    public ProgramHost()
+    {
+        Pictures = Path.Combine(Dir, "Picture");
+        Directory.CreateDirectory(Pictures);
+        Directory.CreateDirectory(Path.Combine(Dir, "setting", "app"));
+        string ini = Path.Combine(Dir, "setting", "app", "Micro Capture.ini");
+        File.Copy(Path.Combine(root, "setting", "app", "Micro Capture.ini"), ini);
+        oLang.WritePrivateProfileString("Micro Capture", "Language", Path.GetFullPath(Path.Combine("setting", "Lang", "0x0409.ini")), ini);
+        oLang.WritePrivateProfileString("Micro Capture", "PictureSavePath", Pictures, ini);
+        AppSetZentatoId.Variables.SettingIniFilePath = Dir;
+        closer.Tick += delegate
+        {
+            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Modal);
+            if (box == null) return;
+            BoxText = string.Join("|", box.Controls.OfType<Label>().Select(l => l.Text));
+            box.Close();
+        };
+    }
+
+    /// <summary>The shipped text of a message of the program's language file.</summary>
+    public static string Message(int number)
+    {
+        string line = File.ReadAllLines(Path.Combine("setting", "Lang", "0x0409.ini")).First(l => l.StartsWith(number + "="));
+        return line.Split('/').Last();
+    }
+
+    public void Start()
+    {
+        oDshowEx.LibInit(oCommon.FilterType.oAll);
+        Form = new SymerixProForm();
+        oDshowEx.InitHotPlug(Form.Handle, 0);
+        closer.Start();
+        Form.Show();
+        Application.DoEvents();
+        if (Form.frame.SelectedCam != null) Form.StartPreview(Form.frame.SelectedCam);
+        Application.DoEvents();
+    }
+
+    public T Find<T>(string name) where T : Control
+    {
+        return (T)Form.Controls.Find(name, true)[0];
+    }
+
+    /// <summary>Calls a control's own On... method, as Windows does for a user's input.</summary>
+    public static void Raise(Control c, string method, EventArgs e)
+    {
+        c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { e.GetType() }, null)
+            .Invoke(c, new object[] { e });
+    }
+
+    /// <summary>Presses a tool panel's button (bt0, bt1 ...).</summary>
+    public static void Press(Control panel, int button)
+    {
+        Control bt = panel.Controls.Find("bt" + button, true)[0];
+        Raise(bt, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+        Raise(bt, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+        Application.DoEvents();
+    }
+
+    /// <summary>A left-button drag over a control, in its client coordinates.</summary>
+    public static void Drag(Control c, Point from, Point to)
+    {
+        Raise(c, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, from.X, from.Y, 0));
+        Raise(c, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, to.X, to.Y, 0));
+        Raise(c, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, to.X, to.Y, 0));
+        Application.DoEvents();
+    }
+
+    /// <summary>A member of the main form by name (its designer fields are private).</summary>
+    public T Field<T>(string name)
+    {
+        return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(Form);
+    }
+
+    /// <summary>The album once its loading thread has listed the picture folder.</summary>
+    public ListView Album(int items)
+    {
+        ListView album = Find<ListView>("lvDoc");
+        Stopwatch wait = Stopwatch.StartNew();
+        while (album.Items.Count < items && wait.ElapsedMilliseconds < 10000) Application.DoEvents();
+        return album;
+    }
+
+    /// <summary>Selects a picture of the album and double-clicks it, which opens it in the document pane.</summary>
+    public void Open(string name)
+    {
+        ListView album = Album(1);
+        album.SelectedItems.Clear();
+        album.Items.Cast<ListViewItem>().First(i => i.Text == name).Selected = true;
+        typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(album, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0) });
+        Application.DoEvents();
+    }
+
+    public void Dispose()
+    {
+        closer.Dispose();
+        if (Form != null)
+        {
+            oDshowEx.EndHotPlug();
+            Form.Dispose();
+            oDshowEx.LibRelease();
+        }
+        AppSetZentatoId.Variables.SettingIniFilePath = root;
+        try { Directory.Delete(Dir, true); } catch (IOException) { }
+    }
+}
