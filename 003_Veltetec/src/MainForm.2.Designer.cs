@@ -242,6 +242,8 @@ namespace Veltetec
             this.pnDoc1.TabIndex = 103;
             this.pnDoc1.Visible = false;
             this.pnDoc1.OnRButtonUP += new AxKoDrawLib._DKoDrawEvents_OnRButtonUPEventHandler(this.pnDoc1_OnRButtonUP);
+            this.pnDoc1.OnLButtonDown += new AxKoDrawLib._DKoDrawEvents_OnLButtonDownEventHandler(this.pnDoc1_OnLButtonDown);
+            this.pnDoc1.OnCursorPosChanged += new AxKoDrawLib._DKoDrawEvents_OnCursorPosChangedEventHandler(this.pnDoc1_OnCursorPosChanged);
             this.pnDoc1.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.pnDoc1_PreviewKeyDown);
             // 
             // pnDoc2
@@ -254,6 +256,8 @@ namespace Veltetec
             this.pnDoc2.TabIndex = 103;
             this.pnDoc2.Visible = false;
             this.pnDoc2.OnRButtonUP += new AxKoDrawLib._DKoDrawEvents_OnRButtonUPEventHandler(this.pnDoc2_OnRButtonUP);
+            this.pnDoc2.OnLButtonDown += new AxKoDrawLib._DKoDrawEvents_OnLButtonDownEventHandler(this.pnDoc2_OnLButtonDown);
+            this.pnDoc2.OnCursorPosChanged += new AxKoDrawLib._DKoDrawEvents_OnCursorPosChangedEventHandler(this.pnDoc1_OnCursorPosChanged);
             this.pnDoc2.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.pnDoc2_PreviewKeyDown);
             // 
             // pnDoc3
@@ -266,6 +270,8 @@ namespace Veltetec
             this.pnDoc3.TabIndex = 103;
             this.pnDoc3.Visible = false;
             this.pnDoc3.OnRButtonUP += new AxKoDrawLib._DKoDrawEvents_OnRButtonUPEventHandler(this.pnDoc3_OnRButtonUP);
+            this.pnDoc3.OnLButtonDown += new AxKoDrawLib._DKoDrawEvents_OnLButtonDownEventHandler(this.pnDoc3_OnLButtonDown);
+            this.pnDoc3.OnCursorPosChanged += new AxKoDrawLib._DKoDrawEvents_OnCursorPosChangedEventHandler(this.pnDoc1_OnCursorPosChanged);
             this.pnDoc3.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.pnDoc3_PreviewKeyDown);
             // 
             // pnDoc4
@@ -278,6 +284,8 @@ namespace Veltetec
             this.pnDoc4.TabIndex = 103;
             this.pnDoc4.Visible = false;
             this.pnDoc4.OnRButtonUP += new AxKoDrawLib._DKoDrawEvents_OnRButtonUPEventHandler(this.pnDoc4_OnRButtonUP);
+            this.pnDoc4.OnLButtonDown += new AxKoDrawLib._DKoDrawEvents_OnLButtonDownEventHandler(this.pnDoc4_OnLButtonDown);
+            this.pnDoc4.OnCursorPosChanged += new AxKoDrawLib._DKoDrawEvents_OnCursorPosChangedEventHandler(this.pnDoc1_OnCursorPosChanged);
             this.pnDoc4.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.pnDoc4_PreviewKeyDown);
             // 
             // MultipleScreen

@@ -259,6 +259,7 @@ namespace AxKoDrawLib
             base.OnMouseDown(e);
             Focus();
             if (e.Button != MouseButtons.Left) return;
+            if (OnLButtonDown != null) OnLButtonDown(this, new _DKoDrawEvents_OnLButtonDownEvent());
             PointF p = ToPicture(e.Location);
             Entity hit = HitTest(p);
             if (functionMode == ModeCreate && entityType == (int)KO_ENTITY_TYPE.KO_TEXT) ShowTextEdit(e.Location, hit != null && hit.Text != null ? hit : null);
@@ -270,8 +271,10 @@ namespace AxKoDrawLib
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
+            PointF at = ToPicture(e.Location);
+            if (OnCursorPosChanged != null) OnCursorPosChanged(this, new _DKoDrawEvents_OnCursorPosChangedEvent { picX = (int)at.X, picY = (int)at.Y });
             if (!dragging) return;
-            dragTo = ToPicture(e.Location);
+            dragTo = at;
             Invalidate();
         }
 

@@ -27,6 +27,8 @@ namespace AxKoDrawLib
         public event _DKoDrawEvents_OnRButtonUPEventHandler OnRButtonUP;
         public event _DKoDrawEvents_OnShowTextEditEventHandler OnShowTextEdit;
         public event _DKoDrawEvents_OnZoomChangedEventHandler OnZoomChanged;
+        public event _DKoDrawEvents_OnCursorPosChangedEventHandler OnCursorPosChanged;
+        public event _DKoDrawEvents_OnLButtonDownEventHandler OnLButtonDown;
 
         // Units 0..5 of a calibration line (mm, cm, inch, um, mil, thou) in millimetres.
         static readonly double[] UnitMm = { 1, 10, 25.4, 0.001, 0.0254, 0.0254 };

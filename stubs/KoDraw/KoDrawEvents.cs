@@ -10,6 +10,8 @@ namespace AxKoDrawLib
     public delegate void _DKoDrawEvents_OnRButtonUPEventHandler(object sender, _DKoDrawEvents_OnRButtonUPEvent e);
     public delegate void _DKoDrawEvents_OnShowTextEditEventHandler(object sender, _DKoDrawEvents_OnShowTextEditEvent e);
     public delegate void _DKoDrawEvents_OnZoomChangedEventHandler(object sender, _DKoDrawEvents_OnZoomChangedEvent e);
+    public delegate void _DKoDrawEvents_OnCursorPosChangedEventHandler(object sender, _DKoDrawEvents_OnCursorPosChangedEvent e);
+    public delegate void _DKoDrawEvents_OnLButtonDownEventHandler(object sender, _DKoDrawEvents_OnLButtonDownEvent e);
 
     /// <summary>Content lines: "entity", "id=N", "type=T", "index=K", then value rows.</summary>
     public class _DKoDrawEvents_OnAddCalcEntityEvent { public string sContent; }
