@@ -192,7 +192,7 @@ namespace Veltetec
         /// G3 Getting SN.
         /// </summary>
         /// <param name="cam"></param>
-        string G3_Get_SN(CamUi cam)
+        internal string G3_Get_SN(CamUi cam)
         {
             if (cam == null) return "";
 

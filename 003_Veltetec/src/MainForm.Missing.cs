@@ -923,21 +923,10 @@ namespace Veltetec
             return Environment.Is64BitOperatingSystem;
         }
 
-        /// <summary>The serial of the selected G3 camera, read again: Aperture 160 and 170 put two characters each in Pan and Tilt.</summary>
+        /// <summary>The serial of the selected G3 camera, read again the way ListCams reads it.</summary>
         private string G3_Get_SN()
         {
-            CamUi cam = frame.SelectedCam;
-            if (cam == null) return "";
-            string sn = "";
-            foreach (int request in new[] { 160, 170 })
-            {
-                cam.Aperture.Val = request;
-                int x = 0, y = 0;
-                for (int i = 0; i <= 1000 && x == 0; i++) x = cam.Pan.Val;
-                for (int j = 0; j <= 1000 && y == 0; j++) y = cam.Tilt.Val;
-                sn = sn + (char)((x >> 8) & 0xff) + (char)(x & 0xff) + (char)((y >> 8) & 0xff) + (char)(y & 0xff);
-            }
-            return sn;
+            return frame.listCams.G3_Get_SN(frame.SelectedCam);
         }
         #endregion
 
