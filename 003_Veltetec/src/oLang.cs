@@ -64,8 +64,9 @@ namespace Veltetec
             string strKey = null;
             // Reads both public and non-public instance fields, which are the fields the Windows
             // Forms designer creates. Controls held only in a Controls collection, with no field,
-            // are not reached.
-            FieldInfo[] fieldInfo = obj.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            // are not reached. A product form (ProductForms.cs) adds nothing to MainForm, whose
+            // designer fields are private to MainForm, so MainForm's fields are read.
+            FieldInfo[] fieldInfo = (obj is MainForm ? typeof(MainForm) : obj.GetType()).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 
             // Types are matched by their short type name only. A subclass with another name, such
             // as a derived Label, falls through every branch and is left untranslated.
