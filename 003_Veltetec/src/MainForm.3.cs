@@ -30,10 +30,27 @@ namespace Veltetec
     {
         private void tsmnCzech_Click(object sender, EventArgs e)
         {
-            // Only the font family changes to Arial; the current size and style of the form are
-            // kept.
-            frame.CurFont = new Font("Arial", Font.Size, Font.Style);
-            frame.LangFileName = "0x0405.ini";
+            SetLanguage("0x0405.ini");
+        }
+
+        /// <summary>
+        /// The switch of every language item of the menus, and the start's language: the
+        /// language's font, the language file written to the settings, the texts of the form and
+        /// of the drawing windows. A null file name is the current culture's file.
+        /// </summary>
+        private void SetLanguage(string langFileName)
+        {
+            // Only the font family changes; the current size and style of the form are kept.
+            switch (langFileName)
+            {
+                case "0x0404.ini": frame.CurFont = new Font("MingLiU", Font.Size, Font.Style); break;
+                case "0x0411.ini": frame.CurFont = new Font("ms gothic", Font.Size, Font.Style); break;
+                case "0x0804.ini": frame.CurFont = new Font("宋体", Font.Size, Font.Style); break;
+                case "0x040c.ini": case "0x0416.ini": case "0x040a.ini": case "0x0405.ini": case "0x0415.ini":
+                    frame.CurFont = new Font("Arial", Font.Size, Font.Style); break;
+                default: frame.CurFont = new Font("Segoe UI", Font.Size, Font.Style); break;
+            }
+            frame.LangFileName = langFileName;
             // The language choice is written to the product's setting ini before the UI is
             // reloaded, so the chosen language is stored for the next start.
             oLang.WritePrivateProfileString(frame.AppProductName, "Language", frame.LangFileName, AppSetZentatoId.Variables.SettingIniFilePath + ".\\setting\\app\\" + frame.AppProductName + ".ini");
@@ -44,13 +61,13 @@ namespace Veltetec
             // selected camera's window, which may not be in KoWindows.
             foreach (AxKoDrawLib.AxKoDraw kowindow in wnds.KoWindows)
             {
-                kowindow.KoSetLanguageFile(Path.Combine(Application.StartupPath, "setting\\Lang\\0x0405.ini"));
+                kowindow.KoSetLanguageFile(Path.Combine(Application.StartupPath, "setting\\Lang\\" + frame.LangFileName));
             }
             if (frame.SelectedCam != null)
             {
                 if (frame.SelectedCam.KoWnd != null)
                 {
-                    frame.SelectedCam.KoWnd.KoSetLanguageFile(Path.Combine(Application.StartupPath, "setting\\Lang\\0x0405.ini"));
+                    frame.SelectedCam.KoWnd.KoSetLanguageFile(Path.Combine(Application.StartupPath, "setting\\Lang\\" + frame.LangFileName));
                 }
             }
             // A new background OCR thread is started on every language switch, so it does not keep

@@ -62,23 +62,12 @@ namespace Veltetec
         }
 
         /// <summary>
-        /// Language file and font from the settings, then the texts of the form.
+        /// The language of the settings, through the menus' language switch.
         /// </summary>
         private void SoftwareUiLangueAndFont()
         {
             string lang = oLang.oReadStringFromIni(frame.AppProductName, "Language", SettingIni);
-            switch (lang)
-            {
-                case "0x0404.ini": frame.CurFont = new Font("MingLiU", Font.Size, Font.Style); break;
-                case "0x0411.ini": frame.CurFont = new Font("ms gothic", Font.Size, Font.Style); break;
-                case "0x0804.ini": frame.CurFont = new Font("宋体", Font.Size, Font.Style); break;
-                case "0x040c.ini": case "0x0416.ini": case "0x040a.ini": case "0x0405.ini": case "0x0415.ini":
-                    frame.CurFont = new Font("Arial", Font.Size, Font.Style); break;
-                default: frame.CurFont = new Font("Segoe UI", Font.Size, Font.Style); break;
-            }
-            frame.LangFileName = oLang.oInitUILang(Path.Combine(Application.StartupPath, "setting\\Lang\\"), lang == "" ? null : lang, this, frame.CurFont);
-            Font = frame.CurFont;
-            ReadIniFile();
+            SetLanguage(lang == "" ? null : lang);
         }
 
         /// <summary>The title is the assembly's title, which is also the section and file name of the product's settings.</summary>
