@@ -6,31 +6,12 @@ using Veltetec;
 using Xunit;
 
 // The language switch of Settings > 语言, run in the started program (ProgramHost). A language item
-// names its file, which the program reads from setting\Lang in its start folder; the start folder
-// of the test host is not the exe's, so the shipped language files are put there for the test, as
-// the build puts them beside Veltetec.exe.
+// names its file, which the program reads from setting\Lang in its start folder.
 public class LanguageTests : IDisposable
 {
     readonly ProgramHost host = new ProgramHost();
-    readonly string settingDir = Path.Combine(Application.StartupPath, "setting");
-    readonly bool settingDirMade;
-    readonly string[] placed;
 
-    public LanguageTests()
-    {
-        string langDir = Path.Combine(settingDir, "Lang");
-        settingDirMade = !Directory.Exists(settingDir);
-        Directory.CreateDirectory(langDir);
-        placed = new[] { "0x0409.ini", "0x0804.ini" }.Select(f => Path.Combine(langDir, f)).Where(f => !File.Exists(f)).ToArray();
-        foreach (string f in placed) File.Copy(Path.Combine("setting", "Lang", Path.GetFileName(f)), f);
-    }
-
-    public void Dispose()
-    {
-        host.Dispose();
-        foreach (string f in placed) File.Delete(f);
-        if (settingDirMade) Directory.Delete(settingDir, true);
-    }
+    public void Dispose() { host.Dispose(); }
 
     string LanguageSetting()
     {

@@ -9,15 +9,17 @@ using Veltetec;
 
 // The program's start as Program.Main runs it (under Xvfb), shared by the tests that start it:
 // the product's main form, hot-plug set up, shown, and StartPreview with the selected camera.
-// The settings come from the program's build, in a folder of the test's own: the test host is not
-// beside the exe, so the language setting names the shipped language file by its full path, and
-// the save folders are the test's. The program's modal boxes are closed as they appear.
+// The settings come from the program's build, in a folder of the test's own, with the test's save
+// folders. The program reads Res\, data\ and setting\Lang\ in its start folder
+// (Application.StartupPath), which in a test is the test host's: the build's copies are put there
+// while the program runs. The program's modal boxes are closed as they appear.
 sealed class ProgramHost : IDisposable
 {
     readonly string root = AppSetZentatoId.Variables.SettingIniFilePath;
     public readonly string Dir = Path.Combine(Path.GetTempPath(), "VeltetecStart." + Guid.NewGuid().ToString("N"));
     public readonly string Pictures;
     readonly Timer closer = new Timer { Interval = 200 };
+    readonly string[] placed = new[] { "Res", "data", "setting" }.Where(d => !Directory.Exists(Path.Combine(Application.StartupPath, d))).ToArray();
     public SymerixProForm Form;
     /// <summary>The text of the last box the program showed.</summary>
     public string BoxText;
@@ -29,9 +31,13 @@ sealed class ProgramHost : IDisposable
         Directory.CreateDirectory(Path.Combine(Dir, "setting", "app"));
         string ini = Path.Combine(Dir, "setting", "app", "Micro Capture.ini");
         File.Copy(Path.Combine(root, "setting", "app", "Micro Capture.ini"), ini);
-        oLang.WritePrivateProfileString("Micro Capture", "Language", Path.GetFullPath(Path.Combine("setting", "Lang", "0x0409.ini")), ini);
         oLang.WritePrivateProfileString("Micro Capture", "PictureSavePath", Pictures, ini);
         AppSetZentatoId.Variables.SettingIniFilePath = Dir;
+        foreach (string f in placed.SelectMany(d => Directory.GetFiles(d, "*", SearchOption.AllDirectories)))
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(Application.StartupPath, f)));
+            File.Copy(f, Path.Combine(Application.StartupPath, f));
+        }
         closer.Tick += delegate
         {
             Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Modal);
@@ -126,6 +132,7 @@ sealed class ProgramHost : IDisposable
             oDshowEx.LibRelease();
         }
         AppSetZentatoId.Variables.SettingIniFilePath = root;
+        foreach (string d in placed) Directory.Delete(Path.Combine(Application.StartupPath, d), true);
         try { Directory.Delete(Dir, true); } catch (IOException) { }
     }
 }

@@ -7,28 +7,12 @@ using Veltetec;
 using Xunit;
 
 // A snapshot of the virtual camera, behind the program's camera check: the selected camera is
-// opened and previewed as Program.Main does, then Acquire > 拍照 as a user takes it. The program
-// plays Res\SnapVoice.wav from its start folder (Application.StartupPath), which in a test is the
-// test host's folder: the build's Res folder is put there for the test and removed after it.
+// opened and previewed as Program.Main does, then Acquire > 拍照 as a user takes it.
 public class SnapshotTests : IDisposable
 {
     readonly ProgramHost host = new ProgramHost();
-    readonly string res = Path.Combine(Application.StartupPath, "Res");
-    readonly bool placed;
 
-    public SnapshotTests()
-    {
-        placed = !Directory.Exists(res);
-        if (!placed) return;
-        Directory.CreateDirectory(res);
-        foreach (string f in Directory.GetFiles("Res")) File.Copy(f, Path.Combine(res, Path.GetFileName(f)));
-    }
-
-    public void Dispose()
-    {
-        host.Dispose();
-        if (placed) Directory.Delete(res, true);
-    }
+    public void Dispose() { host.Dispose(); }
 
     [Fact]
     public void Capture_WritesTheChosenFileTypeAtTheChosenSnapshotResolutionIntoThePictureFolder()
