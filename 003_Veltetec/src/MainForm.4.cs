@@ -98,22 +98,11 @@ namespace Veltetec
 
             // If a process named "stitch" or "EDOF" is running, the grabber thread is opened. A
             // running process of each name triggers its own call, so a call can happen more than
-            // once.
-            Process[] ps = Process.GetProcesses();//获取所有打开过的进程 
-
-            foreach (Process p in ps)//循环 
-            {
-
-                if (p.ProcessName == "stitch")
-                {
-                    Open_grabberThread();
-                }
-
-                if (p.ProcessName == "EDOF")
-                {
-                    Open_grabberThread();
-                }
-            }
+            // once. Looked up by name: Mono reads a listed process's name only when asked, and one
+            // that ended since the listing threw here and ended the start (GetProcessesByName
+            // skips it).
+            foreach (Process p in Process.GetProcessesByName("stitch")) Open_grabberThread();
+            foreach (Process p in Process.GetProcessesByName("EDOF")) Open_grabberThread();
             // These assignments point the frame at the preview-page controls. Later code that goes
             // through frame reaches these instances.
             frame.camUiCtl.cbUvcEnum = cbVideoDevice;

@@ -615,19 +615,9 @@ namespace Veltetec
                 this.Visible = false;
 
 
-                // 關閉Stitch Exe
-                Process[] pro = Process.GetProcesses();
-                foreach (Process p in pro)
-                {
-                    if (p.ProcessName == "stitch")
-                    {
-                        p.Kill();
-                    }
-                    if (p.ProcessName == "EDOF")
-                    {
-                        p.Kill();
-                    }
-                }
+                // 關閉Stitch Exe (by name, as at the start: Mono's name of a process that ended since a listing throws)
+                foreach (Process p in Process.GetProcessesByName("stitch")) p.Kill();
+                foreach (Process p in Process.GetProcessesByName("EDOF")) p.Kill();
 
 
                 CloseFormSaveMeasureParameters();
