@@ -874,6 +874,25 @@ namespace Veltetec
                 ReadParamFile(openFileDialog1.FileName.ToString());
             }
         }
+
+        /// <summary>The selected camera's video parameters into a file the user names, which the import reads back.</summary>
+        private void btoutputVideoParam_Click(object sender, EventArgs e)
+        {
+            if (frame.SelectedCam == null) return;
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            saveFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
+            saveFileDialog.Filter = "*.ini|*.ini";
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                CloseFormSaveVideoParameters(saveFileDialog.FileName);
+            }
+        }
+
+        /// <summary>File > Exit closes the main form as its close box does (OnClosing asks and saves).</summary>
+        private void btExit_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
         #endregion
     }
 }

@@ -11,6 +11,18 @@ namespace Veltetec
 {
     public partial class MainForm : KoPaLayoutForm
     {
+        /// <summary>About: the product name and version the title shows, and the two links.</summary>
+        private void btAbort_Click(object sender, EventArgs e)
+        {
+            fmAboutSet = new AboutSetForm();
+            fmAboutSet.Controls.Add(new Label { Text = Text, Location = new Point(14, 84), AutoSize = true });
+            fmAboutSet.Height += 30;
+            StyleToolForm(fmAboutSet, btAbort.Text);
+            fmAboutSet.lklbWebSite.LinkClicked += lklbWebSite_LinkClicked;
+            fmAboutSet.DIGIPHOT7.LinkClicked += DIGIPHOT7_LinkClicked;
+            fmAboutSet.ShowDialog();
+        }
+
         private void lklbWebSite_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // The link text is handed to the shell as the address, so the label must hold a full

@@ -172,33 +172,33 @@ namespace Veltetec
             f.TopMost = false;
         }
 
-        /// <summary>Every video parameter of the selected camera into [VideoParam].</summary>
-        private void CloseFormSaveVideoParameters()
+        /// <summary>Every video parameter of the selected camera into [VideoParam] of the settings, or of the file given.</summary>
+        private void CloseFormSaveVideoParameters(string file = null)
         {
             CamUi cam = frame.SelectedCam;
             if (cam == null) return;
             VideoParam vp = frame.VideoParam;
-            WriteVideoParam("IsSaveVideoParam", vp.CkSaveVideoParam.Checked);
-            WriteVideoParam("VIDPID", G3_4K_Sn);
-            WriteVideoParam("Brightness", vp.TeBrightness.Value);
-            WriteVideoParam("Contrast", vp.TeContrast.Value);
-            WriteVideoParam("Saturation", vp.TeSaturation.Value);
-            WriteVideoParam("Sharpness", vp.TeSharpeness.Value);
-            WriteVideoParam("Gamma", vp.TeGamma.Value);
-            WriteVideoParam("BacklightCompensation", vp.TeBacklightComp.Value);
-            WriteVideoParam("WhiteBalance", vp.TeWb.Value);
-            WriteVideoParam("autoWhiteBalance", vp.CkWb.Checked);
-            WriteVideoParam("Exposure", vp.TeExposure.Value);
-            WriteVideoParam("autoExposure", vp.CkExposure.Checked);
-            WriteVideoParam("Focus", vp.Teautoaf.Value);
-            WriteVideoParam("autoFocus", vp.Ckautoaf.Checked);
-            WriteVideoParam("Powerline", (int)cam.Powerline.Val);
-            if (cam.Roll.Support == 1) WriteVideoParam("Roll", (int)cam.Roll.Val);
+            WriteVideoParam("IsSaveVideoParam", vp.CkSaveVideoParam.Checked, file);
+            WriteVideoParam("VIDPID", G3_4K_Sn, file);
+            WriteVideoParam("Brightness", vp.TeBrightness.Value, file);
+            WriteVideoParam("Contrast", vp.TeContrast.Value, file);
+            WriteVideoParam("Saturation", vp.TeSaturation.Value, file);
+            WriteVideoParam("Sharpness", vp.TeSharpeness.Value, file);
+            WriteVideoParam("Gamma", vp.TeGamma.Value, file);
+            WriteVideoParam("BacklightCompensation", vp.TeBacklightComp.Value, file);
+            WriteVideoParam("WhiteBalance", vp.TeWb.Value, file);
+            WriteVideoParam("autoWhiteBalance", vp.CkWb.Checked, file);
+            WriteVideoParam("Exposure", vp.TeExposure.Value, file);
+            WriteVideoParam("autoExposure", vp.CkExposure.Checked, file);
+            WriteVideoParam("Focus", vp.Teautoaf.Value, file);
+            WriteVideoParam("autoFocus", vp.Ckautoaf.Checked, file);
+            WriteVideoParam("Powerline", (int)cam.Powerline.Val, file);
+            if (cam.Roll.Support == 1) WriteVideoParam("Roll", (int)cam.Roll.Val, file);
         }
 
-        private void WriteVideoParam(string key, object value)
+        private void WriteVideoParam(string key, object value, string file = null)
         {
-            oLang.WritePrivateProfileString("VideoParam", key, value.ToString(), SettingIni);
+            oLang.WritePrivateProfileString("VideoParam", key, value.ToString(), file ?? SettingIni);
         }
 
         /// <summary>Video parameters from a [VideoParam] file the user picked, onto the camera and the sliders.</summary>

@@ -1075,6 +1075,10 @@ namespace Veltetec
             this.t_AdaptSize.Click += new System.EventHandler(this.view_aptertoscreen_Click);
             this.t_fullscreen.Click += new System.EventHandler(this.btFullsen_Click);
             this.btInputVideoParam.Click += new System.EventHandler(this.btInputVideoParam_Click);
+            this.btoutputVideoParam.Click += new System.EventHandler(this.btoutputVideoParam_Click);
+            this.btExit.Click += new System.EventHandler(this.btExit_Click);
+            this.btAbort.Click += new System.EventHandler(this.btAbort_Click);
+            this.tsmnAbout.Click += new System.EventHandler(this.btAbort_Click);
             this.tsmnCzech.Click += new System.EventHandler(this.tsmnCzech_Click);
             this.mnRightPlay.Click += new System.EventHandler(this.mnRightPlay_Click);
             this.mnRightPause.Click += new System.EventHandler(this.mnRightPause_Click);

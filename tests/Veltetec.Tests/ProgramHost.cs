@@ -21,6 +21,10 @@ sealed class ProgramHost : IDisposable
     public SymerixProForm Form;
     /// <summary>The text of the last box the program showed.</summary>
     public string BoxText;
+    /// <summary>The button pressed in the boxes that follow, instead of closing them.</summary>
+    public string Answer;
+    /// <summary>The name typed into the next file dialog, which is then accepted.</summary>
+    public string FileName;
 
     public ProgramHost()
     {
@@ -37,7 +41,16 @@ sealed class ProgramHost : IDisposable
             Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Modal);
             if (box == null) return;
             BoxText = string.Join("|", box.Controls.OfType<Label>().Select(l => l.Text));
-            box.Close();
+            ComboBox name = box.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+            Button answer = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == Answer);
+            if (name != null && FileName != null)
+            {
+                name.Text = FileName;
+                FileName = null;
+                ((Button)box.AcceptButton).PerformClick();
+            }
+            else if (answer != null) answer.PerformClick();
+            else box.Close();
         };
     }
 
