@@ -681,19 +681,30 @@ namespace Veltetec
             }
         }
 
-        /// <summary>Drag mode: the hand tool of the page shown.</summary>
+        /// <summary>
+        /// A menu or tool strip item presses a button of a tool bar of the page shown (the preview
+        /// or the picture): that bar takes the index and its handler runs, as for a click on it.
+        /// </summary>
+        private void PressOnPage(int index, ButtonSelector preview, EventHandler previewHandler, ButtonSelector doc, EventHandler docHandler)
+        {
+            bool onPreview = tabBar.SelectedIndex == 0;
+            ButtonSelector bar = onPreview ? preview : doc;
+            bar.SelectedIndex = index;
+            (onPreview ? previewHandler : docHandler)(bar, EventArgs.Empty);
+        }
+
+        /// <summary>Select mode (the select items) or drag mode: the object tool of the page shown.</summary>
         private void _edit_drag_Click(object sender, EventArgs e)
         {
-            if (tabBar.SelectedIndex == 0)
-            {
-                objectTool.SelectedIndex = 3;
-                objectTool_SelectedIndexChanged(objectTool, EventArgs.Empty);
-            }
-            else
-            {
-                DocobjectTool.SelectedIndex = 3;
-                DocobjectTool_SelectedIndexChanged(DocobjectTool, EventArgs.Empty);
-            }
+            int i = sender == _edit_select || sender == t_selcet ? 0 : 3;
+            PressOnPage(i, objectTool, objectTool_SelectedIndexChanged, DocobjectTool, DocobjectTool_SelectedIndexChanged);
+        }
+
+        /// <summary>Copy, cut (Edit > 剪切) and paste: the edit bar of the page shown.</summary>
+        private void _edit_crop_Click(object sender, EventArgs e)
+        {
+            int i = sender == t_copy ? 4 : sender == t_pase ? 6 : 5;
+            PressOnPage(i, ToolEdit, toolEdit_SelectedIndexChanged, DoctoolEdit, DoctoolEdit_SelectedIndexChanged);
         }
 
         private void _edit_delete_Click(object sender, EventArgs e)
@@ -702,20 +713,50 @@ namespace Veltetec
             if (ko != null) ko.KoEntityOperate((int)KoEntity.KN_DELETE, 0);
         }
 
-        /// <summary>Back to preview from a pause, through the same ScanOcr action as the pause.</summary>
+        /// <summary>Back to the preview page, and to preview from a pause through the same ScanOcr action as the pause.</summary>
         private void acquire_Preview_Click(object sender, EventArgs e)
         {
-            if (tabBar.SelectedIndex != 0 || frame.SelectedCam == null || frame.SelectedCam.VideoStatus != VideoStatus.Pausing) return;
+            TabBarSelectedIndex = 0;
+            if (frame.SelectedCam == null || frame.SelectedCam.VideoStatus != VideoStatus.Pausing) return;
             t_Preview.Checked = true;
             t_StopPreview.Checked = false;
             theLowerToolbar.ScanOcr.SelectedIndex = 2;
             scanOcr_SelectedIndexChanged(theLowerToolbar.ScanOcr, EventArgs.Empty);
         }
 
+        /// <summary>View > actual size, fit width and fit to screen, and their tool items: the display scale of the page shown.</summary>
         private void view_aptertoscreen_Click(object sender, EventArgs e)
         {
-            theLowerToolbar.ChangeScreen.SelectedIndex = 2;
-            BtChangeScreen_SelectedIndexChanged(theLowerToolbar.ChangeScreen, EventArgs.Empty);
+            int i = sender == view_zoom100 || sender == t_ActualSize ? 0 : sender == view_zoomfit ? 1 : 2;
+            PressOnPage(i, theLowerToolbar.ChangeScreen, BtChangeScreen_SelectedIndexChanged, DoctheLowerToolbar.ChangeScreen, DocChangeScreen_SelectedIndexChanged);
+        }
+
+        /// <summary>View > zoom out and zoom in, and their tool items: the zoom of the page shown.</summary>
+        private void view_zoomin_Click(object sender, EventArgs e)
+        {
+            int i = sender == view_zoomin || sender == t_zoomin ? 1 : 0;
+            PressOnPage(i, theLowerToolbar.ZoomControl, ZoomControl_SelectedIndexChanged, DoctheLowerToolbar.ZoomControl, DocZoomControl_SelectedIndexChanged);
+        }
+
+        /// <summary>View > rotate counter-clockwise and clockwise, and their tool items: a 90° turn of the page shown.</summary>
+        private void view_clockwise_Click(object sender, EventArgs e)
+        {
+            int i = sender == view_clockwise || sender == t_rightRota ? 1 : 0;
+            PressOnPage(i, theLowerToolbar.Flip, Flit_SelectedIndexChanged, DoctheLowerToolbar.Flip, DocFlit_SelectedIndexChanged);
+        }
+
+        /// <summary>View > horizontal mirror and vertical flip, and their tool items: on the page shown.</summary>
+        private void view_mirror_Click(object sender, EventArgs e)
+        {
+            int i = sender == view_filp || sender == t_filp ? 1 : 0;
+            PressOnPage(i, theLowerToolbar.FitMirror, FitMirrow_SelectedIndexChanged, DoctheLowerToolbar.FitMirror, DocFitMirrow_SelectedIndexChanged);
+        }
+
+        /// <summary>View > full screen and its tool item: the camera's full screen, or the picture's.</summary>
+        private void view_fullscreen_Click(object sender, EventArgs e)
+        {
+            if (tabBar.SelectedIndex == 0) btFullsen_Click(sender, e);
+            else DocbtFullsen_Click(sender, e);
         }
 
         /// <summary>Preview zoom: actual size, fit width, fit view (index 3 is full screen).</summary>
@@ -831,6 +872,7 @@ namespace Veltetec
             FindControl(DocobjectTool);
             FindControl(tabPage);
             DoclistThumbnail.Visible = DoctoolEdit.Visible = true;
+            tabLowerToolbar.SelectedTab = tabLowerToolbar.TabPages[1];
             frame.VideoSaveMeasuringData = tbResult.Text;
             tbResult.Text = frame.DocSaveMeasuringData;
             tbResult.SelectionStart = tbResult.SelectionLength = 0;

@@ -579,6 +579,9 @@ namespace Veltetec
             lvDoc.MouseDoubleClick -= lvDoc_MouseDoubleClick; //解除事件
             lvDoc.MouseDoubleClick += lvDoc_MouseDoubleClick; //注册事件 
 
+            cbFileTypeFilter.SelectedIndexChanged -= cbFileTypeFilter_SelectedIndexChanged; //解除事件
+            cbFileTypeFilter.SelectedIndexChanged += cbFileTypeFilter_SelectedIndexChanged; //注册事件
+
             //文档模板设定
 
             tabMacpic.Bttable1.Click -= tabMacpictable1_Click; //解除事件

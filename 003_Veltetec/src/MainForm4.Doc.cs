@@ -512,6 +512,9 @@ namespace Veltetec
                         SetDocFontSizeAndLineWidth();
                     }
                     break;
+                case 3://全屏
+                    DocbtFullsen_Click(sender, e);
+                    break;
                 default:
                     break;
             }
