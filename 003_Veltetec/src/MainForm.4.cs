@@ -98,22 +98,10 @@ namespace Veltetec
 
             // If a process named "stitch" or "EDOF" is running, the grabber thread is opened. A
             // running process of each name triggers its own call, so a call can happen more than
-            // once.
-            Process[] ps = Process.GetProcesses();//获取所有打开过的进程 
-
-            foreach (Process p in ps)//循环 
-            {
-
-                if (p.ProcessName == "stitch")
-                {
-                    Open_grabberThread();
-                }
-
-                if (p.ProcessName == "EDOF")
-                {
-                    Open_grabberThread();
-                }
-            }
+            // once. The processes are found by name: under Mono, the name of a listed process
+            // that has exited since throws.
+            foreach (Process p in Process.GetProcessesByName("stitch")) Open_grabberThread();
+            foreach (Process p in Process.GetProcessesByName("EDOF")) Open_grabberThread();
             // These assignments point the frame at the preview-page controls. Later code that goes
             // through frame reaches these instances.
             frame.camUiCtl.cbUvcEnum = cbVideoDevice;

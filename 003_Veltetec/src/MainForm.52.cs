@@ -460,6 +460,7 @@ namespace Veltetec
         {
             try
             {
+                TabBarSelectedIndex = 0;
                 frame.VideoTool.SelectedIndex = 0;
                 // The handler is called directly with null event args, so it runs even when the
                 // index was already 0.
