@@ -781,6 +781,19 @@ namespace Veltetec
             btm_tools.Selected = true;
             btm_tools_Click(btm_tools, null);
         }
+        /// <summary>测量 > 测量's items and View's FileMenubtetCalc* items: the measure panel's tool their Tag names, in the mode in use.</summary>
+        private void MeasureTool_Click(object sender, EventArgs e)
+        {
+            int tool = (int)((ToolStripItem)sender).Tag;
+            if (tabBar.SelectedIndex == 0) { measure.SelectedIndex = tool; measure_SelectedIndexChanged(measure, null); }
+            else { Docmeasure.SelectedIndex = tool; DocMeasure_SelectedIndexChanged(Docmeasure, null); }
+        }
+        private void m_mesaureSetting_Click(object sender, EventArgs e)
+        {
+            if (m_meaureSettingform == null || m_meaureSettingform.IsDisposed) m_meaureSettingform = new m_measureSettingForm();
+            m_measureSettingFormInit();
+            m_meaureSettingform.Show();
+        }
         private void btWord_Click(object sender, EventArgs e)
         {
             btSaveAsWord_Click(ExportTool.BtExportWord, null);

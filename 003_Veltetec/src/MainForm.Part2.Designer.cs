@@ -582,6 +582,7 @@ namespace Veltetec
             this.圆环测量ToolStripMenuItem.Text = "圆环测量";
             this.m_mesaureSetting.Name = "m_mesaureSetting";
             this.m_mesaureSetting.Text = "测量设置";
+            this.m_mesaureSetting.Click += new System.EventHandler(this.m_mesaureSetting_Click);
             // 
             // btReport
             // 

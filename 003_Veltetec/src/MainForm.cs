@@ -491,6 +491,11 @@ namespace Veltetec
                 ds.Btdownlayer.Click -= DocBtdownlayer_Click;
                 ds.Btdownlayer.Click += DocBtdownlayer_Click;
             }
+            // 测量 > 测量: its items name the measure panel's tools bt1-bt19 in order; View's FileMenubtetCalc* items name the same tools.
+            ToolStripItem[] viewCalc = { FileMenubtetCalcLine, FileMenubtetCalcParallelDist, FileMenubtetCalcParallelDist2, null, FileMenubtetCalcRectangle, FileMenubtetCalcPolygon, FileMenubtetCalcPie, FileMenubtetCalc3PtVertical, FileMenubtetCalc4PtAngle2, FileMenubtetCalc3PtAngle2, null, FileMenubtetCalcEllipse, FileMenubtetCalcRound, FileMenubtetCalcRound2, FileMenubtetCalc3PtRound, null, FileMenubtetCalcCenterDist2, FileMenubtetCalc3PtCenterDist, FileMenubtetCalcCirque };
+            for (int i = 0; i < viewCalc.Length; i++)
+                foreach (ToolStripItem item in new[] { m_mesaure.DropDownItems[i], viewCalc[i] })
+                    if (item != null) { item.Tag = i + 1; item.Click += MeasureTool_Click; }
             Docdrawsetting.KoColorPicker.SelectedColorChanged -= DocKoColorPicker_ColorChanged;
             Docdrawsetting.KoColorPicker.SelectedColorChanged += DocKoColorPicker_ColorChanged;
             docVideoTool.Bt1.MouseEnter -= docVideoTool_bt1_MouseEnter;
