@@ -311,8 +311,11 @@ namespace Veltetec
             if (videoTool.Bt10.Enabled) videoTool.Bt10.Selected = false;
 
 
-            // The page index has to match the selector index; an index outside TabPages throws.
-            tabPage.SelectedTab = tabPage.TabPages[frame.VideoTool.SelectedIndex];
+            // The page index has to match the selector index; an index outside TabPages throws. On a
+            // picture the draw, measure and text pages are the document's own (Page11, Page13, Page18).
+            int page = frame.VideoTool.SelectedIndex;
+            if (frame.AppMode == AppMode.Doc) page = page == 2 ? 11 : page == 3 ? 13 : page == 8 ? 18 : page;
+            tabPage.SelectedTab = tabPage.TabPages[page];
             switch (frame.VideoTool.SelectedIndex)
             {
                 case 0:
