@@ -245,6 +245,10 @@ namespace Veltetec
             this.pnDoc1.OnLButtonDown += new AxKoDrawLib._DKoDrawEvents_OnLButtonDownEventHandler(this.pnDoc1_OnLButtonDown);
             this.pnDoc1.OnCursorPosChanged += new AxKoDrawLib._DKoDrawEvents_OnCursorPosChangedEventHandler(this.pnDoc1_OnCursorPosChanged);
             this.pnDoc1.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.pnDoc1_PreviewKeyDown);
+            this.pnDoc1.OnAddCalcEntity += new AxKoDrawLib._DKoDrawEvents_OnAddCalcEntityEventHandler(this.pnDoc1_OnAddCalcEntity);
+            this.pnDoc1.OnCalcEntityChanged += new AxKoDrawLib._DKoDrawEvents_OnCalcEntityChangedEventHandler(this.pnDoc1_OnCalcEntityChanged);
+            this.pnDoc1.OnCreateDemarcate += new AxKoDrawLib._DKoDrawEvents_OnCreateDemarcateEventHandler(this.pnDoc1_OnCreateDemarcate);
+            this.pnDoc1.OnShowTextEdit += new AxKoDrawLib._DKoDrawEvents_OnShowTextEditEventHandler(this.DocMultipleScreen_OnShowTextEdit);
             // 
             // pnDoc2
             //
@@ -259,6 +263,10 @@ namespace Veltetec
             this.pnDoc2.OnLButtonDown += new AxKoDrawLib._DKoDrawEvents_OnLButtonDownEventHandler(this.pnDoc2_OnLButtonDown);
             this.pnDoc2.OnCursorPosChanged += new AxKoDrawLib._DKoDrawEvents_OnCursorPosChangedEventHandler(this.pnDoc1_OnCursorPosChanged);
             this.pnDoc2.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.pnDoc2_PreviewKeyDown);
+            this.pnDoc2.OnAddCalcEntity += new AxKoDrawLib._DKoDrawEvents_OnAddCalcEntityEventHandler(this.pnDoc2_OnAddCalcEntity);
+            this.pnDoc2.OnCalcEntityChanged += new AxKoDrawLib._DKoDrawEvents_OnCalcEntityChangedEventHandler(this.pnDoc2_OnCalcEntityChanged);
+            this.pnDoc2.OnCreateDemarcate += new AxKoDrawLib._DKoDrawEvents_OnCreateDemarcateEventHandler(this.pnDoc2_OnCreateDemarcate);
+            this.pnDoc2.OnShowTextEdit += new AxKoDrawLib._DKoDrawEvents_OnShowTextEditEventHandler(this.DocMultipleScreen_OnShowTextEdit);
             // 
             // pnDoc3
             //
@@ -273,6 +281,10 @@ namespace Veltetec
             this.pnDoc3.OnLButtonDown += new AxKoDrawLib._DKoDrawEvents_OnLButtonDownEventHandler(this.pnDoc3_OnLButtonDown);
             this.pnDoc3.OnCursorPosChanged += new AxKoDrawLib._DKoDrawEvents_OnCursorPosChangedEventHandler(this.pnDoc1_OnCursorPosChanged);
             this.pnDoc3.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.pnDoc3_PreviewKeyDown);
+            this.pnDoc3.OnAddCalcEntity += new AxKoDrawLib._DKoDrawEvents_OnAddCalcEntityEventHandler(this.pnDoc3_OnAddCalcEntity);
+            this.pnDoc3.OnCalcEntityChanged += new AxKoDrawLib._DKoDrawEvents_OnCalcEntityChangedEventHandler(this.pnDoc3_OnCalcEntityChanged);
+            this.pnDoc3.OnCreateDemarcate += new AxKoDrawLib._DKoDrawEvents_OnCreateDemarcateEventHandler(this.pnDoc3_OnCreateDemarcate);
+            this.pnDoc3.OnShowTextEdit += new AxKoDrawLib._DKoDrawEvents_OnShowTextEditEventHandler(this.DocMultipleScreen_OnShowTextEdit);
             // 
             // pnDoc4
             //
@@ -287,6 +299,10 @@ namespace Veltetec
             this.pnDoc4.OnLButtonDown += new AxKoDrawLib._DKoDrawEvents_OnLButtonDownEventHandler(this.pnDoc4_OnLButtonDown);
             this.pnDoc4.OnCursorPosChanged += new AxKoDrawLib._DKoDrawEvents_OnCursorPosChangedEventHandler(this.pnDoc1_OnCursorPosChanged);
             this.pnDoc4.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.pnDoc4_PreviewKeyDown);
+            this.pnDoc4.OnAddCalcEntity += new AxKoDrawLib._DKoDrawEvents_OnAddCalcEntityEventHandler(this.pnDoc4_OnAddCalcEntity);
+            this.pnDoc4.OnCalcEntityChanged += new AxKoDrawLib._DKoDrawEvents_OnCalcEntityChangedEventHandler(this.pnDoc4_OnCalcEntityChanged);
+            this.pnDoc4.OnCreateDemarcate += new AxKoDrawLib._DKoDrawEvents_OnCreateDemarcateEventHandler(this.pnDoc4_OnCreateDemarcate);
+            this.pnDoc4.OnShowTextEdit += new AxKoDrawLib._DKoDrawEvents_OnShowTextEditEventHandler(this.DocMultipleScreen_OnShowTextEdit);
             // 
             // MultipleScreen
             // 

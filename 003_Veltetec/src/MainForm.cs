@@ -484,6 +484,14 @@ namespace Veltetec
             DoccrossRulesetting.BtCrossRule.Click += DocBtCrossRule_Click;
             DoccrossRulesetting.BtSetCrossRuleFontSize.Click -= DocBtSetCrossRuleFontSize_Click;
             DoccrossRulesetting.BtSetCrossRuleFontSize.Click += DocBtSetCrossRuleFontSize_Click;
+            crossRulesetting.ccColor.SelectedColorIndexChanged -= CrossRulesettingCcColor_SelectedColorIndexChanged;
+            crossRulesetting.ccColor.SelectedColorIndexChanged += CrossRulesettingCcColor_SelectedColorIndexChanged;
+            crossRulesetting.TeCrossRuleParent.TrackValueChaned -= TeCrossRuleParent_ValueChaned;
+            crossRulesetting.TeCrossRuleParent.TrackValueChaned += TeCrossRuleParent_ValueChaned;
+            DoccrossRulesetting.ccColor.SelectedColorIndexChanged -= DocCrossRulesettingCcColor_SelectedColorIndexChanged;
+            DoccrossRulesetting.ccColor.SelectedColorIndexChanged += DocCrossRulesettingCcColor_SelectedColorIndexChanged;
+            DoccrossRulesetting.TeCrossRuleParent.TrackValueChaned -= DocTeCrossRuleParent_ValueChaned;
+            DoccrossRulesetting.TeCrossRuleParent.TrackValueChaned += DocTeCrossRuleParent_ValueChaned;
             foreach (drawsetting ds in new drawsetting[] { Docdrawset, Docmeasureset })
             {
                 ds.Btuplayer.Click -= DocBtuplayer_Click;
