@@ -558,10 +558,11 @@ namespace Veltetec
         #region 螢幕輸出-輸入文字
         /// <summary>
         /// Handles the control's request to show or close the floating text box used to place text
-        /// on the screen-output window.
+        /// on the window that asks (the screen-output window or a document window).
         /// </summary>
         private void DocMultipleScreen_OnShowTextEdit(object sender, AxKoDrawLib._DKoDrawEvents_OnShowTextEditEvent e)
         {
+            AxKoDrawLib.AxKoDraw ko = (AxKoDrawLib.AxKoDraw)sender;
             // The floating text form is created again if it was never made or has been closed. It
             // starts hidden at the mouse position.
             if (instrfont == null || instrfont.IsDisposed)
@@ -605,7 +606,7 @@ namespace Veltetec
                 if (strDefaultContent != "")
                 {                   
                     // Empty text is never added, so closing an empty box leaves nothing behind.
-                    MultipleScreen.KoAddText(strDefaultContent, pntPostion.X, pntPostion.Y, k);//將在TextBox輸入的文字，寫入螢幕輸出視窗 
+                    ko.KoAddText(strDefaultContent, pntPostion.X, pntPostion.Y, k);//將在TextBox輸入的文字，寫入螢幕輸出視窗 
                 }
                 instrfont.txtInsertText.Text = "";
                 instrfont.txtInsertText.Visible = false;
@@ -619,7 +620,7 @@ namespace Veltetec
                 // instead of being reopened.
                 if (strDefaultContent != "")
                 {                   
-                    MultipleScreen.KoAddText(strDefaultContent, pntPostion.X, pntPostion.Y, k);//將在TextBox輸入的文字，寫入螢幕輸出視窗 
+                    ko.KoAddText(strDefaultContent, pntPostion.X, pntPostion.Y, k);//將在TextBox輸入的文字，寫入螢幕輸出視窗 
                     instrfont.txtInsertText.Visible = false;
                     instrfont.Location = new Point(pt.x, pt.y);
                     instrfont.Visible = false;
@@ -653,7 +654,7 @@ namespace Veltetec
                     strColor.AppendFormat("#{0:X6}", e.textColor);
                     // The box shows text in the control's current font color, so what is typed
                     // matches how it will be drawn.
-                    int clr = MultipleScreen.KoGetParam((int)KoDrawWnd.eParamType.eParamTypeFontColor, 0); ;
+                    int clr = ko.KoGetParam((int)KoDrawWnd.eParamType.eParamTypeFontColor, 0); ;
                     Color clrinit = intToColor(clr);
                     instrfont.txtInsertText.ForeColor = clrinit;
 
@@ -663,13 +664,13 @@ namespace Veltetec
                     LOGFONT logFontInit = new LOGFONT();
                     IntPtr lpLogFontInit = Marshal.AllocHGlobal(Marshal.SizeOf(logFontInit));
                     Marshal.StructureToPtr(logFontInit, lpLogFontInit, false);
-                    MultipleScreen.KoGetFont((int)KoDrawWnd.eParamType.eParamTypeFont, (int)lpLogFontInit);  //0918                    
+                    ko.KoGetFont((int)KoDrawWnd.eParamType.eParamTypeFont, (int)lpLogFontInit);  //0918                    
                     // This PtrToStructure overload fills an existing object, which requires
                     // LOGFONT to be a formatted class.
                     Marshal.PtrToStructure(lpLogFontInit, logFontInit);
                     Marshal.FreeHGlobal(lpLogFontInit);
-                    Font fInit = Font.FromLogFont(logFontInit);
-                    instrfont.txtInsertText.Font = fInit;
+                    // Mono's Font.FromLogFont takes only its own LOGFONT type: there the box keeps its font.
+                    try { instrfont.txtInsertText.Font = Font.FromLogFont(logFontInit); } catch (InvalidCastException) { }
 
                     instrfont.Location = new Point(pntPostion.X, pntPostion.Y);
                     instrfont.Visible = true;
