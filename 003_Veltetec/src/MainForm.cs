@@ -484,6 +484,14 @@ namespace Veltetec
             DoccrossRulesetting.BtCrossRule.Click += DocBtCrossRule_Click;
             DoccrossRulesetting.BtSetCrossRuleFontSize.Click -= DocBtSetCrossRuleFontSize_Click;
             DoccrossRulesetting.BtSetCrossRuleFontSize.Click += DocBtSetCrossRuleFontSize_Click;
+            crossRulesetting.ccColor.SelectedColorIndexChanged -= CrossRulesettingCcColor_SelectedColorIndexChanged;
+            crossRulesetting.ccColor.SelectedColorIndexChanged += CrossRulesettingCcColor_SelectedColorIndexChanged;
+            crossRulesetting.TeCrossRuleParent.TrackValueChaned -= TeCrossRuleParent_ValueChaned;
+            crossRulesetting.TeCrossRuleParent.TrackValueChaned += TeCrossRuleParent_ValueChaned;
+            DoccrossRulesetting.ccColor.SelectedColorIndexChanged -= DocCrossRulesettingCcColor_SelectedColorIndexChanged;
+            DoccrossRulesetting.ccColor.SelectedColorIndexChanged += DocCrossRulesettingCcColor_SelectedColorIndexChanged;
+            DoccrossRulesetting.TeCrossRuleParent.TrackValueChaned -= DocTeCrossRuleParent_ValueChaned;
+            DoccrossRulesetting.TeCrossRuleParent.TrackValueChaned += DocTeCrossRuleParent_ValueChaned;
             foreach (drawsetting ds in new drawsetting[] { Docdrawset, Docmeasureset })
             {
                 ds.Btuplayer.Click -= DocBtuplayer_Click;
@@ -491,6 +499,11 @@ namespace Veltetec
                 ds.Btdownlayer.Click -= DocBtdownlayer_Click;
                 ds.Btdownlayer.Click += DocBtdownlayer_Click;
             }
+            // 测量 > 测量: its items name the measure panel's tools bt1-bt19 in order; View's FileMenubtetCalc* items name the same tools.
+            ToolStripItem[] viewCalc = { FileMenubtetCalcLine, FileMenubtetCalcParallelDist, FileMenubtetCalcParallelDist2, null, FileMenubtetCalcRectangle, FileMenubtetCalcPolygon, FileMenubtetCalcPie, FileMenubtetCalc3PtVertical, FileMenubtetCalc4PtAngle2, FileMenubtetCalc3PtAngle2, null, FileMenubtetCalcEllipse, FileMenubtetCalcRound, FileMenubtetCalcRound2, FileMenubtetCalc3PtRound, null, FileMenubtetCalcCenterDist2, FileMenubtetCalc3PtCenterDist, FileMenubtetCalcCirque };
+            for (int i = 0; i < viewCalc.Length; i++)
+                foreach (ToolStripItem item in new[] { m_mesaure.DropDownItems[i], viewCalc[i] })
+                    if (item != null) { item.Tag = i + 1; item.Click += MeasureTool_Click; }
             Docdrawsetting.KoColorPicker.SelectedColorChanged -= DocKoColorPicker_ColorChanged;
             Docdrawsetting.KoColorPicker.SelectedColorChanged += DocKoColorPicker_ColorChanged;
             docVideoTool.Bt1.MouseEnter -= docVideoTool_bt1_MouseEnter;
