@@ -62,33 +62,11 @@ namespace Veltetec
             using (FileStream fs = File.Create(path))
             {
                 if (ext == ".pdf")
-                    WritePdf(fs, Jpeg(bmp), bmp.Width, bmp.Height);
+                    Pdf.Write(fs, new Image[] { bmp });
                 else
                     bmp.Save(fs, ext == ".bmp" ? ImageFormat.Bmp : ext == ".png" ? ImageFormat.Png
                         : ext == ".tif" || ext == ".tiff" ? ImageFormat.Tiff : ImageFormat.Jpeg);
             }
-        }
-
-        // A one-page PDF showing the JPEG at one point per pixel.
-        static void WritePdf(Stream s, byte[] jpg, int w, int h)
-        {
-            long[] at = new long[6];
-            Action<string> put = t => { byte[] b = Encoding.ASCII.GetBytes(t); s.Write(b, 0, b.Length); };
-            string content = "q " + w + " 0 0 " + h + " 0 0 cm /Im0 Do Q";
-            put("%PDF-1.4\n");
-            at[1] = s.Position; put("1 0 obj\n<< /Type /Catalog /Pages 2 0 R >>\nendobj\n");
-            at[2] = s.Position; put("2 0 obj\n<< /Type /Pages /Kids [3 0 R] /Count 1 >>\nendobj\n");
-            at[3] = s.Position; put("3 0 obj\n<< /Type /Page /Parent 2 0 R /MediaBox [0 0 " + w + " " + h
-                + "] /Resources << /XObject << /Im0 4 0 R >> >> /Contents 5 0 R >>\nendobj\n");
-            at[4] = s.Position; put("4 0 obj\n<< /Type /XObject /Subtype /Image /Width " + w + " /Height " + h
-                + " /ColorSpace /DeviceRGB /BitsPerComponent 8 /Filter /DCTDecode /Length " + jpg.Length + " >>\nstream\n");
-            s.Write(jpg, 0, jpg.Length);
-            put("\nendstream\nendobj\n");
-            at[5] = s.Position; put("5 0 obj\n<< /Length " + content.Length + " >>\nstream\n" + content + "\nendstream\nendobj\n");
-            long xref = s.Position;
-            put("xref\n0 6\n0000000000 65535 f \n");
-            for (int i = 1; i < 6; i++) put(at[i].ToString("D10") + " 00000 n \n");
-            put("trailer\n<< /Size 6 /Root 1 0 R >>\nstartxref\n" + xref + "\n%%EOF\n");
         }
     }
 

@@ -1,10 +1,12 @@
 // Stands in for the KoDraw drawing and measuring ActiveX control: the document it shows
-// (picture, entities drawn with the mouse), its painting, mouse handling and image files.
+// (picture, entities drawn with the mouse), its painting, mouse handling, measurement texts,
+// image and PDF files.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -169,7 +171,7 @@ namespace AxKoDrawLib
             }
         }
 
-        /// <summary>Format from the code, else from the extension (PNG when it names none).</summary>
+        /// <summary>Format from the code, else from the extension (a one-page PDF for .pdf, PNG when it names none).</summary>
         static void Save(Bitmap bmp, string path, int format)
         {
             string ext = (Path.GetExtension(path) ?? "").ToLowerInvariant();
@@ -178,7 +180,8 @@ namespace AxKoDrawLib
                 : ext == ".bmp" ? ImageFormat.Bmp : ext == ".gif" ? ImageFormat.Gif : ImageFormat.Png;
             using (bmp)
             using (var fs = new FileStream(path, FileMode.Create))
-                bmp.Save(fs, f);
+                if (ext == ".pdf") Veltetec.Pdf.Write(fs, new Image[] { bmp });
+                else bmp.Save(fs, f);
         }
 
         /// <summary>The picture in a file, or null when there is none that reads as an image.</summary>
@@ -230,9 +233,34 @@ namespace AxKoDrawLib
             modified = true;
         }
 
-        static string CalcContent(Entity e)
+        /// <summary>
+        /// The text the program parses: the lines "entity", id, type and index, then one "name=value"
+        /// line for each value (from the fifth line on), measured from the entity's two points in the
+        /// current calibration's unit, or in pixels without one. The measure panel's types, named after
+        /// the program's measure menu items in the same order: the rectangle (49) gives width and
+        /// height, the ellipse (50) its long and short diameter, the circles (51, 58, 85, 86, 87) their
+        /// radius from the centre, the angles (56, 57, 91) the line's angle to the horizontal (0 to
+        /// 90°), and the others the line's length.
+        /// </summary>
+        string CalcContent(Entity e)
         {
-            return "entity\r\nid=" + e.Id + "\r\ntype=" + e.Type + "\r\nindex=" + e.CalcIndex + "\r\n";
+            double dx = Math.Abs(e.P2.X - e.P1.X), dy = Math.Abs(e.P2.Y - e.P1.Y);
+            Demarcate d;
+            bool calibrated = demarcates.TryGetValue(currentDemarcate, out d) && d.Screen > 0 && d.Unit >= 0 && d.Unit < UnitNames.Length;
+            Func<string, double, string> value = (name, pixels) => name + "="
+                + (calibrated ? pixels * d.Real / d.Screen : pixels).ToString("0.###", CultureInfo.InvariantCulture) + (calibrated ? UnitNames[d.Unit] : "px");
+            string values;
+            switch (e.Type)
+            {
+                case 49: values = value("width", dx) + "\r\n" + value("height", dy); break;
+                case 50: values = value("l_diameter", Math.Max(dx, dy)) + "\r\n" + value("s_diameter", Math.Min(dx, dy)); break;
+                case 51: case 58: case 85: case 86: case 87: values = value("radius", Math.Sqrt(dx * dx + dy * dy)); break;
+                case 56: case 57: case 91:
+                    values = "angle=" + (Math.Atan2(dy, dx) * 180 / Math.PI).ToString("0.###", CultureInfo.InvariantCulture) + "°";
+                    break;
+                default: values = value("length", Math.Sqrt(dx * dx + dy * dy)); break;
+            }
+            return "entity\r\nid=" + e.Id + "\r\ntype=" + e.Type + "\r\nindex=" + e.CalcIndex + "\r\n" + values + "\r\n";
         }
 
         Entity HitTest(PointF p)

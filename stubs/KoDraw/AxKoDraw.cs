@@ -1,13 +1,16 @@
 // Stands in for the KoDraw drawing and measuring ActiveX control (AxKoDrawLib.AxKoDraw).
 // A plain Windows Forms control: it keeps what it is given (parameters, calibration lines,
-// zoom, entity parameters, id), shows the opened picture with the entities drawn on it, writes
-// what it shows to image files and raises its events. It measures nothing: results it did not
+// zoom, entity parameters, id), shows the opened picture with the entities drawn on it, flips
+// and turns it, writes what it shows to image or PDF files, merges pictures into one PDF and
+// raises its events. A measuring entity's result text holds the values measured from its two
+// points in the current calibration; image effects are not computed, and results it did not
 // compute come back empty or zero.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -32,6 +35,7 @@ namespace AxKoDrawLib
 
         // Units 0..5 of a calibration line (mm, cm, inch, um, mil, thou) in millimetres.
         static readonly double[] UnitMm = { 1, 10, 25.4, 0.001, 0.0254, 0.0254 };
+        static readonly string[] UnitNames = { "mm", "cm", "inch", "μm", "mil", "thou" };
 
         class Demarcate { public int Screen, LineWidth, Unit, Width, Height; public float Real; public string Name, Tag; }
 
@@ -233,7 +237,17 @@ namespace AxKoDrawLib
         public void KoFlip(int direction)
         {
             SizeF s = DocSize();
-            if (picture != null) picture.RotateFlip(direction == 0 ? RotateFlipType.RotateNoneFlipX : RotateFlipType.RotateNoneFlipY);
+            if (picture != null)
+            {
+                // Drawn mirrored into a new picture: libgdiplus's RotateFlip leaves the flips undone.
+                int w = picture.Width, h = picture.Height;
+                var flipped = new Bitmap(w, h);
+                using (Graphics g = Graphics.FromImage(flipped))
+                    g.DrawImage(picture, direction == 0 ? new[] { new Point(w, 0), Point.Empty, new Point(w, h) }
+                        : new[] { new Point(0, h), new Point(w, h), Point.Empty });
+                picture.Dispose();
+                picture = flipped;
+            }
             foreach (Entity e in entities)
             {
                 e.P1 = direction == 0 ? new PointF(s.Width - e.P1.X, e.P1.Y) : new PointF(e.P1.X, s.Height - e.P1.Y);
@@ -329,8 +343,18 @@ namespace AxKoDrawLib
             }
         }
 
-        // Calls this stand-in takes without doing anything: outside tools, effects, video overlays,
-        // PDF merging and display options it does not draw.
+        /// <summary>Merges the pictures of a ';'-separated file list into one PDF, a page each; files that hold no picture are left out.</summary>
+        public void KoMergeImageEx(string files, string outPath, int arg1, int arg2)
+        {
+            List<Image> pages = files.Split(';').Select(LoadImage).Where(p => p != null).ToList();
+            if (pages.Count > 0)
+                using (var fs = new FileStream(outPath, FileMode.Create))
+                    Veltetec.Pdf.Write(fs, pages);
+            pages.ForEach(p => p.Dispose());
+        }
+
+        // Calls this stand-in takes without doing anything: outside tools, effects, video overlays
+        // and display options it does not draw.
         public void KoUseTool(int tool) { }
         public void KoCloseAllTools() { }
         public void KoShowAllTools(int show) { }
@@ -350,7 +374,6 @@ namespace AxKoDrawLib
         public void KoSetStringParam(int id, int sub, string value) { }
         public void KoGetFont(int kind, int logFont) { }
         public void KoApplyEffect(int effect, int arg1, int arg2, int applyType) { }
-        public void KoMergeImageEx(string files, string outPath, int arg1, int arg2) { }
         public void KoActiveAnyVideoDrawWnd(int hwnd, int x, int y, int width, int height) { }
         public void KoAnyVideoDrawZoom(int value, int arg) { }
         public void KoExitAnyScreenDraw() { }
