@@ -103,13 +103,15 @@ namespace Veltetec
 
             foreach (Process p in ps)//循环 
             {
-
-                if (p.ProcessName == "stitch")
+                // A process that ends after the list was taken throws on its name; it is passed over.
+                string name;
+                try { name = p.ProcessName; } catch (InvalidOperationException) { continue; }
+                if (name == "stitch")
                 {
                     Open_grabberThread();
                 }
 
-                if (p.ProcessName == "EDOF")
+                if (name == "EDOF")
                 {
                     Open_grabberThread();
                 }
