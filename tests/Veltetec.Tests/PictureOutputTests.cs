@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -16,33 +15,12 @@ using Xunit;
 // The program's jobs that turn an opened picture into files, run as a user runs them in the started
 // program (ProgramHost): flipping and saving, PDF conversion, the album's merge into one PDF, and
 // measuring with its Word report. The file a job asks for in its SaveFileDialog is typed into that
-// dialog (Mono's is a form of its own) and saved.
+// dialog (ProgramHost.FileName).
 public class PictureOutputTests : IDisposable
 {
     readonly ProgramHost host = new ProgramHost();
-    // Started before the host's box closer, so it is first when both are due.
-    readonly Timer answer = new Timer { Interval = 1 };
-    string saveAs;
 
-    public PictureOutputTests()
-    {
-        answer.Tick += delegate
-        {
-            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.GetType().DeclaringType == typeof(CommonDialog));
-            if (dialog == null || saveAs == null) return;
-            object owner = dialog.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
-            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner)).Text = saveAs;
-            saveAs = null;
-            ((Button)dialog.AcceptButton).PerformClick();
-        };
-        answer.Start();
-    }
-
-    public void Dispose()
-    {
-        answer.Dispose();
-        host.Dispose();
-    }
+    public void Dispose() { host.Dispose(); }
 
     /// <summary>A white picture in the album's picture folder with its top left quarter in a colour.</summary>
     string Picture(string name, Color corner)
@@ -122,7 +100,7 @@ public class PictureOutputTests : IDisposable
         string pdf = Path.Combine(host.Dir, "a.pdf");
 
         // File > PDF, saved under the name typed into its dialog.
-        saveAs = pdf;
+        host.FileName = pdf;
         host.Field<ToolStripMenuItem>("btFileMenu1PDF").PerformClick();
 
         Bitmap page = PdfPages(pdf).Single();
@@ -188,18 +166,14 @@ public class PictureOutputTests : IDisposable
         Picture("a.png", Color.Red);
         host.Start();
         host.Open("a.png");
-        // A line measured with the measure panel's line tool, after its calibration form (which
-        // hooks the document's results up) was opened and closed.
-        Control measure = host.Field<Control>("Docmeasure");
-        ProgramHost.Press(measure, 0);
-        host.Form.cf.Close();
-        ProgramHost.Press(measure, 1);
+        // A line measured with the measure panel's line tool.
+        ProgramHost.Press(host.Field<Control>("Docmeasure"), 1);
         Measure(host.Form.wnds.KoWindows[0], 80);
         string row = host.Field<List<string[]>>("Measured_output1").Single()[4];
         string docx = Path.Combine(host.Dir, "report.docx");
 
         // The export panel's Word button, saved under the name typed into its dialog.
-        saveAs = docx;
+        host.FileName = docx;
         ProgramHost.Raise(host.Field<Veltetec.oTool.ExportTool>("ExportTool").BtExportWord, "OnClick", EventArgs.Empty);
 
         using (FileStream fs = File.OpenRead(docx))
