@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Veltetec;
 
@@ -13,12 +14,19 @@ using Veltetec;
 // folders. The program reads Res\, data\ and setting\Lang\ in its start folder
 // (Application.StartupPath), which in a test is the test host's: the build's copies are put there
 // while the program runs. The program's modal boxes are closed as they appear.
+// The program's own background loops (status bar, network-camera reconnection, Wi-Fi camera
+// search) run until its process ends: its close kills the process (MainForm2.cs). Here the
+// process is the test host, so each start would leave them running beside the next ones, touching
+// disposed controls from their threads, until Mono aborted them all at the end of the run. The
+// host ends them as the program ends such a thread itself (Thread.Abort), while the form is still
+// there. The network-camera search's UDP receive thread (MainForm.54.cs) is kept by nothing and
+// stays blocked in its receive; its socket is not closed, since that would throw on its thread.
 sealed class ProgramHost : IDisposable
 {
     readonly string root = AppSetZentatoId.Variables.SettingIniFilePath;
     public readonly string Dir = Path.Combine(Path.GetTempPath(), "VeltetecStart." + Guid.NewGuid().ToString("N"));
     public readonly string Pictures;
-    readonly Timer closer = new Timer { Interval = 200 };
+    readonly System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
     readonly string[] placed = new[] { "Res", "data", "setting" }.Where(d => !Directory.Exists(Path.Combine(Application.StartupPath, d))).ToArray();
     public SymerixProForm Form;
     /// <summary>The text of the last box the program showed.</summary>
@@ -140,6 +148,13 @@ sealed class ProgramHost : IDisposable
         closer.Dispose();
         if (Form != null)
         {
+            foreach (string loop in new[] { "oThreadPlBotton", "oThread_AutoApcConinte", "WiFiCamera_UDP_oThread" })
+            {
+                Thread thread = Field<Thread>(loop);
+                if (thread == null) continue;
+                thread.Abort();
+                thread.Join();
+            }
             oDshowEx.EndHotPlug();
             Form.Dispose();
             oDshowEx.LibRelease();
