@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Veltetec;
 
@@ -26,7 +25,7 @@ sealed class ProgramHost : IDisposable
     readonly string root = AppSetZentatoId.Variables.SettingIniFilePath;
     public readonly string Dir = Path.Combine(Path.GetTempPath(), "VeltetecStart." + Guid.NewGuid().ToString("N"));
     public readonly string Pictures;
-    readonly System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
+    readonly Timer closer = new Timer { Interval = 200 };
     readonly string[] placed = new[] { "Res", "data", "setting" }.Where(d => !Directory.Exists(Path.Combine(Application.StartupPath, d))).ToArray();
     public SymerixProForm Form;
     /// <summary>The text of the last box the program showed.</summary>
@@ -150,7 +149,7 @@ sealed class ProgramHost : IDisposable
         {
             foreach (string loop in new[] { "oThreadPlBotton", "oThread_AutoApcConinte", "WiFiCamera_UDP_oThread" })
             {
-                Thread thread = Field<Thread>(loop);
+                System.Threading.Thread thread = Field<System.Threading.Thread>(loop);
                 if (thread == null) continue;
                 thread.Abort();
                 thread.Join();
