@@ -20,6 +20,11 @@ using Veltetec;
 // host ends them as the program ends such a thread itself (Thread.Abort), while the form is still
 // there. The network-camera search's UDP receive thread (MainForm.54.cs) is kept by nothing and
 // stays blocked in its receive; its socket is not closed, since that would throw on its thread.
+// The status-bar loop and the Wi-Fi camera search set controls and pump messages from their own
+// threads, and the album is filled from a loading thread: under Mono that runs beside the test's
+// thread on the one X connection and libgdiplus and corrupted the host's heap now and then
+// (README, "Build and test"). So the host lets the start finish and the album load, then ends those
+// two loops; it waits for the album's loading again before it reads the album and before disposing.
 sealed class ProgramHost : IDisposable
 {
     readonly string root = AppSetZentatoId.Variables.SettingIniFilePath;
@@ -84,6 +89,28 @@ sealed class ProgramHost : IDisposable
         Application.DoEvents();
         if (Form.frame.SelectedCam != null) Form.StartPreview(Form.frame.SelectedCam);
         Application.DoEvents();
+        AlbumLoaded();
+        EndThreads("oThreadPlBotton", "WiFiCamera_UDP_oThread");
+    }
+
+    /// <summary>Ends the program's threads of these names as it ends its threads itself.</summary>
+    void EndThreads(params string[] names)
+    {
+        foreach (string name in names)
+        {
+            System.Threading.Thread thread = Field<System.Threading.Thread>(name);
+            if (thread == null) continue;
+            thread.Abort();
+            thread.Join();
+        }
+    }
+
+    /// <summary>Waits, pumping the window's messages, until the album's loading thread has ended.</summary>
+    void AlbumLoaded()
+    {
+        System.Threading.Thread loader = Field<System.Threading.Thread>("oThread");
+        Stopwatch wait = Stopwatch.StartNew();
+        while (loader != null && loader.IsAlive && wait.ElapsedMilliseconds < 10000) Application.DoEvents();
     }
 
     public T Find<T>(string name) where T : Control
@@ -128,6 +155,7 @@ sealed class ProgramHost : IDisposable
         ListView album = Find<ListView>("lvDoc");
         Stopwatch wait = Stopwatch.StartNew();
         while (album.Items.Count < items && wait.ElapsedMilliseconds < 10000) Application.DoEvents();
+        AlbumLoaded();
         return album;
     }
 
@@ -147,13 +175,8 @@ sealed class ProgramHost : IDisposable
         closer.Dispose();
         if (Form != null)
         {
-            foreach (string loop in new[] { "oThreadPlBotton", "oThread_AutoApcConinte", "WiFiCamera_UDP_oThread" })
-            {
-                System.Threading.Thread thread = Field<System.Threading.Thread>(loop);
-                if (thread == null) continue;
-                thread.Abort();
-                thread.Join();
-            }
+            AlbumLoaded();
+            EndThreads("oThreadPlBotton", "oThread_AutoApcConinte", "WiFiCamera_UDP_oThread");
             oDshowEx.EndHotPlug();
             Form.Dispose();
             oDshowEx.LibRelease();
