@@ -38,14 +38,14 @@ namespace Veltetec.oComponent
 
         private void InitMembers() {
             // Starts from the designer's palette colour (255,128,128) at full opacity.
-            this.SelectedBaseRGBColor =
+            this.SelectedRGBColor =
                 this.colorTableEx.SelectedColor;
             this.opacitySlider.Percent = 1.0f;
         }
         #endregion
         #region Color Functions
         public void AddUserColor(Color c) {
-            this.colorTableEx.AddCustomColor(this.SelectedRGBColor);
+            this.colorTableEx.AddCustomColor(c);
         }
         public bool ColorExsitsUserColors(Color c) {
           return this.colorTableEx.ColorExsitsUserColors(c);
@@ -60,9 +60,12 @@ namespace Veltetec.oComponent
                 return BaseRGB2ARGB(SelectedBaseRGBColor);
             }
             set {
-                // Skips all work when Util.IsSameRGBColor reports a match. That check is what ends
-                // the round trip when a child's change event calls back into this setter.
-                if (!Util.IsSameRGBColor(SelectedRGBColor, value)) {
+                // Skips all work while a colour is being applied, or when Util.IsSameRGBColor reports
+                // a match and the alpha is the one last applied. The first ends the round trip when
+                // a child's change event calls back into this setter.
+                if (!applyingColor && (!Util.IsSameRGBColor(SelectedRGBColor, value) || value.A != appliedAlpha)) {
+                    applyingColor = true;
+                    appliedAlpha = value.A;
                     // The base colour is kept opaque; the alpha lives only in the slider.
                     Color c = SelectedBaseRGBColor = Color.FromArgb(255, value);
                     this.colorWheel.SelectedRGBColor = c;
@@ -74,6 +77,7 @@ namespace Veltetec.oComponent
                     this.colorBox.Color = value;
                     // For example, A=128 sets Opacity to about 0.502.
                     this.Opacity = ((float)(value.A)) / 255.0f;
+                    applyingColor = false;
 
                     if (SelectedColorChanged != null) {
                         SelectedColorChanged(this, null);
@@ -167,6 +171,8 @@ namespace Veltetec.oComponent
         }
 
         private Color selectedBaseRGBColor;
+        private bool applyingColor;
+        private int appliedAlpha = -1;
         private Color SelectedBaseRGBColor { get { return selectedBaseRGBColor; }
         set { selectedBaseRGBColor = value; } }
         private Color BaseRGB2ARGB(Color baseColor) { return Color.FromArgb((int)Math.Floor(255 * this.Opacity), baseColor); }

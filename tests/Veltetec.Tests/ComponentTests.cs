@@ -63,13 +63,15 @@ public class ComponentTests
         int raised = 0;
         picker.SelectedColorChanged += (s, e) => raised++;
 
-        // Near the right edge of the 163-pixel wheel at mid height: hue ~0, saturation ~1 = red.
+        // Near the right edge of the 163-pixel wheel at mid height: hue ~0, saturation ~1 = red,
+        // at the lightness of the starting palette colour (255,128,128), which the wheel shows.
         ColorWheel wheel = Field<ColorWheel>(picker, "colorWheel");
+        Assert.Equal(Color.FromArgb(255, 255, 128, 128), wheel.SelectedRGBColor);
         Down(wheel, 162, 81);
         Color red = picker.SelectedRGBColor;
         Assert.Equal(wheel.SelectedRGBColor, red);
-        Assert.True(red.R > 245 && red.G < 10 && red.B < 10, red.ToString());
-        Assert.Equal(0.5, picker.SelectedColorLightness, 3);
+        Assert.True(red.R > 245 && red.G > 120 && red.G < 136 && red.B > 120 && red.B < 136, red.ToString());
+        Assert.Equal(0.75, picker.SelectedColorLightness, 2);
         Assert.Equal(1, raised);
         // The brightness bar right of the wheel: its top is white.
         Down(wheel, 183, 0);
