@@ -201,7 +201,7 @@ namespace Veltetec.oComponent
             get { return curColor; }
             set
             {
-                if (!Util.IsSameRGBColor(this.curColor, value))
+                if (!Util.IsSameRGBColor(this.curColor, value) || this.curColor.A != value.A)
                 {
                     curColor = value;
                     this.Invalidate();
