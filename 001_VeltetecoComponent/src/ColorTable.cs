@@ -18,7 +18,7 @@ namespace Veltetec.oComponent
 
         private void InitMembers()
         {
-            // The array constructor does not assign a box size, so one is set here.
+            // The array constructor's 24×20 box size is replaced here.
             this.SingleBoxSize = new System.Drawing.Size(18, 18);
             // 7 columns of 18×18 boxes for 10 colours give 2 rows, so TotalSize is 7*18+6 = 132 by
             // 2*18+6 = 42.

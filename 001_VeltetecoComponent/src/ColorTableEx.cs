@@ -100,7 +100,9 @@ namespace Veltetec.oComponent
             this.DoubleBuffered = true;
             this.SetStyle(ControlStyles.UserPaint | ControlStyles.OptimizedDoubleBuffer, true);
 
-            if (colors.Length < 3) return;
+            this.singleBoxSize = new Size(24, 20);
+
+            if (colors.Length < 3) { InitMembers(); return; }
 
             if (colors != null)
                 listColor = new List<Color>(colors);
@@ -606,6 +608,7 @@ namespace Veltetec.oComponent
                      this.listColor.RemoveAt(positionIndex);
                  }
                  this.listColor.Insert(positionIndex, color);
+                 this.Size = TotalSize;
                  // The newly placed colour becomes the selection and raises
                  // SelectedColorIndexChanged.
                  this.SelectedIndex = positionIndex;
