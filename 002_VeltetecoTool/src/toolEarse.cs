@@ -250,6 +250,11 @@ namespace Veltetec.oTool
                     {
                         bt2.Selected = true;
                     }
+                    else
+                        if (index == 3)
+                        {
+                            bt3.Selected = true;
+                        }
 
         }
 
