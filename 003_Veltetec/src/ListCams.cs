@@ -112,7 +112,7 @@ namespace Veltetec
                 if (ui.IsDriverSupported)
                 {
                     cams.Add(ui);
-                    System.Windows.Forms.MessageBox.Show(ui.HwndParent.ToString());
+                    System.Diagnostics.Debug.WriteLine(ui.HwndParent.ToString());
                 }
                 else
                 {
