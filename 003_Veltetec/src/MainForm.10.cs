@@ -196,9 +196,9 @@ namespace Veltetec
         {
             var combBox = videoAdj.CbSnapFileType;
 
-            // Items are cleared only when something is selected. If the box is refilled while
-            // nothing is selected, the five types are appended again and appear twice.
-            if (combBox.SelectedItem != null)
+            // Existing items are cleared before the list is refilled, so the five types appear
+            // only once.
+            if (combBox.Items.Count > 0)
             {
                 combBox.Items.Clear();
             }
