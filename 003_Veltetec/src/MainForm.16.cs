@@ -1018,7 +1018,7 @@ namespace Veltetec
             int ClientRight = frame.openCams.Right;
             int ClientBottom = frame.openCams.Bottom;
 
-            Rectangle rect=new Rectangle(Client.X+ClientTop,Client.Y+ClientLeft,ClientRight-ClientLeft,ClientBottom-ClientTop);
+            Rectangle rect=new Rectangle(Client.X+ClientLeft,Client.Y+ClientTop,ClientRight-ClientLeft,ClientBottom-ClientTop);
             //-------------------------------------------------------------------
 
             //將取得的客戶視窗大小 傳到Clip視窗 畫出螢幕與客戶端視窗的大小
