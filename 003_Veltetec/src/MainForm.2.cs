@@ -188,7 +188,7 @@ namespace Veltetec
                                         {
                                             case 0:
                                             case 3:
-                                                break;
+                                                return;
                                             case 2:
                                                 if (Application.ProductName == "JCAM") {
                                                     wnds.KoWindows[wnds.SelectedWindowIndex].KoSetParam(72, 0, 1);//不要页面自动填充

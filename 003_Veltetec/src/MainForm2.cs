@@ -502,7 +502,7 @@ namespace Veltetec
         #endregion
 
         /// <summary>
-        /// Closing follows the prompt choice. With unsaved drawings, choice 3 cancels, 2 closes
+        /// Closing follows the prompt choice. With unsaved drawings, choices 0 and 3 cancel, 2 closes
         /// without saving, and 1 saves each window that has a file path, matched by index in
         /// CurFilePath. With nothing unsaved, choices 0 and 2 cancel and 1 closes.
         /// </summary>
@@ -522,6 +522,7 @@ namespace Veltetec
             {
                 switch (MsgFromIni2(17))
                 {
+                    case 0:
                     case 3:
                         e.Cancel = true;
                         break;

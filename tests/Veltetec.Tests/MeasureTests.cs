@@ -31,6 +31,25 @@ public class MeasureTests : IDisposable
     }
 
     [Fact]
+    public void Measure_OpeningAnotherPictureAnsweredCancelKeepsTheMeasuredOne()
+    {
+        using (Bitmap b = new Bitmap(400, 300)) b.Save(Path.Combine(host.Pictures, "a.png"));
+        using (Bitmap b = new Bitmap(400, 300)) b.Save(Path.Combine(host.Pictures, "b.png"));
+        host.Start();
+        host.Album(2);
+        host.Open("a.png");
+        host.Field<ToolStripMenuItem>("直线测量ToolStripMenuItem").PerformClick();
+        ProgramHost.Drag(host.Form.wnds.KoWindows[0], new Point(20, 20), new Point(120, 20));
+
+        host.Answer = "Cancel";
+        host.Open("b.png");
+
+        Assert.Equal(ProgramHost.Message(17), host.BoxText);
+        Assert.Equal(Path.Combine(host.Pictures, "a.png"), host.Form.frame.CurFilePath[0]);
+        Assert.Single(host.Field<System.Collections.Generic.List<string[]>>("Measured_output1"));
+    }
+
+    [Fact]
     public void MeasureSettings_OkWritesTheStyleAndAppliesItToThePictureWindows()
     {
         host.Start();
