@@ -134,8 +134,8 @@ namespace Veltetec
                                                     ".\\setting\\app\\" + frame.AppProductName + ".ini");
                     G3_ShenWu_2_autoWhiteBalance_Val = ck.Checked;
 
-                    // Only the R value is saved on this path. The per-mirror B values are saved
-                    // only on the else path below.
+                    // The R and B values are saved to all three mirror entries on this path.
+                    // The per-mirror values are saved on the else path below.
                     oLang.WritePrivateProfileString("G3", "G3_GongYe_R_Val", videoParam.TeR.Value.ToString(),
                                                     AppSetZentatoId.Variables.SettingIniFilePath +
                                                     ".\\setting\\app\\" + frame.AppProductName + ".ini");
@@ -148,6 +148,19 @@ namespace Veltetec
                                                     AppSetZentatoId.Variables.SettingIniFilePath +
                                                     ".\\setting\\app\\" + frame.AppProductName + ".ini");
                     G3_ShenWu_2_R_Val = videoParam.TeR.Value;
+
+                    oLang.WritePrivateProfileString("G3", "G3_GongYe_B_Val", videoParam.TeB.Value.ToString(),
+                                                    AppSetZentatoId.Variables.SettingIniFilePath +
+                                                    ".\\setting\\app\\" + frame.AppProductName + ".ini");
+                    G3_GongYe_B_Val = videoParam.TeB.Value;
+                    oLang.WritePrivateProfileString("G3", "G3_ShenWu_B_Val", videoParam.TeB.Value.ToString(),
+                                                    AppSetZentatoId.Variables.SettingIniFilePath +
+                                                    ".\\setting\\app\\" + frame.AppProductName + ".ini");
+                    G3_ShenWu_B_Val = videoParam.TeB.Value;
+                    oLang.WritePrivateProfileString("G3", "G3_ShenWu_2_B_Val", videoParam.TeB.Value.ToString(),
+                                                    AppSetZentatoId.Variables.SettingIniFilePath +
+                                                    ".\\setting\\app\\" + frame.AppProductName + ".ini");
+                    G3_ShenWu_2_B_Val = videoParam.TeB.Value;
                 }
                 else
                 {
