@@ -358,6 +358,7 @@ namespace Veltetec
             if (cb.Checked == true)
             {
                 //取消用户手动白平衡
+                frame.SelectedCam.UserWB_Mode = UserWB_Mode.E_None_WB;
                 videoParam.ck_UserWB.CheckedChanged -= new System.EventHandler(this.ck_UserWB_CheckedChanged);
                 videoParam.ck_UserWB.Checked = false;
                 videoParam.ck_UserWB.CheckedChanged += new System.EventHandler(this.ck_UserWB_CheckedChanged);
