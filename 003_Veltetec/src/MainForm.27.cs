@@ -317,6 +317,7 @@ namespace Veltetec {
             CheckBox ck = sender as CheckBox;
             if (ck.Checked)
             {
+                frame.SelectedCam.UserExp_Mode = UserExp_Mode.E_None_Exp;
 
                 (videoParam as VideoParam).Ck_UserExp.CheckedChanged -= new EventHandler(Ck_UserExp_CheckedChanged);
                 (videoParam as VideoParam).Ck_UserExp.Checked = false;
