@@ -120,7 +120,7 @@ namespace Veltetec
             else if (IsG3_FW && is_wx32)
             {
                 G3_ShenWu_2_Brightness_DefalutVal = xw32_ShenWu_2_Brightness_DefalutVal = (frame.SelectedCam.Brightness.DefalutVal);
-                G3_ShenWu_2_Contrast_DefalutVal = xw32_ShenWu_2_Contrast_DefalutVal = (frame.SelectedCam.Contrast.Val);
+                G3_ShenWu_2_Contrast_DefalutVal = xw32_ShenWu_2_Contrast_DefalutVal = (frame.SelectedCam.Contrast.DefalutVal);
                 G3_ShenWu_2_Saturation_DefalutVal = xw32_ShenWu_2_Saturation_DefalutVal = (frame.SelectedCam.Saturation.DefalutVal);
                 G3_ShenWu_2_Sharpness_DefalutVal = xw32_ShenWu_2_Sharpness_DefalutVal = (frame.SelectedCam.Sharpness.DefalutVal);
                 G3_ShenWu_2_Gamma_DefalutVal = xw32_ShenWu_2_Gamma_DefalutVal = (frame.SelectedCam.Gamma.DefalutVal);
