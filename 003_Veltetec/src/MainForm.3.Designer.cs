@@ -51,7 +51,7 @@ namespace Veltetec
                 {
                     for (int i = 2; i < VideoMeasured_output1.Count + 2; i++)
                     {
-                        if (VideoMeasured_output1[i-2][3] == "") { continue; }
+                        if (VideoMeasured_output1[i-2][3] == "") { doc.Content.Tables[1].Rows.Add(ref oMissing); continue; }
                             table.Cell(i, 1).Range.Text = VideoMeasured_output1[i-2][2];
                         table.Cell(i, 2).Range.Text = VideoMeasured_output1[i-2][4];
                         for (int j = 5; j < VideoMeasured_output1[i-2].Length; j++)
@@ -65,7 +65,7 @@ namespace Veltetec
                 {
                     for (int i = 2; i < VideoMeasured_output2.Count + 2; i++)
                     {
-                        if (VideoMeasured_output2[i - 2][3] == "") { continue; }
+                        if (VideoMeasured_output2[i - 2][3] == "") { doc.Content.Tables[1].Rows.Add(ref oMissing); continue; }
                         table.Cell(i, 1).Range.Text = VideoMeasured_output2[i - 2][2];
                         table.Cell(i, 2).Range.Text = VideoMeasured_output2[i - 2][4];
                         for (int j = 5; j < VideoMeasured_output2[i - 2].Length; j++)
@@ -83,7 +83,7 @@ namespace Veltetec
                 // 如果是PDF文件,那么另存为jpg格式
                 if (Path.GetExtension(savepath.ToLower()) == ".pdf")
                 {
-                    savepath = Path.GetFileNameWithoutExtension(savepath) + ".jpg";
+                    savepath = Path.GetTempPath() + Path.GetFileNameWithoutExtension(savepath) + ".jpg";
                     frame.SelectedCam.KoWnd.KoSaveFile(savepath, 0);
                     System.Threading.Thread.Sleep(300);
                 }
@@ -169,7 +169,7 @@ namespace Veltetec
                 titleRun.GetCTR().AddNewRPr().AddNewSz().val = 44;
                 titleRun.GetCTR().AddNewRPr().AddNewSzCs().val = 44;
                 titleRun.GetCTR().AddNewRPr().AddNewB().val = true;
-                titleRun.GetCTR().AddNewRPr().AddNewColor().val = "red";
+                titleRun.GetCTR().AddNewRPr().AddNewColor().val = "FF0000";
 
 
                 //添加副标题
@@ -385,7 +385,7 @@ namespace Veltetec
                     // 如果是PDF文件,那么另存为jpg格式
                     if (Path.GetExtension(savepath.ToLower()) == ".pdf")
                     {
-                        savepath = Path.GetFileNameWithoutExtension(savepath) + ".jpg";
+                        savepath = Path.GetTempPath() + Path.GetFileNameWithoutExtension(savepath) + ".jpg";
                         frame.SelectedCam.KoWnd.KoSaveFile(savepath, 0);
                         System.Threading.Thread.Sleep(300);
                     }
