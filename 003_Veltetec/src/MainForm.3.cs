@@ -492,7 +492,10 @@ namespace Veltetec
                                     // Assigning WndMode to itself re-applies the current window
                                     // mode under the new normal screen mode.
                                     frame.openCams[i].WndMode = frame.openCams[i].WndMode;
-                                    frame.openCams[i].FullScreenForm.Visible = false;
+                                    if (frame.openCams[i].FullScreenForm != null)
+                                    {
+                                        frame.openCams[i].FullScreenForm.Visible = false;
+                                    }
                                 }
 
                             }
