@@ -402,7 +402,8 @@ namespace Veltetec
             {
                 // Abort and None end the new-document request and leave the modified document as
                 // it is. Cancel throws the changes away and starts a new page at once. OK saves
-                // first and then falls through to the reset below.
+                // first and then falls through to the reset below; a cancelled save dialog ends
+                // the request.
                 switch ((DialogResult)MsgFromIni2(VK_ESCAPE))
                 {
                     case DialogResult.None:
@@ -450,6 +451,10 @@ namespace Veltetec
                                     olv.LoadDoc2ListView(saveFileDialog.FileName, IntPtr.Zero);
                                     frame.CurFilePath[wnds.SelectedWindowIndex] = saveFileDialog.FileName;
                                 }
+                            }
+                            else
+                            {
+                                return;
                             }
                         }
                         else

@@ -87,6 +87,24 @@ public class JobTests : IDisposable
     }
 
     [Fact]
+    public void Drawing_ANewPageWhoseSaveDialogIsCancelledKeepsTheDrawing()
+    {
+        Picture("a.png");
+        host.Start();
+        host.Open("a.png");
+        AxKoDraw w = host.Form.wnds.KoWindows[0];
+        ProgramHost.Press(host.Field<Control>("DocdrawTool"), 5);
+        DragAcross(w);
+        host.Form.frame.CurFilePath[0] = "";
+
+        // New page, Yes to saving the changes, then the save dialog is cancelled.
+        host.Answer = "Yes";
+        ProgramHost.Press(host.Field<Control>("DoctoolEdit"), 0);
+
+        Assert.Equal(1, w.KoCheckModify());
+    }
+
+    [Fact]
     public void Calibration_AddedInItsFormIsListedAgainWhenTheFormReopensAndIsApplied()
     {
         Picture("a.png");
