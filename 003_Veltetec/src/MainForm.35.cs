@@ -547,8 +547,10 @@ namespace Veltetec
                 {
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Close_grabberThread();
+                MessageBox.Show(ex.Message);
             }
         }
         /// <summary>
@@ -659,6 +661,11 @@ namespace Veltetec
             }
             catch (ArgumentException)
             {
+            }
+            catch (Exception ex)
+            {
+                Close_grabberThread();
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion

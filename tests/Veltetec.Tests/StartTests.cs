@@ -36,6 +36,19 @@ public class StartTests : IDisposable
     }
 
     [Fact]
+    public void DepthOfFieldTool_MissingIsReportedAndItsProgressPictureRemoved()
+    {
+        host.Start();
+        host.BoxText = null;
+
+        host.Field<ToolStripMenuItem>("btfenretro").PerformClick();
+
+        Assert.NotNull(host.BoxText);
+        Assert.False(host.Field<Control>("pb_SSKDK0").Visible);
+        Assert.False(host.Field<bool>("Is_Open_grabberThread"));
+    }
+
+    [Fact]
     public void ImageSizeSet_KeepsTheAspectRatioWhenOneSideIsTyped()
     {
         using (Bitmap b = new Bitmap(1600, 1200)) b.Save(Path.Combine(host.Pictures, "a.jpg"));
