@@ -89,23 +89,26 @@ namespace Veltetec
                     // below.
                     alreadyMesure = true;
                     string strS = results[l];
-                    // Types 55, 94 and 95 are skipped before any translation, so they are neither
-                    // stored nor shown. This check has to run first, because the type replacement
+                    // Types 55, 94 and 95 are skipped before any translation, so they are stored
+                    // only as empty placeholders and not shown. This check has to run first, because the type replacement
                     // below would remove the "type=55" text it looks for.
                     int nResult = strS.IndexOf("type=55");
                     if (nResult > -1){
                         //标注线
+                        AddSkippedEntityPlaceholder();
                         continue;
                     }
                     //测量
                     int mResult = strS.IndexOf("type=94");
                     if (mResult > -1)
                     {
+                        AddSkippedEntityPlaceholder();
                         continue;
                     }
                     int mResult2 = strS.IndexOf("type=95");
                     if (mResult2 > -1)
                     {
+                        AddSkippedEntityPlaceholder();
                         continue;
                     }
                     // Each translated word replaces plain text across the whole block, so a
@@ -195,6 +198,30 @@ namespace Veltetec
             }
         }
         
+
+        /// <summary>
+        /// Stores an empty entry for a skipped entity so list positions keep matching the
+        /// calculation indexes. Its blank index line keeps it hidden.
+        /// </summary>
+        private void AddSkippedEntityPlaceholder()
+        {
+            string[] placeholder = new string[] { "", "", "", "" };
+            switch (wnds.SelectedWindowIndex)
+            {
+                case 0:
+                    Measured_output1.Add(placeholder);
+                    break;
+                case 1:
+                    Measured_output2.Add(placeholder);
+                    break;
+                case 2:
+                    Measured_output3.Add(placeholder);
+                    break;
+                case 3:
+                    Measured_output4.Add(placeholder);
+                    break;
+            }
+        }
 
         /// <summary>
         /// Handles a new measurement in window 1. bClearResult records which window's results the

@@ -595,6 +595,15 @@ namespace Veltetec
                         // Entities of these three types are skipped before any text is translated.
                         // Their raw "type=NN" marker must still be present for the check to match,
                         // so these checks have to stay ahead of the Replace calls.
+                        // These three types are kept as empty entries, so list positions keep matching the
+                        // calculation indexes.
+                        if (str2.IndexOf("type=55") > -1 || str2.IndexOf("type=94") > -1 || str2.IndexOf("type=95") > -1)
+                        {
+                            if (index == 0)
+                                VideoMeasured_output1.Add(new string[] { "", "", "", "" });
+                            if (index == 1)
+                                VideoMeasured_output2.Add(new string[] { "", "", "", "" });
+                        }
                         int result = str2.IndexOf("type=55");   //使用KoDraw的API获得的类型为55的字符串，为计数的文本输入位置   
                         if (result > -1)
                             continue;
@@ -731,6 +740,15 @@ namespace Veltetec
                         alreadyMesure = true;
                         str2 = str1[i];
 
+                        // These three types are kept as empty entries, so list positions keep matching the
+                        // calculation indexes.
+                        if (str2.IndexOf("type=55") > -1 || str2.IndexOf("type=94") > -1 || str2.IndexOf("type=95") > -1)
+                        {
+                            if (index == 0)
+                                VideoMeasured_output1.Add(new string[] { "", "", "", "" });
+                            if (index == 1)
+                                VideoMeasured_output2.Add(new string[] { "", "", "", "" });
+                        }
                         int result = str2.IndexOf("type=55");   //使用KoDraw的API获得的类型为55的字符串，为计数的文本输入位置   
                         if (result > -1)
                             continue;
