@@ -708,9 +708,9 @@ namespace Veltetec
             string corlerValue = oLang.oReadStringFromIni("CktextCorlerValue", "DefaultCorlerValue", AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + frame.AppProductName + ".ini");
             if (DocvideoAdj.CktextCorler.Checked == true)
             {
-                // Int32.Parse throws if the ini value is missing or not numeric. That exception is
-                // not caught here.
-                int val = Int32.Parse(corlerValue);
+                // A missing or non-numeric ini value gives 0, as on the video path.
+                int val;
+                Int32.TryParse(corlerValue, out val);
                 // Casting to byte wraps values outside 0 to 255.
                 PicColorCurves(0, 0, 255, 255, (byte)val, 7, 1, false, EffectApplyType.EffectApplyType_Preview);//ef_ColorCurves
                 run = true;

@@ -38,6 +38,22 @@ public class PictureModeTests : System.IDisposable
     }
 
     [Fact]
+    public void ColourCurve_TickedWithNoStoredValueOnTheSecondOpenedPicture()
+    {
+        Picture("a.png");
+        Picture("b.png");
+        host.Start();
+        host.Album(2);
+        host.Open("a.png");
+        host.Open("b.png");
+        CheckBox curve = host.Field<Veltetec.oTool.VideoAdj>("DocvideoAdj").CktextCorler;
+
+        curve.Checked = true;
+
+        Assert.True(curve.Checked);
+    }
+
+    [Fact]
     public void PreviewCommand_BringsPictureModeBackToThePreviewPage()
     {
         Picture("a.png");
