@@ -779,9 +779,9 @@ camUi.IsDevice("0603", "4090") || camUi.IsDevice("0603", "0300")
 
             camUi.CallbackUserWndProc = new CallbackDelegateUserWndProc(UserWndProc);
 
-            // A new full screen form is created whenever the existing one is null or not yet
+            // A new full screen form is created whenever the existing one is null or already
             // disposed.
-            if (camUi.FullScreenForm == null || !camUi.FullScreenForm.IsDisposed)
+            if (camUi.FullScreenForm == null || camUi.FullScreenForm.IsDisposed)
             {
                 camUi.FullScreenForm = new FullScreenForm();
             }

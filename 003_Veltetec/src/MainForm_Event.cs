@@ -892,7 +892,7 @@ namespace Veltetec
                         frame.openCams[i].ScreenMode = ScreenMode.FullScreen;
                     }
                 }
-                if (ui.FullScreenForm == null)
+                if (ui.FullScreenForm == null || ui.FullScreenForm.IsDisposed)
                     ui.FullScreenForm = new UvcCam.FullScreenForm();
                 // The whole camera panel is moved into the full-screen form. Fit and quit in the
                 // menu act on this form.
