@@ -431,7 +431,19 @@ namespace Veltetec
                 this.acquire_capture.Enabled = (this.t_Snapshot.Enabled = true);
             }
             catch (Exception ex)
-            { }
+            {
+                this.acquire_capture.Enabled = (this.t_Snapshot.Enabled = true);
+                try
+                {
+                    if (File.Exists(SanpPath.ToString().Trim()))
+                        File.Delete(SanpPath.ToString());
+                    if (File.Exists(Kodraw_tempPath.ToString().Trim()))
+                        File.Delete(Kodraw_tempPath.ToString());
+                }
+                catch (Exception)
+                { }
+                MessageBox.Show(ex.Message);
+            }
         }
 
         public bool SaveImageForSpecifiedQuality(Image sourceImage, string savePath, int imageQualityValue)
