@@ -312,12 +312,13 @@ namespace Veltetec
         }
 
         /// <summary>
-        /// Shifts the image sideways by the given step, which is negative for left. The new value
-        /// is computed before the selector changes, so it is based on the Pan value under the
-        /// current selector, not under selector 0.
+        /// Shifts the image sideways by the given step, which is negative for left. The selector
+        /// is set to 0 before the new value is computed, so it is based on the Pan value under
+        /// selector 0.
         /// </summary>
         private void D_MaiYou_Width(int MaiYou_step)
         {
+            frame.SelectedCam.Aperture.Val = 0;
             dd_xx = frame.SelectedCam.Pan.Val + MaiYou_step;
             // Selector 0 addresses the image offset register. The value read back into hhs is not
             // used.
@@ -338,6 +339,7 @@ namespace Veltetec
         private void D_MaiYou_Height(int MaiYou_step)
         {
             // Same as the sideways shift, but on Tilt. Up passes a negative step.
+            frame.SelectedCam.Aperture.Val = 0;
             dd_yy = frame.SelectedCam.Tilt.Val + MaiYou_step;
             frame.SelectedCam.Aperture.Val = 0;
             int hhs = frame.SelectedCam.Aperture.Val;
