@@ -77,15 +77,15 @@ namespace Veltetec
                             camUi.SnapRes = "1920×1080";
                         else
                         {
-                            // 2592×1944 is assigned before the support check. Because of that, the
-                            // else branch below keeps 2592×1944 even when IsSupSnapResRs reports
-                            // it unsupported, so this serial group always ends up at 2592×1944.
-                            camUi.SnapRes = "2592×1944";
+                            // The resolution held on entry is saved before the support check, so
+                            // the else branch below restores it when IsSupSnapResRs reports
+                            // 2592×1944 unsupported.
+                            string prevSnapRes = camUi.SnapRes;
                             bool isSupSnapResRs = IsSupSnapResRs("2592×1944");
                             if (isSupSnapResRs)
                                 camUi.SnapRes = "2592×1944";
                             else
-                                camUi.SnapRes = camUi.SnapRes;
+                                camUi.SnapRes = prevSnapRes;
                         }
                     }
                     else
