@@ -25,14 +25,10 @@ namespace Veltetec
                     // about every 100 ms. A "snapshot" value of "1" asks for a capture. After the
                     // file is saved, "3" is written back as the reply.
                     string number_ok2 = oLang.oReadStringFromIni("pinje", "snapshot", pinje_Configefile);
-                    if (number_ok2 == "1")
+                    // With no camera selected, a snapshot request waits and the rest of the
+                    // polling goes on.
+                    if (number_ok2 == "1" && frame.SelectedCam != null)
                     {
-                        // With no camera selected, a snapshot request ends the whole polling
-                        // thread, not just this pass. Later requests in the file are then never
-                        // served.
-                        if (frame.SelectedCam == null)
-                            return;
-
                         edfoCount++;
                         string aa = "Image" + edfoCount.ToString() + ".jpg";
                         string aaString2 = pinze_wfile + "\\" + aa;
@@ -644,7 +640,7 @@ namespace Veltetec
                                 plBottom_Pre_Rs.Visible = true;
                                 plBottom_Pre_Rs.Text =
                                     oLang.oReadLangFromIni("toolStrip1", "Text_plBottom_Pre_Rs")
-                                    + ":" + videoAdj.CbPreviewRes.SelectedItem.ToString();
+                                    + ":" + Convert.ToString(videoAdj.CbPreviewRes.SelectedItem);
                             }
                         }
                         else
