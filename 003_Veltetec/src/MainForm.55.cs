@@ -30,7 +30,20 @@ namespace Veltetec
         {
             UdpClient uc = iar.AsyncState as UdpClient;
             IPEndPoint ep = new IPEndPoint(0, 0);
-            byte[] buffer = uc.EndReceive(iar, ref ep);
+            byte[] buffer;
+            try
+            {
+                buffer = uc.EndReceive(iar, ref ep);
+            }
+            catch (ObjectDisposedException)
+            {
+                return;
+            }
+            catch (SocketException)
+            {
+                uc.BeginReceive(Received, uc);
+                return;
+            }
             string data = Encoding.UTF8.GetString(buffer).Trim();
             // Only the reply "veltetec" counts, and any sender whose endpoint text contains ".254"
             // is ignored. The check is on the whole "ip:port" string, so a port containing ".254"
@@ -51,8 +64,8 @@ namespace Veltetec
                 } 
             }
             // The next receive is queued only after this packet is handled, so one receive is
-            // pending at a time. If EndReceive throws, this line is never reached and listening
-            // stops.
+            // pending at a time. A socket error re-queues the receive; a closed client stops
+            // listening.
             uc.BeginReceive(Received, uc);
         }
    
@@ -128,20 +141,13 @@ namespace Veltetec
             string[] a = u.Client.LocalEndPoint.ToString().Split(':');
             IPAddress ip = IPAddress.Parse(a[0].ToString());
             IPEndPoint endPoint = new IPEndPoint(ip, 0);
-            // This loop never ends, so it has to run on its own thread. Each pass reads two
-            // datagrams before the check: the first is only echoed to the console, and only the
-            // second is tested for the preview reply.
+            // This loop never ends, so it has to run on its own thread. Each datagram is echoed
+            // to the console and tested for the preview reply.
             while (true)
             {
-                //异步接收
-                u.BeginReceive(result =>
-                {
-                    Console.WriteLine(result.AsyncState.ToString());
-                }, Encoding.UTF8.GetString(u.Receive(ref endPoint)));
-
-
                 //同步接收
                 string recvStr = Encoding.UTF8.GetString(u.Receive(ref endPoint));
+                Console.WriteLine(recvStr);
 
                 // A preview reply is forwarded only while preview responses are neither muted nor
                 // already being handled.
@@ -812,20 +818,26 @@ namespace Veltetec
         /// </summary>
         private void IPCam_LbZoomTimer()
         {
-            // This runs on a background thread and sets control properties directly, off the UI
-            // thread. It centres the zoom label on whichever preview is showing, then hides it
-            // after one second.
-            if (pb_SSKDK0.Visible &&!pb_FullScreenMain.Visible)
+            // This runs on a background thread and passes control changes to the UI thread. It
+            // centres the zoom label on whichever preview is showing, then hides it after one
+            // second.
+            this.Invoke((MethodInvoker)delegate
             {
-                IPCam_lbZoom.Location = new Point(spEx3.Panel1.Width / 2 - IPCam_lbZoom.Width / 2, spEx3.Panel1.Height / 2 - IPCam_lbZoom.Height / 2);
-            }
-            else if (pb_FullScreenMain.Visible)
-            {
-                IPCam_lbZoom.Location = new Point(pb_FullScreen.Width / 2 - IPCam_lbZoom.Width / 2, pb_FullScreen.Height / 2 - IPCam_lbZoom.Height / 2);
-            }
+                if (pb_SSKDK0.Visible &&!pb_FullScreenMain.Visible)
+                {
+                    IPCam_lbZoom.Location = new Point(spEx3.Panel1.Width / 2 - IPCam_lbZoom.Width / 2, spEx3.Panel1.Height / 2 - IPCam_lbZoom.Height / 2);
+                }
+                else if (pb_FullScreenMain.Visible)
+                {
+                    IPCam_lbZoom.Location = new Point(pb_FullScreen.Width / 2 - IPCam_lbZoom.Width / 2, pb_FullScreen.Height / 2 - IPCam_lbZoom.Height / 2);
+                }
+            });
             DelaySeconds(1);
-            IPCam_lbZoom.Visible = false;
-            pb_SSKDK0.Refresh();
+            this.Invoke((MethodInvoker)delegate
+            {
+                IPCam_lbZoom.Visible = false;
+                pb_SSKDK0.Refresh();
+            });
         }
 
         private void pb_SSKDK0_Paint(object sender, PaintEventArgs e)
