@@ -296,6 +296,7 @@ namespace Veltetec
                     cf.Btcfdel.Click += new EventHandler(btnRmoveDemarcate_Click);
                     cf.BtOk.Click -= new EventHandler(btnOK_Click);
                     cf.BtOk.Click += new EventHandler(btnOK_Click);
+                    if (frame.SelectedCam == null) return;
                     // In this live-camera branch the drawing events of the selected camera window
                     // are also hooked, so that scales drawn or changed on the image reach this
                     // form while the dialog is in use.
