@@ -370,7 +370,7 @@ namespace Veltetec
                         values2 = values.Split('.');
                         int num = values2[1].Length;
                         int int1 = int.Parse(values2[0].ToString());
-                        int int2 = int.Parse(values2[1].ToString());
+                        int int2 = num == 0 ? 0 : int.Parse(values2[1].ToString());
                         // Splits the text at the decimal point so the fraction keeps its place
                         // value. For "12.05", int1 = 12, int2 = 5 and num = 2, giving 12 + 5 / 100
                         // = 12.05. The length of the part after the point counts any leading
@@ -415,7 +415,7 @@ namespace Veltetec
                         values2 = values.Split('.');
                         int num = values2[1].Length;
                         int int1 = int.Parse(values2[0].ToString());
-                        int int2 = int.Parse(values2[1].ToString());
+                        int int2 = num == 0 ? 0 : int.Parse(values2[1].ToString());
                         fvalue = int1 + int2 / (float)Math.Pow(10, num);
                     }
                     frame.SelectedCam.KoWnd.KoAddDemarcate(Convert.ToInt32(value[0]), Convert.ToInt32(value[3]), fvalue, Convert.ToInt32(this.cf.cbXiaoShuDian.SelectedItem.ToString()),
@@ -484,12 +484,10 @@ namespace Veltetec
                 //标定编号
                 if (cf.dataGV.Items.Count > 0)
                 {
-                    // Editing takes the selected row's number plus two and writes it back to the
-                    // row. Each edit of the same row raises its number by 2, for example 3 becomes
-                    // 5.
-                    no = Convert.ToInt32(cf.dataGV.SelectedItems[0].Text);//取标定编号（加二）
+                    // Editing takes the selected row's number and writes it back to the row, so
+                    // the row keeps its number.
+                    no = Convert.ToInt32(cf.dataGV.SelectedItems[0].Text);//取标定编号
                 }
-                no = no + 2;
                 value[0] = no.ToString();
                 value[1] = this.cf.cfname.Text.ToString();
                 value[2] = this.cf.cfleangth.Text.ToString();
@@ -511,10 +509,11 @@ namespace Veltetec
                 string[] values2;
                 if (IsIPCAM_mode == 0)
                 {
-                    // This edit uses the panel's on-screen size, not the player's frame size as
-                    // the add path does.
-                    igeWidth = pb_SSKDK0.Width;
-                    igeHeigh = pb_SSKDK0.Height;
+                    // This edit uses the player's frame size, as the add path does.
+                    if (hw_Players[0] == null)
+                        return;
+                    igeWidth = hw_Players[0].nwidth;
+                    igeHeigh = hw_Players[0].nheight;
                     //values 是前端用户输入的实际值
                     values = value[2].ToString();
                     if (!values.Contains("."))
@@ -526,7 +525,7 @@ namespace Veltetec
                         values2 = values.Split('.');
                         int num = values2[1].Length;
                         int int1 = int.Parse(values2[0].ToString());
-                        int int2 = int.Parse(values2[1].ToString());
+                        int int2 = num == 0 ? 0 : int.Parse(values2[1].ToString());
                         fvalue = int1 + int2 / (float)Math.Pow(10, num);
                     }
 
@@ -537,6 +536,8 @@ namespace Veltetec
                 }
                 else
                 {
+                    if (frame.SelectedCam == null)
+                        return;
                     string temWH = frame.SelectedCam.PreviewRes;
                     igeWidth = int.Parse(temWH.Substring(0, temWH.IndexOf("×")));
                     igeHeigh = int.Parse(temWH.Substring(temWH.IndexOf("×") + 1));
@@ -551,7 +552,7 @@ namespace Veltetec
                         values2 = values.Split('.');
                         int num = values2[1].Length;
                         int int1 = int.Parse(values2[0].ToString());
-                        int int2 = int.Parse(values2[1].ToString());
+                        int int2 = num == 0 ? 0 : int.Parse(values2[1].ToString());
                         fvalue = int1 + int2 / (float)Math.Pow(10, num);
                     }
                     frame.SelectedCam.KoWnd.KoAddDemarcate(Convert.ToInt32(value[0]), Convert.ToInt32(value[3]), fvalue, Convert.ToInt32(this.cf.cbXiaoShuDian.SelectedItem.ToString()),
@@ -636,7 +637,7 @@ namespace Veltetec
                 string[] values2 = values.Split('.');
                 int num = values2[1].Length;
                 int int1 = int.Parse(values2[0].ToString());
-                int int2 = int.Parse(values2[1].ToString());
+                int int2 = num == 0 ? 0 : int.Parse(values2[1].ToString());
                 fvalue = int1 + int2 / (float)Math.Pow(10, num);
             }
             //所有视频窗口添加标定，把添加了。。。格式保存下来，10-5；
@@ -674,8 +675,8 @@ namespace Veltetec
         }
 
         /// <summary>
-        /// Document edit: the number comes from the last row plus one, without the extra two. The
-        /// selected row is renumbered to that value, so it may take a number other than its own.
+        /// Document edit: the number comes from the selected row, so the row keeps its own
+        /// number.
         /// </summary>
         private void BtDoccfEdit_Click(object sender, EventArgs e)
         {
@@ -724,8 +725,7 @@ namespace Veltetec
                 if (cf.dataGV.Items.Count > 0)
                 {
                     //标定编号
-                    no = Convert.ToInt32(cf.dataGV.Items[cf.dataGV.Items.Count - 1].Text);//取标定编号（加二）
-                    no++;
+                    no = Convert.ToInt32(cf.dataGV.SelectedItems[0].Text);//取标定编号
                 }
                 value[0] = no.ToString();
                 value[1] = this.cf.cfname.Text.ToString();
@@ -754,7 +754,7 @@ namespace Veltetec
                     string[] values2 = values.Split('.');
                     int num = values2[1].Length;
                     int int1 = int.Parse(values2[0].ToString());
-                    int int2 = int.Parse(values2[1].ToString());
+                    int int2 = num == 0 ? 0 : int.Parse(values2[1].ToString());
                     fvalue = int1 + int2 / (float)Math.Pow(10, num);
                 }
 
@@ -795,6 +795,8 @@ namespace Veltetec
         private void buttonEx1_Click(object sender, EventArgs e)
         {
             //左手直角坐标系
+            if (frame.SelectedCam == null)
+                return;
             frame.SelectedCam.KoWnd.KoSetDemarcate(2);
             frame.SelectedCam.KoWnd.KoUpdateAllCalc();
         }

@@ -137,6 +137,32 @@ public class JobTests : IDisposable
     }
 
     [Fact]
+    public void Calibration_ALengthEndingInAPointIsAddedAndAnEditKeepsTheRowsNumber()
+    {
+        Picture("a.png");
+        host.Start();
+        host.Open("a.png");
+        ProgramHost.Press(host.Field<Control>("Docmeasure"), 0);
+        CalibrationForm cf = host.Form.cf;
+        AxKoDraw w = host.Form.wnds.KoWindows[0];
+        DragAcross(w);
+        cf.cfname.Text = "ten";
+        cf.cfleangth.Text = "12.";
+        cf.BtcfAdd.PerformClick();
+        ListViewItem row = cf.dataGV.Items.Cast<ListViewItem>().Single();
+        Assert.Contains("\n" + row.Text + "," + cf.cfPix.Text + ",12,", w.KoGetDemarcate());
+
+        // Edited, the row keeps its number and its calibration is replaced, not added again.
+        int lines = w.KoGetDemarcate().Split('\n').Length;
+        row.Selected = true;
+        cf.cfname.Text = "eleven";
+        cf.BtcfEdit.PerformClick();
+        Assert.Equal(row.Text, cf.dataGV.Items.Cast<ListViewItem>().Single().Text);
+        Assert.Equal(lines, w.KoGetDemarcate().Split('\n').Length);
+        Assert.Contains(",eleven,", w.KoGetDemarcate());
+    }
+
+    [Fact]
     public void Calibration_WithoutANameIsRefusedAndNothingIsAdded()
     {
         Picture("a.png");
