@@ -176,7 +176,7 @@ namespace Veltetec
                         {
                             if(IsIPCAM_mode == 0)
                             {
-                                string strTempDeminite = this.wnds.KoWindows[0].KoGetDemarcate();
+                                string strTempDeminite = "";
                                 strTempDeminite = MultipleScreen.KoGetDemarcate();
                                 if (strTempDeminite != "")
                                 {
@@ -276,7 +276,7 @@ namespace Veltetec
                             {
                                 // Mode 0 reads calibrations from MultipleScreen; this branch reads
                                 // them from the selected camera's window.
-                                string strTempDeminite = this.wnds.KoWindows[0].KoGetDemarcate();
+                                string strTempDeminite = "";
                                 CamUi _cam = frame.SelectedCam;
                                 // Returns when no camera is selected. By this point the windows
                                 // have already been updated; only the list refresh is skipped.
