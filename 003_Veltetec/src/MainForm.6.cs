@@ -84,7 +84,7 @@ namespace Veltetec
                     G3_ShenWu_autoExposure_Val = xw32_ShenWu_autoExposure_Val = xw32_ShenWu_autoExposure_DefalutVal = true;
 
                     G3_ShenWu_2_Brightness_Val = xw32_ShenWu_2_Brightness_Val = xw32_ShenWu_2_Brightness_DefalutVal;
-                    G3_ShenWu_2_Contrast_Val = xw32_ShenWu_2_Contrast_Val = G3_ShenWu_2_Contrast_DefalutVal;
+                    G3_ShenWu_2_Contrast_Val = xw32_ShenWu_2_Contrast_Val = xw32_ShenWu_2_Contrast_DefalutVal;
                     G3_ShenWu_2_Saturation_Val = xw32_ShenWu_2_Saturation_Val = xw32_ShenWu_2_Saturation_DefalutVal;
                     G3_ShenWu_2_Sharpness_Val = xw32_ShenWu_2_Sharpness_Val = xw32_ShenWu_2_Sharpness_DefalutVal;
                     G3_ShenWu_2_Gamma_Val = xw32_ShenWu_2_Gamma_Val = xw32_ShenWu_2_Gamma_DefalutVal;
