@@ -106,7 +106,7 @@ namespace Veltetec
                     r.GetCTR().AddNewRPr().AddNewSz().val = (UInt32)44;
                     r.GetCTR().AddNewRPr().AddNewSzCs().val = (UInt32)44;
                     r.GetCTR().AddNewRPr().AddNewB().val = true;//黑体字
-                    r.GetCTR().AddNewRPr().AddNewColor().val = "red";
+                    r.GetCTR().AddNewRPr().AddNewColor().val = "FF0000";
 
 
                     p = doc.Document.body.AddNewP();
@@ -397,6 +397,7 @@ namespace Veltetec
                     {
                         if (inMeasured_output[i - 2][3] == "")
                         {
+                            Document.Content.Tables[1].Rows.Add(ref missing);
                             continue; ;
                         }
                         else
@@ -555,6 +556,7 @@ namespace Veltetec
                     {
                         if (inMeasured_output[i - 2][3] == "")
                         {
+                            Document.Content.Tables[1].Rows.Add(ref missing);
                             continue; ;
                         }
                         else

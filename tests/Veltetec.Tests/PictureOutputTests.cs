@@ -178,9 +178,11 @@ public class PictureOutputTests : IDisposable
 
         using (FileStream fs = File.OpenRead(docx))
         {
-            XWPFTableRow written = new XWPFDocument(fs).Tables[0].GetRow(1);
-            Assert.Equal("1", written.GetCell(0).GetText());
-            Assert.Equal(row, written.GetCell(2).GetText());
+            XWPFDocument written = new XWPFDocument(fs);
+            Assert.Equal("1", written.Tables[0].GetRow(1).GetCell(0).GetText());
+            Assert.Equal(row, written.Tables[0].GetRow(1).GetCell(2).GetText());
+            // The title's colour is written as hex, as the file format takes it.
+            Assert.Equal("FF0000", written.Paragraphs[0].Runs[0].GetColor());
         }
     }
 }
