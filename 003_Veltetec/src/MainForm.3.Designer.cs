@@ -14,6 +14,7 @@ namespace Veltetec
         private void btOpenword_TalmeLix()
         {
             string savepath=null;
+            Microsoft.Office.Interop.Word.Application wordApp = null;
             try
             {
                 SaveFileDialog saveFileDialog1 = new SaveFileDialog();
@@ -24,7 +25,7 @@ namespace Veltetec
                 if (saveFileDialog1.ShowDialog() != DialogResult.OK) return;             // 判断用户是否正确的选择了文件名
                 object oMissing = System.Reflection.Missing.Value;             // 定义空状态
                 object strName = saveFileDialog1.FileName;                        // 保存文件对话框中输入的文件名
-                Microsoft.Office.Interop.Word.Application wordApp = new Microsoft.Office.Interop.Word.Application(); // 实例一个word应用程序对
+                wordApp = new Microsoft.Office.Interop.Word.Application(); // 实例一个word应用程序对
                 Microsoft.Office.Interop.Word.Document doc = wordApp.Documents.Add(ref oMissing, ref oMissing, ref oMissing, ref oMissing);
 
                 //////////////////////**********视频截图*****///////////
@@ -119,6 +120,7 @@ namespace Veltetec
 
                     doc.Close(ref oMissing, ref oMissing, ref oMissing);
                     wordApp.Quit(ref oMissing, ref oMissing, ref oMissing);
+                    wordApp = null;
                     System.Diagnostics.Process.Start(saveFileDialog1.FileName);//打开打印的文件
                 }
                 catch 
@@ -129,6 +131,15 @@ namespace Veltetec
         catch 
             {
                 MsgFromIni2(42);
+            }
+            finally
+            {
+                if (wordApp != null)
+                {
+                    object doNotSave = Microsoft.Office.Interop.Word.WdSaveOptions.wdDoNotSaveChanges;
+                    object missing = System.Reflection.Missing.Value;
+                    try { wordApp.Quit(ref doNotSave, ref missing, ref missing); } catch (Exception) { }
+                }
             }
 }
  /// <summary>

@@ -349,6 +349,7 @@ namespace Veltetec
                         break;
                 }
 
+                Microsoft.Office.Interop.Word._Application wordApplication = null;
                 try
                 {
 
@@ -361,9 +362,9 @@ namespace Veltetec
                     if (saveFileDialog.ShowDialog() != DialogResult.OK) return;               //指定OK键可用。 
                     object missing = System.Reflection.Missing.Value;
                     object fileName1 = saveFileDialog.FileName;
-                    // Starts a separate Word instance. Quit further down is the only thing that
-                    // ends it, so an exception before that leaves Word running.
-                    Microsoft.Office.Interop.Word._Application wordApplication = new Microsoft.Office.Interop.Word.ApplicationClass();
+                    // Starts a separate Word instance. It is quit further down, or at the end of this
+                    // method on any other path.
+                    wordApplication = new Microsoft.Office.Interop.Word.ApplicationClass();
                     Microsoft.Office.Interop.Word._Document Document = wordApplication.Documents.Add(ref missing, ref missing, ref missing, ref missing);
                     Document.PageSetup.Orientation = WdOrientation.wdOrientLandscape;//文档横排列
                     Document.PageSetup.PageWidth = wordApplication.CentimetersToPoints((float)21.0);//纸张宽度：21公分
@@ -456,6 +457,7 @@ namespace Veltetec
                         // Word is quit before the file is opened again, so the new viewer does not
                         // find it held by the automation instance.
                         wordApplication.Quit(ref missing, ref missing, ref missing);
+                        wordApplication = null;
                         // Only a rendered temp JPEG differs from the source path, so the user's
                         // own file is never deleted here.
                         if (templatePath != frame.CurFilePath[wnds.SelectedWindowIndex])
@@ -476,6 +478,15 @@ namespace Veltetec
                 {
                     MsgFromIni2(42);
                     MessageBox.Show(ex.ToString());
+                }
+                finally
+                {
+                    if (wordApplication != null)
+                    {
+                        object doNotSave = WdSaveOptions.wdDoNotSaveChanges;
+                        object missing = Missing.Value;
+                        try { wordApplication.Quit(ref doNotSave, ref missing, ref missing); } catch (Exception) { }
+                    }
                 }
 
             }
@@ -517,6 +528,7 @@ namespace Veltetec
                         break;
                 }
 
+                Microsoft.Office.Interop.Word._Application wordApplication = null;
                 try
                 {
 
@@ -529,7 +541,7 @@ namespace Veltetec
                     if (saveFileDialog.ShowDialog() != DialogResult.OK) return;               //指定OK键可用。 
                     object missing = System.Reflection.Missing.Value;
                     object fileName1 = saveFileDialog.FileName;
-                    Microsoft.Office.Interop.Word._Application wordApplication =
+                    wordApplication =
                         new Microsoft.Office.Interop.Word.ApplicationClass();
                     Microsoft.Office.Interop.Word._Document Document = wordApplication.Documents.Add(
                         ref missing, ref missing, ref missing, ref missing);
@@ -604,6 +616,7 @@ namespace Veltetec
                     ref missing, ref missing, ref missing, ref missing, ref missing);
                         Document.Close(ref missing, ref missing, ref missing);
                         wordApplication.Quit(ref missing, ref missing, ref missing);
+                        wordApplication = null;
                         // Deletes only a rendered temp JPEG, never the source file.
                         if (templatePath != frame.CurFilePath[wnds.SelectedWindowIndex])
                         {
@@ -619,6 +632,15 @@ namespace Veltetec
                 catch
                 {
                     MsgFromIni2(42);
+                }
+                finally
+                {
+                    if (wordApplication != null)
+                    {
+                        object doNotSave = WdSaveOptions.wdDoNotSaveChanges;
+                        object missing = Missing.Value;
+                        try { wordApplication.Quit(ref doNotSave, ref missing, ref missing); } catch (Exception) { }
+                    }
                 }
 
             }

@@ -29,6 +29,7 @@ namespace Veltetec
         private void btOpenword()
         {
             string path = null;
+            _Application application = null;
             try
             {
                 SaveFileDialog dialog = new SaveFileDialog
@@ -42,8 +43,9 @@ namespace Veltetec
                 {
                     object missingType = Missing.Value;
                     object readOnly = dialog.FileName;
-                    // Word is started through COM; it is quit only on the save path below.
-                    _Application application = new ApplicationClass();
+                    // Word is started through COM; it is quit on the save path below, or at the end
+                    // of this method on any other path.
+                    application = new ApplicationClass();
                     _Document document = application.Documents.Add(ref missingType, ref missingType, ref missingType, ref missingType);
                     document.PageSetup.Orientation = WdOrientation.wdOrientLandscape;
                     // A4 dimensions in centimetres are converted to points for Word.
@@ -56,7 +58,7 @@ namespace Veltetec
                     application.Selection.MoveDown(ref unit, ref count, ref missingType);
                     application.Selection.TypeParagraph();
                     // The table starts with two rows: the header and the first data row. Each
-                    // filled row below adds one more.
+                    // result entry below adds one more.
                     Microsoft.Office.Interop.Word.Table table = document.Tables.Add(application.Selection.Range, 2, 3, ref missingType, ref missingType);
                     table.Borders.OutsideLineStyle = WdLineStyle.wdLineStyleThickThinLargeGap;
                     table.Borders.InsideLineStyle = WdLineStyle.wdLineStyleSingle;
@@ -78,9 +80,11 @@ namespace Veltetec
                         int num4 = 2;
                         while (num4 < (this.VideoMeasured_output1.Count + 2))
                         {
-                            // Entries whose name in column 3 is empty are skipped.
+                            // Entries whose name in column 3 is empty are left blank, though a
+                            // row is still added for them.
                             if (this.VideoMeasured_output1[num4 - 2][3] == "")
                             {
+                                document.Content.Tables[1].Rows.Add(ref missingType);
                                 num4++;
                             }
                             else
@@ -108,6 +112,7 @@ namespace Veltetec
                         {
                             if (this.VideoMeasured_output2[num5 - 2][3] == "")
                             {
+                                document.Content.Tables[1].Rows.Add(ref missingType);
                                 num5++;
                             }
                             else
@@ -251,10 +256,10 @@ namespace Veltetec
                             path = builder4.ToString();
                         }
                         // A PDF snapshot cannot go into Word as a picture, so the view is saved as
-                        // a JPEG under the same base name, with no folder given.
+                        // a JPEG under the same base name in the temp folder.
                         if (Path.GetExtension(path.ToLower()) == ".pdf")
                         {
-                            path = Path.GetFileNameWithoutExtension(path) + ".jpg";
+                            path = Path.GetTempPath() + Path.GetFileNameWithoutExtension(path) + ".jpg";
                             this.frame.SelectedCam.KoWnd.KoSaveFile(path, 0);
                             // There is a short pause after saving before Word reads the file.
                             Thread.Sleep(300);
@@ -325,6 +330,7 @@ namespace Veltetec
                         document.SaveAs(ref readOnly, ref missingType, ref missingType, ref missingType, ref missingType, ref missingType, ref missingType, ref missingType, ref missingType, ref missingType, ref missingType, ref missingType, ref missingType, ref missingType, ref missingType, ref missingType);
                         document.Close(ref missingType, ref missingType, ref missingType);
                         application.Quit(ref missingType, ref missingType, ref missingType);
+                        application = null;
                         System.Diagnostics.Process.Start(dialog.FileName);
                     }
                     catch (Exception exception4)
@@ -338,6 +344,15 @@ namespace Veltetec
             {
                 this.MsgFromIni2(0x2a);
                 MessageBox.Show(exception5.ToString());
+            }
+            finally
+            {
+                if (application != null)
+                {
+                    object doNotSave = WdSaveOptions.wdDoNotSaveChanges;
+                    object missing = Missing.Value;
+                    try { application.Quit(ref doNotSave, ref missing, ref missing); } catch (Exception) { }
+                }
             }
         }
         /// <summary>
@@ -513,9 +528,9 @@ namespace Veltetec
                         string sheetName = "Sheet1";
                         bool bcreated = true;
                         string strBookName = dialog.FileName;
-                        // OpenOrCreate reuses an existing file without truncating it; the workbook
-                        // is written into this stream at the end.
-                        stream = new FileStream(strBookName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                        // Create replaces any existing file; the workbook is written into this
+                        // stream at the end.
+                        stream = new FileStream(strBookName, FileMode.Create, FileAccess.ReadWrite);
                         // The workbook type is chosen from the extension; the dialog filter offers
                         // only .xlsx, and the XSSF casts below rely on that.
                         if (strBookName.IndexOf(".xlsx") > 0)
@@ -616,13 +631,17 @@ namespace Veltetec
                             // end cell.
                             XSSFClientAnchor anchor = new XSSFClientAnchor(0, 0, 300, 200, col, row2, col + imgCol, row2 + imgRows);
                             XSSFPicture picture = patriarch.CreatePicture(anchor, pictureIdx) as XSSFPicture;
-                            // The stream is closed only after a successful write, and the finished
-                            // file is then opened with its associated program.
+                            // The stream is closed after the write, and the finished file is then
+                            // opened with its associated program.
                             workbook.Write(stream);
                             stream.Close();
                             System.Diagnostics.Process.Start(dialog.FileName);
                         }
-                        catch (Exception) { }
+                        catch (Exception)
+                        {
+                            stream.Close();
+                            throw;
+                        }
                     }
                 }
                 catch
@@ -813,10 +832,10 @@ namespace Veltetec
                     oDshowEx.GetSnapFilePath(this.frame.SelectedCam.DevPtr, builder3);
                     path = builder3.ToString();
                     // A PDF snapshot is replaced by a JPEG of the view with the same base name,
-                    // saved with no folder given.
+                    // saved in the temp folder.
                     if (Path.GetExtension(path.ToLower()) == ".pdf")
                     {
-                        path = Path.GetFileNameWithoutExtension(path) + ".jpg";
+                        path = Path.GetTempPath() + Path.GetFileNameWithoutExtension(path) + ".jpg";
                         this.frame.SelectedCam.KoWnd.KoSaveFile(path, 0);
                     }
                     // The picture is placed two rows below the last written row.

@@ -16,6 +16,7 @@ namespace Microsoft.Office.Interop.Word
     public enum WdCellVerticalAlignment { wdCellAlignVerticalCenter = 1 }
     public enum WdParagraphAlignment { wdAlignParagraphCenter = 1 }
     public enum WdWrapType { wdWrapSquare = 0 }
+    public enum WdSaveOptions { wdDoNotSaveChanges = 0 }
 
     public class _Application
     {
