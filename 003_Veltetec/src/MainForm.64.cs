@@ -277,10 +277,10 @@ namespace Veltetec
 
                 // Percent values outside 1–200 only raise message 61. Input is not blocked and the
                 // mirroring below still runs.
-                if (
+                if (iss.TxVV.Text != "" && (
                 Convert.ToInt32(iss.TxVV.Text) < 1
                 || Convert.ToInt32(iss.TxVV.Text) > 200
-                )
+                ))
                 {
                     MsgFromIni2(61);
                 }
@@ -335,10 +335,10 @@ namespace Veltetec
                     MsgFromIni2(61);
                 }
 
-                if (
+                if (iss.TxHH.Text != "" && (
                 Convert.ToInt32(iss.TxHH.Text) < 1
                 || Convert.ToInt32(iss.TxHH.Text) > 200
-                )
+                ))
                 {
                     MsgFromIni2(61);
                 }

@@ -68,5 +68,11 @@ public class StartTests : IDisposable
         form.iss.CbKeepAspectRatio.Checked = false;
         form.iss.TxHH.Text = "400";
         Assert.Equal("600", form.iss.TxVV.Text);
+        // In percent both sides start at 100; with the height box cleared, a typed width is taken
+        // for both.
+        form.iss.RbPre.PerformClick();
+        form.iss.TxVV.Text = "";
+        form.iss.TxHH.Text = "50";
+        Assert.Equal("50", form.iss.TxVV.Text);
     }
 }
