@@ -998,7 +998,7 @@ namespace Veltetec
                 pb_SSKDK0.Visible = false;
             }
 
-            if (!frame.SelectedCam.IsDevice("wireless", "cam"))
+            if (frame.SelectedCam != null && !frame.SelectedCam.IsDevice("wireless", "cam"))
             {
                 // The 3200×2400 mode hides recording, mirror and flip and disables clipping and
                 // dual-camera. Any other mode shows and enables them again.
