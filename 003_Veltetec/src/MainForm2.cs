@@ -440,7 +440,7 @@ namespace Veltetec
             Rectangle windowRect = new Rectangle(pb_SSKDK0.Location, pb_SSKDK0.Size);
 
 
-            Point ptScreen = PointToScreen(wnds.KoWindows[ScreenNo - 1].Location);
+            Point ptScreen = wnds.KoWindows[ScreenNo - 1].Location;
             Rectangle stView = new Rectangle(ptScreen, wnds.KoWindows[ScreenNo - 1].Size);
 
             RectangleF pbPlayerRect = SetRectZoomMode(mode, stView, windowRect, playerRect);
