@@ -23,6 +23,7 @@ namespace Veltetec
         private void btOpenExcel()
         {
             string picturePath = null;
+            ExcelReport.ToExcel excel = null;
             try
             {
                 SaveFileDialog s1 = new SaveFileDialog();
@@ -36,7 +37,7 @@ namespace Veltetec
                     return;
                 }
                 string filename = s1.FileName;
-                ExcelReport.ToExcel excel = new ExcelReport.ToExcel();
+                excel = new ExcelReport.ToExcel();
                 excel.Open();
 
                 string t1 = oLang.oReadLangFromIni("ExportText", "text1");
@@ -143,11 +144,13 @@ namespace Veltetec
                     if (!File.Exists(f11.ToString().Trim()))
                     {
                         acquire_capture.Enabled = t_Snapshot.Enabled = true;
+                        excel.Dispose();
                         return;
                     }
                     if (!File.Exists(pficturePath1.ToString().Trim()))
                     {
                         acquire_capture.Enabled = t_Snapshot.Enabled = true;
+                        excel.Dispose();
                         return;
                     }
 
@@ -224,12 +227,11 @@ namespace Veltetec
                         showTempPicturePath = showTempPicturePath1.ToString();
                         picturePath = showTempPicturePath;
                     }
-                    // A PDF cannot be embedded as a picture, so a JPEG copy is saved. It uses only
-                    // the file name without the directory, so the path is relative to the current
-                    // working directory.
+                    // A PDF cannot be embedded as a picture, so a JPEG copy is saved in the temp
+                    // folder.
                     if (System.IO.Path.GetExtension(picturePath.ToLower()) == ".pdf")
                     {
-                        picturePath = System.IO.Path.GetFileNameWithoutExtension(picturePath) + ".jpg";
+                        picturePath = System.IO.Path.GetTempPath() + System.IO.Path.GetFileNameWithoutExtension(picturePath) + ".jpg";
                         frame.SelectedCam.KoWnd.KoSaveFile(picturePath, 0);
                     }
                 }
@@ -279,9 +281,12 @@ namespace Veltetec
                     MsgFromIni2(41);
                 }
                 excel.Dispose();
+                excel = null;
             }
             catch
             {
+                if (excel != null)
+                    excel.Dispose();
                 MsgFromIni2(43);
             }
 
@@ -411,11 +416,13 @@ namespace Veltetec
                         if (!File.Exists(f11.ToString().Trim()))
                         {
                             acquire_capture.Enabled = t_Snapshot.Enabled = true;
+                            fs.Close();
                             return;
                         }
                         if (!File.Exists(pficturePath1.ToString().Trim()))
                         {
                             acquire_capture.Enabled = t_Snapshot.Enabled = true;
+                            fs.Close();
                             return;
                         }
 
@@ -486,7 +493,7 @@ namespace Veltetec
                         }
                         if (System.IO.Path.GetExtension(picturePath.ToLower()) == ".pdf")
                         {
-                            picturePath = System.IO.Path.GetFileNameWithoutExtension(picturePath) + ".jpg";
+                            picturePath = System.IO.Path.GetTempPath() + System.IO.Path.GetFileNameWithoutExtension(picturePath) + ".jpg";
                             frame.SelectedCam.KoWnd.KoSaveFile(picturePath, 0);
                         }
 
@@ -533,6 +540,8 @@ namespace Veltetec
                 }
                 catch (Exception)
                 {
+                    fs.Close();
+                    throw;
                 }
 
             }
