@@ -305,11 +305,10 @@ namespace Veltetec
                             {
                                 string str1 = wnds.KoWindows[0].KoGetDemarcate();
 
-                                // With no selected network camera the method returns here, and the
-                                // selector is not updated or reselected.
-                                if (frame.SelectedCam == null) return;
-                                // This reads the selected camera's window. It assumes KoWnd is
-                                // set, since only SelectedCam was checked.
+                                // With no selected network camera or no camera window the method
+                                // returns here, and the selector is not updated or reselected.
+                                if (frame.SelectedCam == null || frame.SelectedCam.KoWnd == null) return;
+                                // This reads the selected camera's window, which was checked above.
                                 str1 = frame.SelectedCam.KoWnd.KoGetDemarcate();
                                 if (str1 != "")
                                 {
@@ -734,7 +733,11 @@ namespace Veltetec
                         return;
                     }
                     string sVal = e.Value.ToString();
-                    double dVal = Convert.ToDouble(sVal);
+                    double dVal;
+                    if (!double.TryParse(sVal, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out dVal))
+                    {
+                        return;
+                    }
                     dVal = Math.Round(dVal, 2);
                     e.Value = dVal.ToString();
                     e.FormattingApplied = true;
