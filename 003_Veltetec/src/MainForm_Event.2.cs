@@ -439,8 +439,9 @@ namespace Veltetec
             if (videoAdj.CktextCorler.Checked == true)
             {
                 // The default value read from the ini file must parse as a byte, from 0 to 255. A
-                // missing or out-of-range value makes Byte.Parse throw.
-                byte inWhite = Byte.Parse(defaultCorlerValString);
+                // missing or out-of-range value leaves inWhite at 0.
+                byte inWhite;
+                Byte.TryParse(defaultCorlerValString, out inWhite);
                 ColorCurves(0, 0, 255, 255, inWhite, (byte)7, 1, false, EffectApplyType.EffectApplyType_Preview);
 
                 run = true;
@@ -515,7 +516,9 @@ namespace Veltetec
                 // This is the same 0..255 to 0..100 inversion as in KoWnd_OnCalcResult. For
                 // example, a calculated value of 102 gives 60.
                 nInWhiteCalc = (int)((double)(100 - (double)nInWhiteCalc / 2.55));
+                videoAdj.TzColorCurves.TrackValueChaned -= new EventHandler(TzColorCurves_ValueChaned);
                 videoAdj.TzColorCurves.Value = nInWhiteCalc;
+                videoAdj.TzColorCurves.TrackValueChaned += new EventHandler(TzColorCurves_ValueChaned);
                 msg.Remove(0, msg.Length);
             }
             Marshal.FreeHGlobal(ptr);
@@ -654,14 +657,16 @@ namespace Veltetec
                     }
                 }
                 RegistryKey wifiCam = null;
-                // regsvr32 is started again on every pass until the driver's CLSID key appears.
-                // The loop has no retry limit, so a failed registration keeps it running.
-                do
+                // regsvr32 is started once and waited on. If the driver's CLSID key still does
+                // not appear, wireless mode is switched off again.
+                using (Process reg = Process.Start("regsvr32.exe", "/s \"" + Application.StartupPath + "\\WirelessCam.dll\""))
+                    reg.WaitForExit();
+                wifiCam = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey("CLSID\\{C88BC18a-0C98-469A-ABC7-E0A8D2B5C308}\\");
+                if (wifiCam == null)
                 {
-                    wifiCam = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey("CLSID\\{C88BC18a-0C98-469A-ABC7-E0A8D2B5C308}\\");
-                    Process.Start("regsvr32.exe", "/s \"" + Application.StartupPath + "\\WirelessCam.dll\"");
+                    videoAdj.CkWireless.Checked = false;
+                    return;
                 }
-                while (wifiCam == null);
                 // The pause gives the registration time to settle before the video devices are
                 // enumerated again.
                 Thread.Sleep(1000);
@@ -694,14 +699,10 @@ namespace Veltetec
                 }
 
                 RegistryKey wifiCam = null;
-                do
-                {
-                    // This is the reverse of the registration loop. It keeps unregistering until
-                    // the CLSID key is gone, again with no limit.
-                    wifiCam = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey("CLSID\\{C88BC18a-0C98-469A-ABC7-E0A8D2B5C308}\\");
-                    Process.Start("regsvr32.exe", "/u /s \"" + Application.StartupPath + "\\WirelessCam.dll\"");
-                }
-                while (wifiCam != null);
+                // This is the reverse of the registration step. It unregisters once and waits
+                // for regsvr32 to finish.
+                using (Process reg = Process.Start("regsvr32.exe", "/u /s \"" + Application.StartupPath + "\\WirelessCam.dll\""))
+                    reg.WaitForExit();
                 Thread.Sleep(1500);
                 EnumVideoDevice(frame);
 
