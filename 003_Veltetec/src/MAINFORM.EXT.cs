@@ -78,9 +78,11 @@ namespace Veltetec
                 Req.Timeout = iTimeout;
 
                 bool Async = true;
-                System.Net.HttpWebResponse Res = (System.Net.HttpWebResponse)Req.GetResponse();
-                System.IO.StreamReader sr = new System.IO.StreamReader(Res.GetResponseStream(), Async);
-                String Result = sr.ReadToEnd();
+                using (System.Net.HttpWebResponse Res = (System.Net.HttpWebResponse)Req.GetResponse())
+                using (System.IO.StreamReader sr = new System.IO.StreamReader(Res.GetResponseStream(), Async))
+                {
+                    String Result = sr.ReadToEnd();
+                }
 
                 return true;
             }
@@ -371,9 +373,11 @@ namespace Veltetec
                 Req.Timeout = iTimeout;
 
                 bool Async = true;
-                System.Net.HttpWebResponse Res = (System.Net.HttpWebResponse)Req.GetResponse();
-                System.IO.StreamReader sr = new System.IO.StreamReader(Res.GetResponseStream(), Async);
-                String Result = sr.ReadToEnd();
+                using (System.Net.HttpWebResponse Res = (System.Net.HttpWebResponse)Req.GetResponse())
+                using (System.IO.StreamReader sr = new System.IO.StreamReader(Res.GetResponseStream(), Async))
+                {
+                    String Result = sr.ReadToEnd();
+                }
 
                 return true;
 

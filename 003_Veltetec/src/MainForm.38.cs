@@ -505,9 +505,12 @@ namespace Veltetec
 				req.ProtocolVersion = HttpVersion.Version10;
 				req.Timeout = timeOut;
 				bool isGzip = true;
-				HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
-				StreamReader sr = new StreamReader(resp.GetResponseStream(), isGzip);
-				string content = sr.ReadToEnd();
+				string content;
+				using (HttpWebResponse resp = (HttpWebResponse)req.GetResponse())
+				using (StreamReader sr = new StreamReader(resp.GetResponseStream(), isGzip))
+				{
+					content = sr.ReadToEnd();
+				}
 				string[] lines = content.Split('\n');
 				if (mode == 0)
 				{
@@ -702,11 +705,13 @@ namespace Veltetec
 				req.ProtocolVersion = HttpVersion.Version10;
 				req.Timeout = timeout;
 				bool isGzip = true;
-				HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
-				StreamReader sr = new StreamReader(resp.GetResponseStream(), isGzip);
-				// The response body is read but not checked. Only a network failure or an HTTP
-				// failure makes the method return false.
-				string _result = sr.ReadToEnd();
+				using (HttpWebResponse resp = (HttpWebResponse)req.GetResponse())
+				using (StreamReader sr = new StreamReader(resp.GetResponseStream(), isGzip))
+				{
+					// The response body is read but not checked. Only a network failure or an HTTP
+					// failure makes the method return false.
+					string _result = sr.ReadToEnd();
+				}
 				return true;
 			}
 			catch (Exception)
@@ -733,10 +738,12 @@ namespace Veltetec
 				req.ProtocolVersion = HttpVersion.Version10;
 				req.Timeout = timeOut;
 				bool isGzip = true;
-				HttpWebResponse res = (HttpWebResponse)req.GetResponse();
-				StreamReader sr = new StreamReader(res.GetResponseStream(), isGzip);
-				resRead.Length = 0;
-				resRead.Append(sr.ReadToEnd());
+				using (HttpWebResponse res = (HttpWebResponse)req.GetResponse())
+				using (StreamReader sr = new StreamReader(res.GetResponseStream(), isGzip))
+				{
+					resRead.Length = 0;
+					resRead.Append(sr.ReadToEnd());
+				}
 
 				string[] reg = resRead.ToString().Split(',');
 				if (reg.Length > 0)

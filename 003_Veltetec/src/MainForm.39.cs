@@ -27,13 +27,13 @@ namespace Veltetec
                 // A camera that does not answer within one second counts as failed.
                 request.Timeout = 1000;
                 bool responseFromserver = true;
-                HttpWebResponse Wrespose = (HttpWebResponse)request.GetResponse();
+                using (HttpWebResponse Wrespose = (HttpWebResponse)request.GetResponse())
                 // The true flag lets the reader detect encoding from a byte order mark. The body
                 // is read only to finish the exchange and is never inspected.
-                StreamReader stream = new StreamReader(Wrespose.GetResponseStream(), responseFromserver);
-
-
-                string temp = stream.ReadToEnd();
+                using (StreamReader stream = new StreamReader(Wrespose.GetResponseStream(), responseFromserver))
+                {
+                    string temp = stream.ReadToEnd();
+                }
                 return true;
             }
             catch (Exception e)
@@ -77,11 +77,11 @@ namespace Veltetec
                 request.ProtocolVersion = HttpVersion.Version10;
                 request.Timeout = timeout;
                 bool responseFromserver = true;
-                HttpWebResponse Wrespose = (HttpWebResponse)request.GetResponse();
-                StreamReader stream = new StreamReader(Wrespose.GetResponseStream(), responseFromserver);
-
-
-                string temp = stream.ReadToEnd();
+                using (HttpWebResponse Wrespose = (HttpWebResponse)request.GetResponse())
+                using (StreamReader stream = new StreamReader(Wrespose.GetResponseStream(), responseFromserver))
+                {
+                    string temp = stream.ReadToEnd();
+                }
                 return true;
             }
             catch (Exception e)

@@ -30,11 +30,13 @@ namespace Veltetec
                 //建立message字串,預設使用的編碼方式是UTF8
                 Boolean bVerifyCert = true;
 
-                HttpWebResponse httpResponse = (HttpWebResponse)request.GetResponse();
+                string s;
+                using (HttpWebResponse httpResponse = (HttpWebResponse)request.GetResponse())
                 //建立StreamReader物件
-                StreamReader reader = new StreamReader(httpResponse.GetResponseStream(), bVerifyCert);
-
-                string s = reader.ReadToEnd();
+                using (StreamReader reader = new StreamReader(httpResponse.GetResponseStream(), bVerifyCert))
+                {
+                    s = reader.ReadToEnd();
+                }
 
                 string res = s;
                 //回傳的字串格式String[]{
@@ -135,10 +137,12 @@ namespace Veltetec
                 //建立message字串,預設使用的編碼方式是UTF8
                 Boolean bVerifyCert = true;
 
-                HttpWebResponse httpResponse = (HttpWebResponse)request.GetResponse();
+                using (HttpWebResponse httpResponse = (HttpWebResponse)request.GetResponse())
                 //建立StreamReader物件
-                StreamReader reader = new StreamReader(httpResponse.GetResponseStream(), bVerifyCert);
-                string s = reader.ReadToEnd();
+                using (StreamReader reader = new StreamReader(httpResponse.GetResponseStream(), bVerifyCert))
+                {
+                    string s = reader.ReadToEnd();
+                }
 
                 return true;
             }
@@ -171,10 +175,12 @@ namespace Veltetec
                 //建立message字串,預設使用的編碼方式是UTF8
                 Boolean bVerifyCert = true;
 
-                HttpWebResponse httpResponse = (HttpWebResponse)request.GetResponse();
+                using (HttpWebResponse httpResponse = (HttpWebResponse)request.GetResponse())
                 //建立StreamReader物件
-                StreamReader reader = new StreamReader(httpResponse.GetResponseStream(), bVerifyCert);
-                string s = reader.ReadToEnd();
+                using (StreamReader reader = new StreamReader(httpResponse.GetResponseStream(), bVerifyCert))
+                {
+                    string s = reader.ReadToEnd();
+                }
 
                 return true;
             }
@@ -207,10 +213,13 @@ namespace Veltetec
                 //建立message字串,預設使用的編碼方式是UTF8
                 Boolean bVerifyCert = true;
 
-                HttpWebResponse httpResponse = (HttpWebResponse)request.GetResponse();
+                string s;
+                using (HttpWebResponse httpResponse = (HttpWebResponse)request.GetResponse())
                 //建立StreamReader物件
-                StreamReader reader = new StreamReader(httpResponse.GetResponseStream(), bVerifyCert);
-                string s = reader.ReadToEnd();
+                using (StreamReader reader = new StreamReader(httpResponse.GetResponseStream(), bVerifyCert))
+                {
+                    s = reader.ReadToEnd();
+                }
 
                 string res = s;
                 string[] allLine;

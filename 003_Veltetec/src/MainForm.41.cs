@@ -1085,12 +1085,14 @@ namespace Veltetec
                 httpWebRequest.Timeout = nTimeout;
                 bool usingResponseStreamReader = true;
 
-                HttpWebResponse httpResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-
+                string responseDataString;
+                using (HttpWebResponse httpResponse = (HttpWebResponse)httpWebRequest.GetResponse())
                 // The second argument makes the reader detect the encoding from a byte order mark
                 // in the response when one is present.
-                StreamReader streamReader = new StreamReader(httpResponse.GetResponseStream(), usingResponseStreamReader);
-                string responseDataString = streamReader.ReadToEnd();
+                using (StreamReader streamReader = new StreamReader(httpResponse.GetResponseStream(), usingResponseStreamReader))
+                {
+                    responseDataString = streamReader.ReadToEnd();
+                }
 
                 // The response is read as one key=value pair per line. If lines end in CRLF, a
                 // trailing '\r' is left on each value. byte.TryParse accepts it as trailing white
@@ -1220,10 +1222,11 @@ namespace Veltetec
                 bool usingResponseStreamReader = true;
 
                 string responseDataString = "";
-                HttpWebResponse httpResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-
-                StreamReader streamReader = new StreamReader(httpResponse.GetResponseStream(), usingResponseStreamReader);
-                responseDataString = streamReader.ReadToEnd();
+                using (HttpWebResponse httpResponse = (HttpWebResponse)httpWebRequest.GetResponse())
+                using (StreamReader streamReader = new StreamReader(httpResponse.GetResponseStream(), usingResponseStreamReader))
+                {
+                    responseDataString = streamReader.ReadToEnd();
+                }
                 // Skips past the opening tag so that the substring starts at the first character
                 // of the value.
                 int nCutIndex = responseDataString.IndexOf("<ctrl>") + "<ctrl>".Length;

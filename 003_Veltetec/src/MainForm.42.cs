@@ -38,10 +38,11 @@ namespace Veltetec
                 objRequest.Timeout = nTimeout;
 
                 bool autoDetect = true;
-                HttpWebResponse objResponse = (HttpWebResponse)objRequest.GetResponse();
-                StreamReader sr = new StreamReader(objResponse.GetResponseStream(), autoDetect);
-
-                string result = sr.ReadToEnd();
+                using (HttpWebResponse objResponse = (HttpWebResponse)objRequest.GetResponse())
+                using (StreamReader sr = new StreamReader(objResponse.GetResponseStream(), autoDetect))
+                {
+                    string result = sr.ReadToEnd();
+                }
                 return true;
             }
             catch (Exception e)
@@ -65,10 +66,11 @@ namespace Veltetec
                 objRequest.Timeout = 5000;
 
                 bool autoDetect = true;
-                HttpWebResponse objResponse = (HttpWebResponse)objRequest.GetResponse();
-                StreamReader sr = new StreamReader(objResponse.GetResponseStream(), autoDetect);
-
-                string result = sr.ReadToEnd();
+                using (HttpWebResponse objResponse = (HttpWebResponse)objRequest.GetResponse())
+                using (StreamReader sr = new StreamReader(objResponse.GetResponseStream(), autoDetect))
+                {
+                    string result = sr.ReadToEnd();
+                }
                 return true;
             }
             catch (Exception e)
@@ -99,10 +101,12 @@ namespace Veltetec
                 objRequest.Timeout = nTimeout;
 
                 bool autoDetect = true;
-                HttpWebResponse objResponse = (HttpWebResponse)objRequest.GetResponse();
-                StreamReader sr = new StreamReader(objResponse.GetResponseStream(), autoDetect);
-
-                string result = sr.ReadToEnd();
+                string result;
+                using (HttpWebResponse objResponse = (HttpWebResponse)objRequest.GetResponse())
+                using (StreamReader sr = new StreamReader(objResponse.GetResponseStream(), autoDetect))
+                {
+                    result = sr.ReadToEnd();
+                }
 
                 string[] slist = result.Split('\n');
                 for(int n = 0; n < slist.Length; n++)

@@ -503,9 +503,12 @@ namespace Veltetec
                 // The timeout is in milliseconds.
                 httpReq.Timeout = timeOut;
                 bool useUTF8Encoding = true;
-                HttpWebResponse httpResp = (System.Net.HttpWebResponse)httpReq.GetResponse();
-                System.IO.StreamReader sr = new StreamReader(httpResp.GetResponseStream(), useUTF8Encoding);
-                string rcvData = sr.ReadToEnd();
+                string rcvData;
+                using (HttpWebResponse httpResp = (System.Net.HttpWebResponse)httpReq.GetResponse())
+                using (System.IO.StreamReader sr = new StreamReader(httpResp.GetResponseStream(), useUTF8Encoding))
+                {
+                    rcvData = sr.ReadToEnd();
+                }
                 string[] getDataString = rcvData.Split('\n');
                 rs = true;
                 for (int i = 0; i < getDataString.Length; i++)
@@ -552,9 +555,11 @@ namespace Veltetec
                 // The timeout is in milliseconds, as in GetIPCam_ColorAndBlack.
                 httpReq.Timeout = timeOut;
                 bool useUTF8Encoding = true;
-                HttpWebResponse httpResp = (System.Net.HttpWebResponse)httpReq.GetResponse();
-                System.IO.StreamReader sr = new StreamReader(httpResp.GetResponseStream(), useUTF8Encoding);
-                string rcvData = sr.ReadToEnd();
+                using (HttpWebResponse httpResp = (System.Net.HttpWebResponse)httpReq.GetResponse())
+                using (System.IO.StreamReader sr = new StreamReader(httpResp.GetResponseStream(), useUTF8Encoding))
+                {
+                    string rcvData = sr.ReadToEnd();
+                }
             }
             catch (Exception)
             {

@@ -602,9 +602,12 @@ namespace Veltetec
                 httpWebRequest.ProtocolVersion = System.Net.HttpVersion.Version10;
                 httpWebRequest.Timeout = timeOut;
                 bool b = true;
-                System.Net.HttpWebResponse httpWebResponse = (System.Net.HttpWebResponse)httpWebRequest.GetResponse();
-                System.IO.StreamReader streamReader = new System.IO.StreamReader(httpWebResponse.GetResponseStream(), b);
-                string retString = streamReader.ReadToEnd();
+                string retString;
+                using (System.Net.HttpWebResponse httpWebResponse = (System.Net.HttpWebResponse)httpWebRequest.GetResponse())
+                using (System.IO.StreamReader streamReader = new System.IO.StreamReader(httpWebResponse.GetResponseStream(), b))
+                {
+                    retString = streamReader.ReadToEnd();
+                }
                 string[] s = retString.Split('\n');
                 string v;
                 if (mode == 0)
@@ -640,9 +643,12 @@ namespace Veltetec
                 httpWebRequest.ProtocolVersion = System.Net.HttpVersion.Version10;
                 httpWebRequest.Timeout = timeOut;
                 bool b = true;
-                System.Net.HttpWebResponse httpWebResponse = (System.Net.HttpWebResponse)httpWebRequest.GetResponse();
-                System.IO.StreamReader streamReader = new System.IO.StreamReader(httpWebResponse.GetResponseStream(), b);
-                string retString = streamReader.ReadToEnd();
+                string retString;
+                using (System.Net.HttpWebResponse httpWebResponse = (System.Net.HttpWebResponse)httpWebRequest.GetResponse())
+                using (System.IO.StreamReader streamReader = new System.IO.StreamReader(httpWebResponse.GetResponseStream(), b))
+                {
+                    retString = streamReader.ReadToEnd();
+                }
                 // Success means only that the reply body contains "OK" somewhere.
                 if (retString.Contains("OK"))
                     Rs = true;

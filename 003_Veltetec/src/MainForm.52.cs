@@ -228,13 +228,14 @@ namespace Veltetec
                 httpWebRequest.Timeout = timeOut;
                 bool deal_HtmlCode = true;
 
+                string body;
                 //得到的页面响应信息
-                System.Net.HttpWebResponse httpWebResponse = (System.Net.HttpWebResponse)httpWebRequest.GetResponse();
-
-                StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream(), deal_HtmlCode);
-
-                //读取对方返回信息
-                string body = streamReader.ReadToEnd();
+                using (System.Net.HttpWebResponse httpWebResponse = (System.Net.HttpWebResponse)httpWebRequest.GetResponse())
+                using (StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream(), deal_HtmlCode))
+                {
+                    //读取对方返回信息
+                    body = streamReader.ReadToEnd();
+                }
 
                 // The reply is a comma-separated list. The first field is the currently selected
                 // resolution, and the rest are the supported ones added to the list.
@@ -281,13 +282,14 @@ namespace Veltetec
                 httpWebRequest.Timeout = timeOut;
                 bool deal_HtmlCode = true;
 
+                string body;
                 //得到的页面响应信息
-                System.Net.HttpWebResponse httpWebResponse = (System.Net.HttpWebResponse)httpWebRequest.GetResponse();
-
-                StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream(), deal_HtmlCode);
-
-                //读取对方返回信息
-                string body = streamReader.ReadToEnd();
+                using (System.Net.HttpWebResponse httpWebResponse = (System.Net.HttpWebResponse)httpWebRequest.GetResponse())
+                using (StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream(), deal_HtmlCode))
+                {
+                    //读取对方返回信息
+                    body = streamReader.ReadToEnd();
+                }
                 if (body.Contains("4000 * 3000"))
                     showno = 1;//有支持项
                 else

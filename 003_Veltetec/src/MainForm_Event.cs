@@ -568,11 +568,11 @@ namespace Veltetec
                  // The timeout is in milliseconds.
                  request.Timeout = timeOut;
                  bool IsUseUtf8 = true;
-                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-
-                 StreamReader myStreamReader = new StreamReader(response.GetResponseStream(), IsUseUtf8);
-
-                 string myObject = myStreamReader.ReadToEnd();
+                 using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                 using (StreamReader myStreamReader = new StreamReader(response.GetResponseStream(), IsUseUtf8))
+                 {
+                     string myObject = myStreamReader.ReadToEnd();
+                 }
 
                  result = true;
 
@@ -603,9 +603,12 @@ namespace Veltetec
                  request.ProtocolVersion = HttpVersion.Version10;
                  request.Timeout = timeOut;
                  bool IsUseUtf8 = true;
-                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-                 StreamReader myStreamReader = new StreamReader(response.GetResponseStream(), IsUseUtf8);
-                 string myObject = myStreamReader.ReadToEnd();
+                 string myObject;
+                 using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                 using (StreamReader myStreamReader = new StreamReader(response.GetResponseStream(), IsUseUtf8))
+                 {
+                     myObject = myStreamReader.ReadToEnd();
+                 }
 
                  string[] pStr = myObject.Split('\n');
                  for (int i = 0; i < pStr.Length; i++)
