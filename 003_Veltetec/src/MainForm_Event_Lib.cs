@@ -239,7 +239,7 @@ namespace Veltetec
                                                             curAudio = _audio;
                                                             frame.SelectedCam.BindedAudio = curAudio;
                                                         }
-                                                        _audio.Dispose();
+                                                        if (curAudio != _audio) _audio.Dispose();
                                                         _audio = null;
                                                     }
 
@@ -258,7 +258,7 @@ namespace Veltetec
                                                                 curAudio = _audio;
                                                                 frame.SelectedCam.BindedAudio = curAudio;
                                                             }
-                                                            _audio.Dispose();
+                                                            if (curAudio != _audio) _audio.Dispose();
                                                             _audio = null;
                                                         }
                                                     }
@@ -740,6 +740,7 @@ namespace Veltetec
                  {
                      // The tick blocks here, checking once a second, until the OCR process has
                      // exited.
+                     CheckOCR.Enabled = false;
                      while (!p.HasExited)
                     {
                         Thread.Sleep(1000);
@@ -748,8 +749,8 @@ namespace Veltetec
                     break;
                 }
             }
-            // The wait indicator is hidden after every tick, whether or not OCR was found.
-            pbOCRwait.Visible = false;
+            // The wait indicator is hidden on the UI thread once polling has stopped.
+            if (!CheckOCR.Enabled) this.BeginInvoke((MethodInvoker)delegate { pbOCRwait.Visible = false; });
         }
 
         /// <summary>
