@@ -38,7 +38,9 @@ namespace Veltetec
                 // A value with no dot is taken as a whole number of scale units.
                 if (!o1.Contains("."))
                 {
-                    txtLength = (float)int.Parse(o1.ToString());
+                    int whole;
+                    if (!int.TryParse(o1.ToString(), out whole)) return;
+                    txtLength = (float)whole;
                 }
                 else
                 {
@@ -47,8 +49,10 @@ namespace Veltetec
                     // 2 + 5/100 = 2.05, and for "3.5" it gives 3 + 5/10 = 3.5.
                     String[] temp = o1.Split('.');
                     int checkpoint = temp[1].Length;
-                    int after = int.Parse(temp[0].ToString());
-                    int before = int.Parse(temp[1].ToString());
+                    int after;
+                    int before = 0;
+                    if (!int.TryParse(temp[0].ToString(), out after)) return;
+                    if (temp[1] != "" && !int.TryParse(temp[1].ToString(), out before)) return;
                     txtLength = after + before / (float)Math.Pow(10, checkpoint);
                 }
                 // In preview the overlay goes to the shared multi-screen view when IsIPCAM_mode is
