@@ -37,9 +37,9 @@ namespace Veltetec
                     // The windows' zoom events are detached as well, so zooming the canvases below
                     // cannot write back into the bar or into frame.DocZoomValue while the loop
                     // runs.
-                    this.pnDoc4.OnZoomChanged -= this.pnDoc1_OnZoomChanged;
-                    this.pnDoc3.OnZoomChanged -= this.pnDoc1_OnZoomChanged;
-                    this.pnDoc2.OnZoomChanged -= this.pnDoc1_OnZoomChanged;
+                    this.pnDoc4.OnZoomChanged -= this.pnDoc4_OnZoomChanged;
+                    this.pnDoc3.OnZoomChanged -= this.pnDoc3_OnZoomChanged;
+                    this.pnDoc2.OnZoomChanged -= this.pnDoc2_OnZoomChanged;
                     this.pnDoc1.OnZoomChanged -= this.pnDoc1_OnZoomChanged;
 
 
@@ -83,9 +83,9 @@ namespace Veltetec
                     // Reattached once, after all windows are updated, so each handler is
                     // subscribed a single time again.
                     DoctheLowerToolbar.Tezoom.TrackValueChaned += DocTezoom_ValueChaned;
-                    this.pnDoc4.OnZoomChanged += this.pnDoc1_OnZoomChanged;
-                    this.pnDoc3.OnZoomChanged += this.pnDoc1_OnZoomChanged;
-                    this.pnDoc2.OnZoomChanged += this.pnDoc1_OnZoomChanged;
+                    this.pnDoc4.OnZoomChanged += this.pnDoc4_OnZoomChanged;
+                    this.pnDoc3.OnZoomChanged += this.pnDoc3_OnZoomChanged;
+                    this.pnDoc2.OnZoomChanged += this.pnDoc2_OnZoomChanged;
                     this.pnDoc1.OnZoomChanged += this.pnDoc1_OnZoomChanged;
                     break;
                 case 1:
@@ -95,9 +95,9 @@ namespace Veltetec
                     DoctheLowerToolbar.Tezoom.TrackValueChaned -= DocTezoom_ValueChaned;
                     DoctheLowerToolbar.Tezoom.TrackValueChaned -= DocTezoom_ValueChaned;
                     DoctheLowerToolbar.Tezoom.TrackValueChaned -= DocTezoom_ValueChaned;
-                    this.pnDoc4.OnZoomChanged -= this.pnDoc1_OnZoomChanged;
-                    this.pnDoc3.OnZoomChanged -= this.pnDoc1_OnZoomChanged;
-                    this.pnDoc2.OnZoomChanged -= this.pnDoc1_OnZoomChanged;
+                    this.pnDoc4.OnZoomChanged -= this.pnDoc4_OnZoomChanged;
+                    this.pnDoc3.OnZoomChanged -= this.pnDoc3_OnZoomChanged;
+                    this.pnDoc2.OnZoomChanged -= this.pnDoc2_OnZoomChanged;
                     this.pnDoc1.OnZoomChanged -= this.pnDoc1_OnZoomChanged;
 
                     // Keeps the bar at 200 or below: 200 stays 200, and 150 becomes 151.
@@ -133,9 +133,9 @@ namespace Veltetec
                     }
 
                     DoctheLowerToolbar.Tezoom.TrackValueChaned += DocTezoom_ValueChaned;
-                    this.pnDoc4.OnZoomChanged += this.pnDoc1_OnZoomChanged;
-                    this.pnDoc3.OnZoomChanged += this.pnDoc1_OnZoomChanged;
-                    this.pnDoc2.OnZoomChanged += this.pnDoc1_OnZoomChanged;
+                    this.pnDoc4.OnZoomChanged += this.pnDoc4_OnZoomChanged;
+                    this.pnDoc3.OnZoomChanged += this.pnDoc3_OnZoomChanged;
+                    this.pnDoc2.OnZoomChanged += this.pnDoc2_OnZoomChanged;
                     this.pnDoc1.OnZoomChanged += this.pnDoc1_OnZoomChanged;
                     break;
             }
@@ -478,8 +478,8 @@ namespace Veltetec
                 t_zoomdisp.Text = e.nZoom.ToString() + "%";
             }
             // Writes to slot 0 however the handler was reached; the zoom-step handler attaches
-            // this same handler to all four windows, so in that case every window's change lands
-            // in slot 0.
+            // this handler to the first window only, and each other window to its own handler
+            // and slot.
             frame.DocZoomValue[0] = DoctheLowerToolbar.Tezoom.Value = e.nZoom;
             DoctheLowerToolbar.Tezoom.TrackValueChaned += DocTezoom_ValueChaned;
         }
