@@ -63,6 +63,19 @@ public class JobTests : IDisposable
     }
 
     [Fact]
+    public void Album_ListsAJpegCutOffAfterAMarkerWithTheSizeItsHeaderGives()
+    {
+        // Start of image, fill, a frame header of 37x21 pixels, then a marker with no length.
+        byte[] frame = { 0xFF, 0xC0, 0, 17, 8, 0, 21, 0, 37, 3, 1, 0x11, 0, 2, 0x11, 0, 3, 0x11, 0 };
+        File.WriteAllBytes(Path.Combine(host.Pictures, "cut.jpg"),
+            new byte[] { 0xFF, 0xD8 }.Concat(new byte[300]).Concat(frame).Concat(new byte[] { 0xFF, 0xDB }).ToArray());
+        host.Start();
+        ListView album = host.Album(1);
+        Assert.False(host.Field<System.Threading.Thread>("oThread").IsAlive);
+        Assert.Equal("37*21", album.Items[0].SubItems[4].Text);
+    }
+
+    [Fact]
     public void Drawing_ALineDrawnOnTheOpenedPictureIsSavedIntoItsFile()
     {
         string a = Picture("a.png");

@@ -74,11 +74,17 @@ namespace oPhotoAlbum2
                     case 0xC0: //获取尺寸
                         {
                             p = Fs.ReadByte() * 256;
-                            // Position is read before the low length byte, so p lands one byte
-                            // before the segment end. The 0xFF search in the next pass walks on to
-                            // the marker. E.g. length 17 read at offset 100 gives p = 101 + 17 - 2
-                            // = 116.
-                            p = Fs.Position + p + Fs.ReadByte() - 2;
+                            int Lo = Fs.ReadByte();
+                            if (p < 0 || Lo < 0)
+                            {
+                                Fs.Close();
+                                return iResult;
+                            }
+                            // The position before the low length byte is taken, so p lands one
+                            // byte before the segment end. The 0xFF search in the next pass walks
+                            // on to the marker. E.g. length 17 read at offset 100 gives p = 101 +
+                            // 17 - 2 = 116.
+                            p = Fs.Position - 1 + p + Lo - 2;
                             // Skips the sample precision byte. Height comes before width, both
                             // big-endian.
                             Fs.ReadByte();
@@ -93,7 +99,13 @@ namespace oPhotoAlbum2
                     case 0xE0: //获取图片分辨率
                         {
                             p = Fs.ReadByte() * 256;
-                            p = Fs.Position + p + Fs.ReadByte() - 2;
+                            int Lo = Fs.ReadByte();
+                            if (p < 0 || Lo < 0)
+                            {
+                                Fs.Close();
+                                return iResult;
+                            }
+                            p = Fs.Position - 1 + p + Lo - 2;
                             // Skips the 5-byte "JFIF\0" identifier and then the 2-byte version, to
                             // reach the density unit byte.
                             Fs.Seek(5, SeekOrigin.Current);
@@ -114,7 +126,13 @@ namespace oPhotoAlbum2
                     default:
                         {
                             p = Fs.ReadByte() * 256;
-                            p = Fs.Position + p + Fs.ReadByte() - 2;
+                            int Lo = Fs.ReadByte();
+                            if (p < 0 || Lo < 0)
+                            {
+                                Fs.Close();
+                                return iResult;
+                            }
+                            p = Fs.Position - 1 + p + Lo - 2;
                             break;
                         }
                 }
