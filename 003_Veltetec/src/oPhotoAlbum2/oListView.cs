@@ -112,7 +112,9 @@ namespace oPhotoAlbum2
         /// </summary>
         public void SetImageSize(int w,int h)
         {
-            Dispose();       
+            il.Images.Clear();
+            listFileInfo.Clear();
+            lv.Items.Clear();
             il.ImageSize = new Size(w, h);
             il.ColorDepth = ColorDepth.Depth24Bit;
         }
@@ -189,7 +191,7 @@ namespace oPhotoAlbum2
                 FileInfo[] fileInfo = folder.GetFiles();
                 foreach (FileInfo file in fileInfo)
                 {
-                    ListViewItem lvi = new ListViewItem(file.Name, count++);
+                    ListViewItem lvi = new ListViewItem(file.Name, il.Images.Count);
                     try
                     {
                         /// 文件属性设置
@@ -234,6 +236,7 @@ namespace oPhotoAlbum2
                                 lvi.SubItems.Add(file.LastWriteTime.ToString());
                                 lvi.SubItems.Add(file.Length / 1024 + " KB");
                                 lvi.SubItems.Add(imgPNG.Width + "*" + imgPNG.Height);
+                                imgPNG.Dispose();
                                 imgPNG = null;
                                 break;
                             case ".pdf":
@@ -253,8 +256,8 @@ namespace oPhotoAlbum2
                     }
                     catch (Exception er)
                     {
-                        MessageBox.Show(file.FullName + "\r\nis an eorror file，this file will be delete!");
-                        System.IO.File.Delete(file.FullName);
+                        if (MessageBox.Show(file.FullName + "\r\nis an eorror file，delete this file?", "", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                            System.IO.File.Delete(file.FullName);
                         continue;
                     }
 
@@ -276,7 +279,7 @@ namespace oPhotoAlbum2
                     FileInfo[] fileInfo = folder.GetFiles();
                     foreach (FileInfo file in fileInfo)
                     {
-                        ListViewItem lvi = new ListViewItem(file.Name, count++);
+                        ListViewItem lvi = new ListViewItem(file.Name, il.Images.Count);
                         // The folder position selects which extensions are accepted from that
                         // folder. Any folder past the fourth falls to default and lists all of its
                         // files without details.
@@ -327,8 +330,8 @@ namespace oPhotoAlbum2
                                 }
                                 catch (Exception er)
                                 {
-                                    MessageBox.Show(file.FullName + "\r\nis an eorror file，this file will be delete!");
-                                    System.IO.File.Delete(file.FullName);
+                                    if (MessageBox.Show(file.FullName + "\r\nis an eorror file，delete this file?", "", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                                        System.IO.File.Delete(file.FullName);
                                     continue;
                                 }
                                 break;
@@ -348,8 +351,8 @@ namespace oPhotoAlbum2
                                 }
                                 catch (Exception er)
                                 {
-                                    MessageBox.Show(file.FullName + "\r\nis an eorror file，this file will be delete!");
-                                    System.IO.File.Delete(file.FullName);
+                                    if (MessageBox.Show(file.FullName + "\r\nis an eorror file，delete this file?", "", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                                        System.IO.File.Delete(file.FullName);
                                     continue;
                                 }
                                 break;
@@ -371,8 +374,8 @@ namespace oPhotoAlbum2
                                 }
                                 catch (Exception er)
                                 {
-                                    MessageBox.Show(file.FullName + "\r\nis an eorror file，this file will be delete!");
-                                    System.IO.File.Delete(file.FullName);
+                                    if (MessageBox.Show(file.FullName + "\r\nis an eorror file，delete this file?", "", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                                        System.IO.File.Delete(file.FullName);
                                     continue;
                                 }
                                 break;
@@ -392,8 +395,8 @@ namespace oPhotoAlbum2
                                 }
                                 catch (Exception er)
                                 {
-                                    MessageBox.Show(file.FullName + "\r\nis an eorror file，this file will be delete!");
-                                    System.IO.File.Delete(file.FullName);
+                                    if (MessageBox.Show(file.FullName + "\r\nis an eorror file，delete this file?", "", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                                        System.IO.File.Delete(file.FullName);
                                     continue;
                                 }
                                 break;
@@ -464,7 +467,7 @@ namespace oPhotoAlbum2
             FileInfo[] fileInfo = folder.GetFiles();
             foreach (FileInfo file in fileInfo)
             {
-                ListViewItem lvi = new ListViewItem(file.Name, count++);
+                ListViewItem lvi = new ListViewItem(file.Name, il.Images.Count);
                 try
                 {
                     switch (file.Extension.ToLower())
@@ -506,6 +509,7 @@ namespace oPhotoAlbum2
                             lvi.SubItems.Add(file.LastWriteTime.ToString());
                             lvi.SubItems.Add(file.Length / 1024 + " KB");
                             lvi.SubItems.Add(imgPNG.Width + "*" + imgPNG.Height);
+                            imgPNG.Dispose();
                             imgPNG = null;
                             break;
                         case ".pdf":
@@ -534,8 +538,8 @@ namespace oPhotoAlbum2
                 }
                 catch (Exception er)
                 {
-                    MessageBox.Show(file.FullName + "\r\nis an eorror file，this file will be delete!");
-                    System.IO.File.Delete(file.FullName);
+                    if (MessageBox.Show(file.FullName + "\r\nis an eorror file，delete this file?", "", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                        System.IO.File.Delete(file.FullName);
                     continue;
                 }
 
@@ -588,12 +592,14 @@ namespace oPhotoAlbum2
                         case ".jpg":
                         case ".bmp":
                         case ".png":
+                        case ".tiff":
                             Image img = Image.FromFile(file.FullName);
                             lv.Items[itemIndex].SubItems.Add(img.Width + "*" + img.Height);
                             img.Dispose();
                             break;
                         case ".avi":
                         case ".mp4":
+                        case ".mkv":
                         case ".rtf":
                         case ".pdf":
                         break;
@@ -1234,9 +1240,6 @@ namespace oPhotoAlbum2
                 }
                 int index = lvi.Index;
                 string strFilePath = listFileInfo[index].FullName;
-                // The FileInfo is removed first, so the list index and the item index still agree
-                // when the item is removed below.
-                listFileInfo.RemoveAt(index);
 
 
                 if (Directory.Exists(strFilePath.Trim()))
@@ -1244,6 +1247,9 @@ namespace oPhotoAlbum2
                     Directory.Delete(strFilePath, true);
                 }
                 else File.Delete(strFilePath);
+                // The FileInfo is removed once the file is gone, so the list index and the item
+                // index still agree when the item is removed below.
+                listFileInfo.RemoveAt(index);
 
                 //删除删除选项卡后面的选项卡对应图片的索引
                 for (int i = lvi.Index + 1; i < lv.Items.Count; i++)
@@ -1274,8 +1280,8 @@ namespace oPhotoAlbum2
             }
             int index = lvi.Index;
             string strFilePath2 = listFileInfo[index].FullName;
-            listFileInfo.RemoveAt(index);
             File.Delete(strFilePath2);
+            listFileInfo.RemoveAt(index);
 
             //删除删除选项卡后面的选项卡对应图片的索引
             for (int i = lvi.Index + 1; i < lv.Items.Count; i++)
@@ -1389,9 +1395,9 @@ namespace oPhotoAlbum2
             }
             int index = lvi.Index;
             string strFilePath2 = listFileInfo[index].FullName;
-            listFileInfo.RemoveAt(index);
-
             File.Delete(strFilePath2);
+
+            listFileInfo.RemoveAt(index);
 
             //删除删除选项卡后面的选项卡对应图片的索引
             for (int i = lvi.Index + 1; i < lv.Items.Count; i++)
