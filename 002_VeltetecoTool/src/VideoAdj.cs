@@ -221,11 +221,7 @@ namespace Veltetec.oTool
             }
         }
 
-        /// <summary>
-        /// Label1 to Label3 are the preview-resolution, snapshot-resolution and file-type captions,
-        /// in that order.
-        /// </summary>
-        public Label Label1
+        public Label LbcbPreviewRes
         {
             get
             {
@@ -233,7 +229,7 @@ namespace Veltetec.oTool
             }
         }
 
-        public Label Label2
+        public Label LbcbSnapRes
         {
             get
             {
@@ -241,7 +237,7 @@ namespace Veltetec.oTool
             }
         }
 
-        public Label Label3
+        public Label LbcbSnapFileType
         {
             get
             {

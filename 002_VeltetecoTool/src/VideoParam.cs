@@ -19,31 +19,27 @@ namespace Veltetec.oTool
             Rs.SetImages(btDefaultVideoParma, rootDir + "btDefaultVideoParma");
         }
 
-        /// <summary>
-        /// Label4, Label6, Label7, Label9, Label10 are the captions of brightness, contrast,
-        /// saturation, power line frequency and backlight compensation.
-        /// </summary>
-        public Label Label4
+        public Label LbteBrightness
         {
             get { return lbteBrightness; }
         }
 
-        public Label Label6
+        public Label LbteContrast
         {
             get { return lbteContrast; }
         }
 
-        public Label Label7
+        public Label LbteSaturation
         {
             get { return lbteSaturation; }
         }
 
-        public Label Label9
+        public Label LbcbPowerline
         {
             get { return lbcbPowerline; }
         }
 
-        public Label Label10
+        public Label LbteBacklightComp
         {
             get { return lbteBacklightComp; }
         }

@@ -956,20 +956,20 @@ namespace Veltetec
                         ))
 
                     {
-                        videoAdj.Label2.Visible = videoAdj.CbSnapRes.Visible = false;
+                        videoAdj.LbcbSnapRes.Visible = videoAdj.CbSnapRes.Visible = false;
 
                     }
                     else
                     {
-                        videoAdj.Label2.Visible = videoAdj.CbSnapRes.Visible = true;
+                        videoAdj.LbcbSnapRes.Visible = videoAdj.CbSnapRes.Visible = true;
                     }
-                    videoAdj.Label3.Visible = videoAdj.CbSnapFileType.Visible = true;
+                    videoAdj.LbcbSnapFileType.Visible = videoAdj.CbSnapFileType.Visible = true;
                 }
                 else
                 {
                     videoParam.CkLed.Visible = videoParam.TeLed.Visible = false;
-                    videoAdj.Label2.Visible = videoAdj.CbSnapRes.Visible = false;
-                    videoAdj.Label3.Visible = videoAdj.CbSnapFileType.Visible = true;
+                    videoAdj.LbcbSnapRes.Visible = videoAdj.CbSnapRes.Visible = false;
+                    videoAdj.LbcbSnapFileType.Visible = videoAdj.CbSnapFileType.Visible = true;
                 }
 
                 if (frame.CamMode == SplitMode.OneScreen && frame.SelectedCam.PreGraphType != PreGraphType.DynamicEditClip_F1)
@@ -1007,7 +1007,7 @@ namespace Veltetec
                         if (frame.SelectedCam.IsDevice("wireless", "cam")) System.Threading.Thread.Sleep(20);
                         if (cam.Brightness.Support == 1)
                         {
-                            hVideoParam.TeBrightness.Visible = (hVideoParam.Label4.Visible = true);
+                            hVideoParam.TeBrightness.Visible = (hVideoParam.LbteBrightness.Visible = true);
                             if (IsG3_FW)
                             {
                                 hVideoParam.TeBrightness.Max = cam.Gain.Max;
@@ -1061,13 +1061,13 @@ namespace Veltetec
                         }
                         else
                         {
-                            hVideoParam.TeBrightness.Visible = (hVideoParam.Label4.Visible = false);
+                            hVideoParam.TeBrightness.Visible = (hVideoParam.LbteBrightness.Visible = false);
                         }
 
                         if (frame.SelectedCam.IsDevice("wireless", "cam")) System.Threading.Thread.Sleep(20);
                         if (cam.Contrast.Support == 1)
                         {
-                            hVideoParam.TeContrast.Visible = (hVideoParam.Label6.Visible = true);
+                            hVideoParam.TeContrast.Visible = (hVideoParam.LbteContrast.Visible = true);
                             hVideoParam.TeContrast.Max = cam.Contrast.Max;
                             hVideoParam.TeContrast.Min = cam.Contrast.Min;
                             hVideoParam.TeContrast.TrackValueChaned -= TeContrast_ValueChaned;
@@ -1096,12 +1096,12 @@ namespace Veltetec
                         }
                         else
                         {
-                            hVideoParam.TeContrast.Visible = (hVideoParam.Label6.Visible = false);
+                            hVideoParam.TeContrast.Visible = (hVideoParam.LbteContrast.Visible = false);
                         }
                         if (frame.SelectedCam.IsDevice("wireless", "cam")) System.Threading.Thread.Sleep(20);
                         if (cam.Saturation.Support == 1)
                         {
-                            hVideoParam.TeSaturation.Visible = (hVideoParam.Label7.Visible = true);
+                            hVideoParam.TeSaturation.Visible = (hVideoParam.LbteSaturation.Visible = true);
                             hVideoParam.TeSaturation.Max = cam.Saturation.Max;
                             hVideoParam.TeSaturation.Min = cam.Saturation.Min;
                             hVideoParam.TeSaturation.TrackValueChaned -= TeSaturation_ValueChaned;
@@ -1130,7 +1130,7 @@ namespace Veltetec
                         }
                         else
                         {
-                            hVideoParam.TeSaturation.Visible = (hVideoParam.Label7.Visible = false);
+                            hVideoParam.TeSaturation.Visible = (hVideoParam.LbteSaturation.Visible = false);
                         }
                         if (frame.SelectedCam.IsDevice("wireless", "cam")) Delay(500);
                         if (frame.SelectedCam.IsDevice("wireless", "cam")) Delay(500);
@@ -1208,7 +1208,7 @@ namespace Veltetec
                         if (cam.Powerline.Support == 1)
                         {
                             cam.Powerline.Val = 0;
-                            hVideoParam.CbPowerline.Visible = (hVideoParam.Label9.Visible = true);
+                            hVideoParam.CbPowerline.Visible = (hVideoParam.LbcbPowerline.Visible = true);
                             hVideoParam.CbPowerline.SelectedIndexChanged -= CbPowerline_SelectedIndexChanged;
                             if (frame.CamMode == SplitMode.OneScreen)
                             {
@@ -1236,12 +1236,12 @@ namespace Veltetec
                         }
                         else
                         {
-                            hVideoParam.CbPowerline.Visible = (hVideoParam.Label9.Visible = false);
+                            hVideoParam.CbPowerline.Visible = (hVideoParam.LbcbPowerline.Visible = false);
                         }
                         if (frame.SelectedCam.IsDevice("wireless", "cam")) System.Threading.Thread.Sleep(20);
                         if (cam.BacklightCompensation.Support == 1 && !IsG3_FW)
                         {
-                            hVideoParam.TeBacklightComp.Visible = (hVideoParam.Label10.Visible = true);
+                            hVideoParam.TeBacklightComp.Visible = (hVideoParam.LbteBacklightComp.Visible = true);
                             hVideoParam.TeBacklightComp.Max = cam.BacklightCompensation.Max;
                             hVideoParam.TeBacklightComp.Min = cam.BacklightCompensation.Min;
                             hVideoParam.TeBacklightComp.TrackValueChaned -= TeBacklightComp_ValueChaned;
@@ -1268,7 +1268,7 @@ namespace Veltetec
                         }
                         else
                         {
-                            hVideoParam.TeBacklightComp.Visible = (hVideoParam.Label10.Visible = false);
+                            hVideoParam.TeBacklightComp.Visible = (hVideoParam.LbteBacklightComp.Visible = false);
                         }
                         if (frame.SelectedCam.IsDevice("wireless", "cam")) System.Threading.Thread.Sleep(20);
                         if (cam.Sharpness.Support == 1)
@@ -1418,9 +1418,9 @@ namespace Veltetec
                     hVideoParam.Teautoaf.Visible = (hVideoParam.Ckautoaf.Visible = false);
                     theLowerToolbar.Tezoom.Visible = (theLowerToolbar.ZoomControl.Visible = false);
                     hVideoParam.plSharpeness.Visible = (hVideoParam.LbteSharpeness.Visible = hVideoParam.TeSharpeness.Visible = false);
-                    hVideoParam.plBacklightComp.Visible = (hVideoParam.Label10.Visible = hVideoParam.TeBacklightComp.Visible = false);
-                    hVideoParam.plSaturation.Visible = (hVideoParam.Label7.Visible = hVideoParam.TeSaturation.Visible = false);
-                    hVideoParam.plContrast.Visible = (hVideoParam.Label6.Visible = hVideoParam.TeContrast.Visible = false);
+                    hVideoParam.plBacklightComp.Visible = (hVideoParam.LbteBacklightComp.Visible = hVideoParam.TeBacklightComp.Visible = false);
+                    hVideoParam.plSaturation.Visible = (hVideoParam.LbteSaturation.Visible = hVideoParam.TeSaturation.Visible = false);
+                    hVideoParam.plContrast.Visible = (hVideoParam.LbteContrast.Visible = hVideoParam.TeContrast.Visible = false);
                     hVideoParam.plGamma.Visible = false;
                     G3_4K_Sn = "Is660_DM210";
                     hVideoParam.plSaveVideoParam.Visible = hVideoParam.CkSaveVideoParam.Visible = false; //DM210隐藏存储参数

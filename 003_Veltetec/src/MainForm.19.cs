@@ -172,7 +172,7 @@ namespace Veltetec
                         videoParam.CkExposure.Checked = true;
                     }
                     Delay(20);
-                    videoParam.Label10.Visible = videoParam.TeBacklightComp.Visible = false;
+                    videoParam.LbteBacklightComp.Visible = videoParam.TeBacklightComp.Visible = false;
                     // All four metering handlers are detached, so checking the box that matches
                     // BacklightCompensation.Val updates only the UI. A value outside 0 to 3 checks
                     // none of the boxes.
@@ -368,7 +368,7 @@ namespace Veltetec
                         videoParam.CkExposure.Checked = true;
                         Delay(20);
                     }
-                    videoParam.Label10.Visible = videoParam.TeBacklightComp.Visible = false;
+                    videoParam.LbteBacklightComp.Visible = videoParam.TeBacklightComp.Visible = false;
                     videoParam.Ck_UserExp.CheckedChanged -= new EventHandler(this.Ck_UserExp_CheckedChanged);
                     videoParam.Ck_FullExp.CheckedChanged -= new EventHandler(this.Ck_FullExp_CheckedChanged);
                     videoParam.CK_CenterExp.CheckedChanged -= new EventHandler(this.CK_CenterExp_CheckedChanged);
@@ -641,7 +641,7 @@ namespace Veltetec
                         videoParam.CkExposure.Checked = true;
                         Delay(20);
                     }
-                    videoParam.Label10.Visible = videoParam.TeBacklightComp.Visible = false;
+                    videoParam.LbteBacklightComp.Visible = videoParam.TeBacklightComp.Visible = false;
                     videoParam.Ck_UserExp.CheckedChanged -= new EventHandler(this.Ck_UserExp_CheckedChanged);
                     videoParam.Ck_FullExp.CheckedChanged -= new EventHandler(this.Ck_FullExp_CheckedChanged);
                     videoParam.CK_CenterExp.CheckedChanged -= new EventHandler(this.CK_CenterExp_CheckedChanged);

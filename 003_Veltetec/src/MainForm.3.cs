@@ -257,9 +257,9 @@ namespace Veltetec
             //IPCam
             IPCam_ckExp.Text = videoParam.CkExposure.Text;
             IPCam_ckAwb.Text = videoParam.CkWb.Text;
-            IPCam_lbBrightness.Text = videoParam.Label4.Text;
-            IPCam_lbContrast.Text = videoParam.Label6.Text;
-            IPCam_lbSaturation.Text = videoParam.Label7.Text;
+            IPCam_lbBrightness.Text = videoParam.LbteBrightness.Text;
+            IPCam_lbContrast.Text = videoParam.LbteContrast.Text;
+            IPCam_lbSaturation.Text = videoParam.LbteSaturation.Text;
             IPCam_btDefaultPam.Text = videoParam.btDefaultVideoParma.Text;
 
 

@@ -888,8 +888,8 @@ camUi.IsDevice("0603", "4090") || camUi.IsDevice("0603", "0300")
                 // Wireless cameras hide the LED controls and the snap resolution, and show the
                 // snap file type.
                 videoParam.CkLed.Visible = videoParam.TeLed.Visible = false;
-                videoAdj.CbSnapRes.Visible = videoAdj.Label2.Visible = false;
-                videoAdj.CbSnapFileType.Visible = videoAdj.Label3.Visible = true;
+                videoAdj.CbSnapRes.Visible = videoAdj.LbcbSnapRes.Visible = false;
+                videoAdj.CbSnapFileType.Visible = videoAdj.LbcbSnapFileType.Visible = true;
             }
             if (camUi.IsDevice("04f2", "a003") || camUi.IsDevice("04f2", "a002"))
             {

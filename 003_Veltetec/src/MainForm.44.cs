@@ -166,13 +166,13 @@ namespace Veltetec
                 IPCam_ckAwb.Text = videoParam.CkWb.Text;
                 IPCam_lbBrightness.ForeColor = videoParam.CkExposure.ForeColor;
                 IPCam_lbBrightness.BackColor = videoParam.CkExposure.BackColor;
-                IPCam_lbBrightness.Text = videoParam.Label4.Text;
+                IPCam_lbBrightness.Text = videoParam.LbteBrightness.Text;
                 IPCam_lbContrast.ForeColor = videoParam.CkExposure.ForeColor;
                 IPCam_lbContrast.BackColor = videoParam.CkExposure.BackColor;
-                IPCam_lbContrast.Text = videoParam.Label6.Text;
+                IPCam_lbContrast.Text = videoParam.LbteContrast.Text;
                 IPCam_lbSaturation.ForeColor = videoParam.CkExposure.ForeColor;
                 IPCam_lbSaturation.BackColor = videoParam.CkExposure.BackColor;
-                IPCam_lbSaturation.Text = videoParam.Label7.Text;
+                IPCam_lbSaturation.Text = videoParam.LbteSaturation.Text;
                 IPCam_teExp.BackColor = IPCam_teR.BackColor = IPCam_teG.BackColor = IPCam_teB.BackColor = IPCam_teBrightness.BackColor = IPCam_teContrast.BackColor = IPCam_teSaturation.BackColor = videoParam.CkExposure.BackColor;
 
                 string strSvr = "oTool.Resources.DefaultVideoPrama.";

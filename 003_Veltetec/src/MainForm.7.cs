@@ -150,7 +150,7 @@ namespace Veltetec
 			this.videoParam.lbbtUserExp.ForeColor = (this.videoParam.btUserExp.ForeColor = base.ForeColor);
 			this.videoParam.btUserExp.Click -= new EventHandler(this.btUserExp_Click);
 			this.videoParam.Ck_UserExp.Visible = false;
-			this.videoParam.Label10.Visible = (this.videoParam.TeBacklightComp.Visible = false);
+			this.videoParam.LbteBacklightComp.Visible = (this.videoParam.TeBacklightComp.Visible = false);
 			this.videoParam.Ck_UserExp.CheckedChanged -= new EventHandler(this.Ck_UserExp_CheckedChanged);
 			this.videoParam.Ck_FullExp.CheckedChanged -= new EventHandler(this.Ck_FullExp_CheckedChanged);
 			this.videoParam.CK_CenterExp.CheckedChanged -= new EventHandler(this.CK_CenterExp_CheckedChanged);

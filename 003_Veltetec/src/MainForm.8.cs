@@ -122,8 +122,8 @@ namespace Veltetec
             {
                 pictureBox2.Visible = false;
                 btResLock.Visible = false;
-                videoAdj.Label1.Visible = false;
-                videoAdj.Label2.Visible = false;
+                videoAdj.LbcbPreviewRes.Visible = false;
+                videoAdj.LbcbSnapRes.Visible = false;
                 videoAdj.CbPreviewRes.Visible = false;
                 videoAdj.CbSnapRes.Visible = false;
             }
@@ -207,7 +207,7 @@ namespace Veltetec
                                     VideoParam vdp = frame.VideoParam;
                                     if (frame.SelectedCam.BacklightCompensation.Support == 1)
                                     {
-                                        vdp.TeBacklightComp.Visible = vdp.Label10.Visible = true;
+                                        vdp.TeBacklightComp.Visible = vdp.LbteBacklightComp.Visible = true;
                                         vdp.TeBacklightComp.Max = frame.SelectedCam.BacklightCompensation.Max;
                                         vdp.TeBacklightComp.Min = frame.SelectedCam.BacklightCompensation.Min;
                                         vdp.TeBacklightComp.TrackValueChaned -= new EventHandler(TeBacklightComp_ValueChaned);
@@ -239,7 +239,7 @@ namespace Veltetec
                                     }
                                     else
                                     {
-                                        vdp.TeBacklightComp.Visible = vdp.Label10.Visible = false;
+                                        vdp.TeBacklightComp.Visible = vdp.LbteBacklightComp.Visible = false;
                                     }
                                 }
                             }
@@ -628,7 +628,7 @@ namespace Veltetec
                                     videoParam.lbbtUserExp.ForeColor = videoParam.btUserExp.ForeColor = this.ForeColor;
                                     videoParam.btUserExp.Click -= new EventHandler(btUserExp_Click);
                                     videoParam.Ck_UserExp.Visible = false;
-                                    videoParam.Label10.Visible = videoParam.TeBacklightComp.Visible = false;
+                                    videoParam.LbteBacklightComp.Visible = videoParam.TeBacklightComp.Visible = false;
                                     videoParam.Ck_UserExp.CheckedChanged -= new EventHandler(Ck_UserExp_CheckedChanged);
                                     videoParam.Ck_FullExp.CheckedChanged -= new EventHandler(Ck_FullExp_CheckedChanged);
                                     videoParam.CK_CenterExp.CheckedChanged -= new EventHandler(CK_CenterExp_CheckedChanged);

@@ -740,14 +740,14 @@ namespace Veltetec
 			if (snapRes.Items.Count == 0)
 			{
 				videoAdj.CbSnapRes.Visible =
-				videoAdj.Label2.Visible = false;
+				videoAdj.LbcbSnapRes.Visible = false;
 				btResLock.Visible = false;
 				pictureBox2.Visible = false;
 			}
 			else
 			{
                 videoAdj.CbSnapRes.Visible =
-                videoAdj.Label2.Visible = true;
+                videoAdj.LbcbSnapRes.Visible = true;
             }
 			snapRes.SelectedIndexChanged += new EventHandler(this.CbSnapRes_SelectedIndexChanged);
 
