@@ -102,7 +102,7 @@ namespace Veltetec.oTool
             get { return bt4; }
         }
 
-        EventHandler s;
+        EventHandler selectedIndexChanged;
 
         [Category("Custom")]
         [Description("分屏模式改变后发生")]
@@ -112,26 +112,26 @@ namespace Veltetec.oTool
             {
                 // Lock-free subscribe: the swap succeeds only if no other thread replaced the
                 // delegate since it was read, otherwise it retries with the newer value.
-                EventHandler current = this.s;
+                EventHandler current = this.selectedIndexChanged;
                 EventHandler sold;
                 do
                 {
                     sold = current;
                     EventHandler snew = (EventHandler)Delegate.Combine(sold, value);
-                    current = Interlocked.CompareExchange(ref this.s, snew, sold);
+                    current = Interlocked.CompareExchange(ref this.selectedIndexChanged, snew, sold);
                 }
                 while (current != sold);
             }
             remove
             {
                 // Same retry loop as add, so concurrent unsubscribes are not lost.
-                EventHandler current = this.s;
+                EventHandler current = this.selectedIndexChanged;
                 EventHandler sold;
                 do
                 {
                     sold = current;
                     EventHandler snew = (EventHandler)Delegate.Remove(sold, value);
-                    current = Interlocked.CompareExchange(ref this.s, snew, sold);
+                    current = Interlocked.CompareExchange(ref this.selectedIndexChanged, snew, sold);
                 }
                 while (current != sold);
             }
@@ -226,10 +226,10 @@ namespace Veltetec.oTool
             // Assigned to the field, so OnSelect is skipped here.
             selectedIndex = index;
 
-            if (s != null)
+            if (selectedIndexChanged != null)
             {
                 // Handlers get null EventArgs and must read SelectedIndex instead.
-                s(this, null);
+                selectedIndexChanged(this, null);
             }
 
         }
