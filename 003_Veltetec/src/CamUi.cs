@@ -42,14 +42,12 @@ namespace Veltetec
         uint GetCustomColor(Color color)
         {
             int ColorRGB = color.ToArgb();
-            int iColorR = ColorRGB & 0xff;
+            int iColorB = ColorRGB & 0xff;
             int iColorG = (ColorRGB >> 8) & 0xff;
-            int iColorB = (ColorRGB >> 16) & 0xff;
-            // Output is the Win32 COLORREF layout 0x00BBGGRR with alpha dropped. ToArgb gives
-            // 0xAARRGGBB, so the low byte (held in iColorR) is actually blue and moves to bits
-            // 16-23. For example, Color.Blue 0xFF0000FF becomes 0x00FF0000, and Color.Black
-            // becomes 0.
-            return Convert.ToUInt32((iColorR << 16) | (iColorG << 8) | iColorB);
+            int iColorR = (ColorRGB >> 16) & 0xff;
+            // Output is the Win32 COLORREF layout 0x00BBGGRR with alpha dropped. For example,
+            // Color.Blue 0xFF0000FF becomes 0x00FF0000, and Color.Black becomes 0.
+            return Convert.ToUInt32((iColorB << 16) | (iColorG << 8) | iColorR);
         }
         public void SetKoWnd()
         {
@@ -73,10 +71,10 @@ namespace Veltetec
                     HwndOtherSystemMsg = (IntPtr)koWnd.KoGetViewHWnd();
                     // The assembly title chooses both the ini file and its section. A different
                     // title reads a different settings file.
-                    string localLanageName = ((AssemblyTitleAttribute)Attribute.GetCustomAttribute(Assembly.GetExecutingAssembly(), typeof(AssemblyTitleAttribute))).Title;
+                    string productTitle = ((AssemblyTitleAttribute)Attribute.GetCustomAttribute(Assembly.GetExecutingAssembly(), typeof(AssemblyTitleAttribute))).Title;
                     string ini;
                     //为用户读取指定语言文件
-                    ini = oLang.oReadStringFromIni(localLanageName, "Language", Variables.SettingIniFilePath + "\\setting\\app\\" + localLanageName + ".ini");
+                    ini = oLang.oReadStringFromIni(productTitle, "Language", Variables.SettingIniFilePath + "\\setting\\app\\" + productTitle + ".ini");
 
                     int w = 0, h = 0;
 
@@ -152,7 +150,7 @@ namespace Veltetec
                     KoWnd.KoSetParam(51, 51, 255);
                     KoWnd.KoEnableMouseKey(15);
                     KoWnd.KoSetRotateCameraOnly(1);
-                    string CaclStyle_value = oLang.oReadStringFromIni("m_meaureSettingform", "CaclStyle_value", Variables.SettingIniFilePath + "\\setting\\app\\" + localLanageName + ".ini");
+                    string CaclStyle_value = oLang.oReadStringFromIni("m_meaureSettingform", "CaclStyle_value", Variables.SettingIniFilePath + "\\setting\\app\\" + productTitle + ".ini");
 
                     // An empty or unparsable saved style falls back to 0xf instead of failing
                     // startup.
