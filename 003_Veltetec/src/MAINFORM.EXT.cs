@@ -77,9 +77,9 @@ namespace Veltetec
                 Req.ProtocolVersion = System.Net.HttpVersion.Version10;
                 Req.Timeout = iTimeout;
 
-                bool Async = true;
+                bool detectEncoding = true;
                 using (System.Net.HttpWebResponse Res = (System.Net.HttpWebResponse)Req.GetResponse())
-                using (System.IO.StreamReader sr = new System.IO.StreamReader(Res.GetResponseStream(), Async))
+                using (System.IO.StreamReader sr = new System.IO.StreamReader(Res.GetResponseStream(), detectEncoding))
                 {
                     String Result = sr.ReadToEnd();
                 }
@@ -372,9 +372,9 @@ namespace Veltetec
                 Req.ProtocolVersion = System.Net.HttpVersion.Version10;
                 Req.Timeout = iTimeout;
 
-                bool Async = true;
+                bool detectEncoding = true;
                 using (System.Net.HttpWebResponse Res = (System.Net.HttpWebResponse)Req.GetResponse())
-                using (System.IO.StreamReader sr = new System.IO.StreamReader(Res.GetResponseStream(), Async))
+                using (System.IO.StreamReader sr = new System.IO.StreamReader(Res.GetResponseStream(), detectEncoding))
                 {
                     String Result = sr.ReadToEnd();
                 }
