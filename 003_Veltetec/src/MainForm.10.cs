@@ -117,28 +117,28 @@ namespace Veltetec
             SetZoomControlDisplay();
             // Each property is written only when it differs from the current value, so unchanged
             // modes do not cause a redundant property write.
-            if (((RadioButton)videoAdj.CkNoClip).Checked)
+            if (videoAdj.CkNoClip.Checked)
             {
                 if (frame.SelectedCam.EdgeCheckStatus != EdgeCheckStatus.None)
                     frame.SelectedCam.EdgeCheckStatus = EdgeCheckStatus.None;
                 if (frame.SelectedCam.SnapShotRegion != SnapShotRegion.Full)
                     frame.SelectedCam.SnapShotRegion = SnapShotRegion.Full;
             }
-            else if (((RadioButton)videoAdj.CkSingleClip).Checked)
+            else if (videoAdj.CkSingleClip.Checked)
             {
                 if (frame.SelectedCam.EdgeCheckStatus != EdgeCheckStatus.Auto)
                     frame.SelectedCam.EdgeCheckStatus = EdgeCheckStatus.Auto;
                 if (frame.SelectedCam.SnapShotRegion != SnapShotRegion.SingleClip)
                     frame.SelectedCam.SnapShotRegion = SnapShotRegion.SingleClip;
             }
-            else if (((RadioButton)videoAdj.CkMutilClip).Checked)
+            else if (videoAdj.CkMutilClip.Checked)
             {
                 if (frame.SelectedCam.EdgeCheckStatus != EdgeCheckStatus.Auto)
                     frame.SelectedCam.EdgeCheckStatus = EdgeCheckStatus.Auto;
                 if (frame.SelectedCam.SnapShotRegion != SnapShotRegion.MutilClip)
                     frame.SelectedCam.SnapShotRegion = SnapShotRegion.MutilClip;
             }
-            else if (((RadioButton)videoAdj.CkManualSingleClip).Checked)
+            else if (videoAdj.CkManualSingleClip.Checked)
             {
                 frame.SelectedCam.HwndSystemMsg = frame.SelectedCam.HwndVideo;
                 frame.SelectedCam.CursorFunction = CursorFunction.Hand;

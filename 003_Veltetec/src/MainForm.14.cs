@@ -52,7 +52,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt0).Selected = true;
+                            drawTool.Bt0.Selected = true;
                             // Function mode 0 is sent before the entity type in every case. Keep
                             // this order when adding a tool.
                             MultipleScreen.KoSetFunctionMode(0);
@@ -62,7 +62,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt1).Selected = true;
+                            drawTool.Bt1.Selected = true;
                             MultipleScreen.KoSetFunctionMode(0);
                             MultipleScreen.KoSetEntityType(14); //椭圆
                             break;
@@ -70,7 +70,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt2).Selected = true;
+                            drawTool.Bt2.Selected = true;
                             MultipleScreen.KoSetFunctionMode(0);
                             MultipleScreen.KoSetEntityType(15); // 绘画圆形
                             break;
@@ -78,7 +78,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt3).Selected = true;
+                            drawTool.Bt3.Selected = true;
                             MultipleScreen.KoSetFunctionMode(0);
                             MultipleScreen.KoSetEntityType(14); //椭圆 
                             break;
@@ -86,7 +86,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt4).Selected = true;
+                            drawTool.Bt4.Selected = true;
                             MultipleScreen.KoSetFunctionMode(0);
                             MultipleScreen.KoSetEntityType(16); // 矩形
                             break;
@@ -94,7 +94,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt5).Selected = true;
+                            drawTool.Bt5.Selected = true;
                             MultipleScreen.KoSetFunctionMode(0);
                             MultipleScreen.KoSetEntityType(40); //文本
                             // Parameter 31 is set after entity type 40, and again on every pick,
@@ -105,7 +105,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt6).Selected = true;
+                            drawTool.Bt6.Selected = true;
                             MultipleScreen.KoSetFunctionMode(0);
                             MultipleScreen.KoSetEntityType(12); //文本
                             // Parameter 38 is set after entity type 12, and again on every time
@@ -116,7 +116,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt7).Selected = true;
+                            drawTool.Bt7.Selected = true;
                             // Cases 7, 8 and 9 all use entity type 4 and differ only in the
                             // parameter 7 value: 0, 2 and 3.
                             Meas_Result = 0;
@@ -130,7 +130,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt8).Selected = true;
+                            drawTool.Bt8.Selected = true;
                             Meas_Result = 2;
                             MultipleScreen.KoSetFunctionMode(0);
                             MultipleScreen.KoSetEntityType(4); //直线
@@ -140,7 +140,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt9).Selected = true;
+                            drawTool.Bt9.Selected = true;
                             Meas_Result = 3;
                             MultipleScreen.KoSetFunctionMode(0);
                             MultipleScreen.KoSetEntityType(4); //直线
@@ -150,7 +150,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt10).Selected = true;
+                            drawTool.Bt10.Selected = true;
                             // Polygons reuse the same parameter 7 values as lines: 0 here, 2 in
                             // case 11 and 3 in case 12.
                             Meas_Result = 0;
@@ -162,7 +162,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt11).Selected = true;
+                            drawTool.Bt11.Selected = true;
                             Meas_Result = 2;
                             MultipleScreen.KoSetFunctionMode(0);
                             MultipleScreen.KoSetEntityType(17); //多边形
@@ -172,7 +172,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt12).Selected = true;
+                            drawTool.Bt12.Selected = true;
                             Meas_Result = 3;
                             MultipleScreen.KoSetFunctionMode(0);
                             MultipleScreen.KoSetEntityType(17); // 多边形
@@ -182,7 +182,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt13).Selected = true;
+                            drawTool.Bt13.Selected = true;
                             // Curves take only two variants: 0 here and 2 in case 14.
                             Meas_Result = 0;
                             MultipleScreen.KoSetFunctionMode(0);
@@ -193,7 +193,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt14).Selected = true;
+                            drawTool.Bt14.Selected = true;
                             Meas_Result = 2;
                             MultipleScreen.KoSetFunctionMode(0);
                             MultipleScreen.KoSetEntityType(18); // 曲线
@@ -203,7 +203,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt15).Selected = true;
+                            drawTool.Bt15.Selected = true;
                             MultipleScreen.KoSetFunctionMode(0);
                             MultipleScreen.KoSetEntityType(21); // 任意四点圆
                             break;
@@ -211,7 +211,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt16).Selected = true;
+                            drawTool.Bt16.Selected = true;
                             MultipleScreen.KoSetFunctionMode(0);
                             MultipleScreen.KoSetEntityType(7); // 画笔
                             break;
@@ -220,7 +220,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt17).Selected = true;
+                            drawTool.Bt17.Selected = true;
                             MultipleScreen.KoSetFunctionMode(0);
                             MultipleScreen.KoSetEntityType(22); // 毛笔
                             break;
@@ -228,7 +228,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt18).Selected = true;
+                            drawTool.Bt18.Selected = true;
                             MultipleScreen.KoSetFunctionMode(0);
                             MultipleScreen.KoSetEntityType(19); // 云镜
                             break;
@@ -236,7 +236,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt19).Selected = true;
+                            drawTool.Bt19.Selected = true;
                             MultipleScreen.KoSetFunctionMode(0);
                             MultipleScreen.KoSetEntityType(8); // 橡皮
                             break;
@@ -244,7 +244,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt20).Selected = true;
+                            drawTool.Bt20.Selected = true;
                             MultipleScreen.KoSetFunctionMode(0);
                             MultipleScreen.KoSetEntityType(24); // 单线提示
                             break;
@@ -252,7 +252,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt21).Selected = true;
+                            drawTool.Bt21.Selected = true;
                             MultipleScreen.KoSetFunctionMode(0);
                             MultipleScreen.KoSetEntityType(25); // 锚点
                             break;
@@ -260,7 +260,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt22).Selected = true;
+                            drawTool.Bt22.Selected = true;
                             MultipleScreen.KoSetFunctionMode(0);
                             MultipleScreen.KoSetEntityType(33); // 标签面板
                             break;
@@ -268,7 +268,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt23).Selected = true;
+                            drawTool.Bt23.Selected = true;
                             MultipleScreen.KoSetFunctionMode(0);
                             MultipleScreen.KoSetEntityType(26); // 风格化毛笔
                             break;
@@ -276,7 +276,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt24).Selected = true;
+                            drawTool.Bt24.Selected = true;
                             MultipleScreen.KoSetFunctionMode(0);
                             MultipleScreen.KoSetEntityType(28); // 图案面板
                             break;
@@ -284,7 +284,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt25).Selected = true;
+                            drawTool.Bt25.Selected = true;
                             MultipleScreen.KoSetFunctionMode(0);
                             // Entity type 29 is sent with no other parameters.
                             MultipleScreen.KoSetEntityType(29);
@@ -293,7 +293,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt26).Selected = true;
+                            drawTool.Bt26.Selected = true;
                             MultipleScreen.KoSetFunctionMode(0);
                             MultipleScreen.KoSetEntityType(32); // 各类实体管理
                             break;
@@ -301,7 +301,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt27).Selected = true;
+                            drawTool.Bt27.Selected = true;
                             MultipleScreen.KoSetFunctionMode(0);
                             MultipleScreen.KoSetEntityType(30); // 裁剪
                             break;
@@ -309,7 +309,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt28).Selected = true;
+                            drawTool.Bt28.Selected = true;
                             MultipleScreen.KoSetFunctionMode(0);
                             MultipleScreen.KoSetEntityType(38); // 马赛克
                             break;
@@ -317,7 +317,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt29).Selected = true;
+                            drawTool.Bt29.Selected = true;
                             MultipleScreen.KoSetFunctionMode(0);
                             MultipleScreen.KoSetEntityType(35); // 贴图
                             break;
@@ -326,7 +326,7 @@ namespace Veltetec
                                 FindControl(objectTool);
                                 FindControl(DocobjectTool);
                                 FindControl(tabPage);
-                                ((oButton)drawTool.Bt30).Selected = true;
+                                drawTool.Bt30.Selected = true;
                                 MultipleScreen.KoSetFunctionMode(0);
                                 MultipleScreen.KoSetEntityType(39); // 化学结构式
                             }
@@ -336,7 +336,7 @@ namespace Veltetec
                                 FindControl(objectTool);
                                 FindControl(DocobjectTool);
                                 FindControl(tabPage);
-                                ((oButton)drawTool.Bt31).Selected = true;
+                                drawTool.Bt31.Selected = true;
                                 MultipleScreen.KoSetFunctionMode(0);
                                 MultipleScreen.KoSetEntityType(36); // 连续编号
                             }
@@ -346,7 +346,7 @@ namespace Veltetec
                                 FindControl(objectTool);
                                 FindControl(DocobjectTool);
                                 FindControl(tabPage);
-                                ((oButton)drawTool.Bt32).Selected = true;
+                                drawTool.Bt32.Selected = true;
                                 MultipleScreen.KoSetFunctionMode(0);
                                 MultipleScreen.KoSetEntityType(31); // 变形
 
@@ -357,7 +357,7 @@ namespace Veltetec
                                 FindControl(objectTool);
                                 FindControl(DocobjectTool);
                                 FindControl(tabPage);
-                                ((oButton)drawTool.Bt33).Selected = true;
+                                drawTool.Bt33.Selected = true;
                                 MultipleScreen.KoSetFunctionMode(0);
                                 MultipleScreen.KoSetEntityType(34); // 同步指引线
                             }
@@ -367,7 +367,7 @@ namespace Veltetec
                                 FindControl(objectTool);
                                 FindControl(DocobjectTool);
                                 FindControl(tabPage);
-                                ((oButton)drawTool.Bt34).Selected = true;
+                                drawTool.Bt34.Selected = true;
                                 MultipleScreen.KoSetFunctionMode(0);
                                 MultipleScreen.KoSetEntityType(27); // 虚线边后组合
                             }
@@ -377,7 +377,7 @@ namespace Veltetec
                                 FindControl(objectTool);
                                 FindControl(DocobjectTool);
                                 FindControl(tabPage);
-                                ((oButton)drawTool.Bt35).Selected = true;
+                                drawTool.Bt35.Selected = true;
                                 MultipleScreen.KoSetFunctionMode(0);
                                 MultipleScreen.KoSetEntityType(37);
                             }
@@ -417,7 +417,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt0).Selected = true;
+                            drawTool.Bt0.Selected = true;
                             // Here too function mode 0 comes before the entity type.
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(1); //实体类型选择
@@ -426,7 +426,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt1).Selected = true;
+                            drawTool.Bt1.Selected = true;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(14); //椭圆
                             break;
@@ -434,7 +434,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt2).Selected = true;
+                            drawTool.Bt2.Selected = true;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(15); // 绘画圆形
                             break;
@@ -442,7 +442,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt3).Selected = true;
+                            drawTool.Bt3.Selected = true;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(14); //椭圆 
                             break;
@@ -450,7 +450,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt4).Selected = true;
+                            drawTool.Bt4.Selected = true;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(16); // 矩形
                             break;
@@ -458,7 +458,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt5).Selected = true;
+                            drawTool.Bt5.Selected = true;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(40); //文本
                             // As in the canvas branch, parameter 31 follows entity type 40.
@@ -468,7 +468,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt6).Selected = true;
+                            drawTool.Bt6.Selected = true;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(12); //文本
                             // Parameter 38 follows entity type 12.
@@ -478,7 +478,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt7).Selected = true;
+                            drawTool.Bt7.Selected = true;
                             // Cases 7 to 9 pass 0, 2 and 3 to parameter 7 on the camera overlay,
                             // the same values as on the canvas.
                             Meas_Result = 0;
@@ -492,7 +492,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt8).Selected = true;
+                            drawTool.Bt8.Selected = true;
                             Meas_Result = 2;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(4); //直线
@@ -502,7 +502,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt9).Selected = true;
+                            drawTool.Bt9.Selected = true;
                             Meas_Result = 3;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(4); //直线
@@ -512,7 +512,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt10).Selected = true;
+                            drawTool.Bt10.Selected = true;
                             // Polygon variants use 0, 2 and 3, as lines do.
                             Meas_Result = 0;
                             Cam.KoWnd.KoSetFunctionMode(0);
@@ -523,7 +523,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt11).Selected = true;
+                            drawTool.Bt11.Selected = true;
                             Meas_Result = 2;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(17); //多边形
@@ -533,7 +533,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt12).Selected = true;
+                            drawTool.Bt12.Selected = true;
                             Meas_Result = 3;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(17); // 多边形
@@ -543,7 +543,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt13).Selected = true;
+                            drawTool.Bt13.Selected = true;
                             // Curve variants use 0 and 2.
                             Meas_Result = 0;
                             Cam.KoWnd.KoSetFunctionMode(0);
@@ -554,7 +554,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt14).Selected = true;
+                            drawTool.Bt14.Selected = true;
                             Meas_Result = 2;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(18); // 曲线
@@ -564,7 +564,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt15).Selected = true;
+                            drawTool.Bt15.Selected = true;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(21); // 任意四点圆
                             break;
@@ -572,7 +572,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt16).Selected = true;
+                            drawTool.Bt16.Selected = true;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(7); // 画笔
                             break;
@@ -581,7 +581,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt17).Selected = true;
+                            drawTool.Bt17.Selected = true;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(22); // 毛笔
                             break;
@@ -589,7 +589,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt18).Selected = true;
+                            drawTool.Bt18.Selected = true;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(19); // 云镜
                             break;
@@ -597,7 +597,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt19).Selected = true;
+                            drawTool.Bt19.Selected = true;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(8); // 橡皮
                             break;
@@ -605,7 +605,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt20).Selected = true;
+                            drawTool.Bt20.Selected = true;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(24); // 单线提示
                             break;
@@ -613,7 +613,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt21).Selected = true;
+                            drawTool.Bt21.Selected = true;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(25); // 锚点
                             break;
@@ -621,7 +621,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt22).Selected = true;
+                            drawTool.Bt22.Selected = true;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(33); // 标签面板
                             break;
@@ -629,7 +629,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt23).Selected = true;
+                            drawTool.Bt23.Selected = true;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(26); // 风格化毛笔
                             break;
@@ -637,7 +637,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt24).Selected = true;
+                            drawTool.Bt24.Selected = true;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(28); // 图案面板
                             break;
@@ -645,7 +645,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt25).Selected = true;
+                            drawTool.Bt25.Selected = true;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             // Entity type 29 is sent with no other parameters, as in the canvas
                             // branch.
@@ -655,7 +655,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt26).Selected = true;
+                            drawTool.Bt26.Selected = true;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(32); // 各类实体管理
                             break;
@@ -663,7 +663,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt27).Selected = true;
+                            drawTool.Bt27.Selected = true;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(30); // 裁剪
                             break;
@@ -671,7 +671,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt28).Selected = true;
+                            drawTool.Bt28.Selected = true;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(38); // 马赛克
                             break;
@@ -679,7 +679,7 @@ namespace Veltetec
                             FindControl(objectTool);
                             FindControl(DocobjectTool);
                             FindControl(tabPage);
-                            ((oButton)drawTool.Bt29).Selected = true;
+                            drawTool.Bt29.Selected = true;
                             Cam.KoWnd.KoSetFunctionMode(0);
                             Cam.KoWnd.KoSetEntityType(35); // 贴图
                             break;
@@ -688,7 +688,7 @@ namespace Veltetec
                                 FindControl(objectTool);
                                 FindControl(DocobjectTool);
                                 FindControl(tabPage);
-                                ((oButton)drawTool.Bt30).Selected = true;
+                                drawTool.Bt30.Selected = true;
                                 Cam.KoWnd.KoSetFunctionMode(0);
                                 Cam.KoWnd.KoSetEntityType(39); // 化学结构式
                             }
@@ -698,7 +698,7 @@ namespace Veltetec
                                 FindControl(objectTool);
                                 FindControl(DocobjectTool);
                                 FindControl(tabPage);
-                                ((oButton)drawTool.Bt31).Selected = true;
+                                drawTool.Bt31.Selected = true;
                                 Cam.KoWnd.KoSetFunctionMode(0);
                                 Cam.KoWnd.KoSetEntityType(36); // 连续编号
                             }
@@ -708,7 +708,7 @@ namespace Veltetec
                                 FindControl(objectTool);
                                 FindControl(DocobjectTool);
                                 FindControl(tabPage);
-                                ((oButton)drawTool.Bt32).Selected = true;
+                                drawTool.Bt32.Selected = true;
                                 Cam.KoWnd.KoSetFunctionMode(0);
                                 Cam.KoWnd.KoSetEntityType(31); // 变形
                             }
@@ -718,7 +718,7 @@ namespace Veltetec
                                 FindControl(objectTool);
                                 FindControl(DocobjectTool);
                                 FindControl(tabPage);
-                                ((oButton)drawTool.Bt33).Selected = true;
+                                drawTool.Bt33.Selected = true;
                                 Cam.KoWnd.KoSetFunctionMode(0);
                                 Cam.KoWnd.KoSetEntityType(34); // 同步指引线
                             }
@@ -728,7 +728,7 @@ namespace Veltetec
                                 FindControl(objectTool);
                                 FindControl(DocobjectTool);
                                 FindControl(tabPage);
-                                ((oButton)drawTool.Bt34).Selected = true;
+                                drawTool.Bt34.Selected = true;
                                 Cam.KoWnd.KoSetFunctionMode(0);
                                 Cam.KoWnd.KoSetEntityType(27); // 虚线边后组合
                             }
@@ -738,7 +738,7 @@ namespace Veltetec
                                 FindControl(objectTool);
                                 FindControl(DocobjectTool);
                                 FindControl(tabPage);
-                                ((oButton)drawTool.Bt35).Selected = true;
+                                drawTool.Bt35.Selected = true;
                                 Cam.KoWnd.KoSetFunctionMode(0);
                                 Cam.KoWnd.KoSetEntityType(37);
                             }
@@ -748,7 +748,7 @@ namespace Veltetec
                                 FindControl(objectTool);
                                 FindControl(DocobjectTool);
                                 FindControl(tabPage);
-                                ((oButton)drawTool.Bt36).Selected = true;
+                                drawTool.Bt36.Selected = true;
                                 // The stamp parameters 32, 33, 21 and 22 are all sent before
                                 // function mode 0 and entity type 11, so they are in place when
                                 // the stamp tool becomes active. Cases 36 and 37 differ only in
@@ -778,7 +778,7 @@ namespace Veltetec
                                 FindControl(objectTool);
                                 FindControl(DocobjectTool);
                                 FindControl(tabPage);
-                                ((oButton)drawTool.Bt37).Selected = true;
+                                drawTool.Bt37.Selected = true;
                                 // Same order as case 36, with parameter 32 set to 2 before the
                                 // file path.
                                 Cam.KoWnd.KoSetParam(32, 0, 2);//印章类型

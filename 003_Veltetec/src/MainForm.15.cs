@@ -47,7 +47,7 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                     case 0:
                         // A button that reads as selected here means its tool was just switched
                         // on. Any other state takes the else path and ends stamp mode.
-                        if (((oButton)MarkingTools.Bt0).Selected)
+                        if (MarkingTools.Bt0.Selected)
                         {
                             // The same three FindControl calls open every branch that arms a stamp
                             // and also the size-file branch. A new tool branch should keep them so
@@ -55,7 +55,7 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                             this.FindControl(objectTool);
                             this.FindControl(DocobjectTool);
                             this.FindControl(tabPage);
-                            ((oButton)MarkingTools.Bt0).Selected = true;
+                            MarkingTools.Bt0.Selected = true;
                             //墨盒水印模式设定
                             cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
                             StringBuilder sb = new StringBuilder();
@@ -93,12 +93,12 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                         break;
 
                     case 1:
-                        if (((oButton)MarkingTools.Bt1).Selected)
+                        if (MarkingTools.Bt1.Selected)
                         {
                             this.FindControl(objectTool);
                             this.FindControl(DocobjectTool);
                             this.FindControl(tabPage);
-                            ((oButton)MarkingTools.Bt1).Selected = true;
+                            MarkingTools.Bt1.Selected = true;
                             //墨盒水印模式设定
                             cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
                             StringBuilder sb = new StringBuilder();
@@ -122,12 +122,12 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                         break;
 
                     case 2:
-                        if (((oButton)MarkingTools.Bt2).Selected)
+                        if (MarkingTools.Bt2.Selected)
                         {
                             this.FindControl(objectTool);
                             this.FindControl(DocobjectTool);
                             this.FindControl(tabPage);
-                            ((oButton)MarkingTools.Bt2).Selected = true;
+                            MarkingTools.Bt2.Selected = true;
                             //墨盒水印模式设定
                             cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
                             StringBuilder sb = new StringBuilder();
@@ -151,12 +151,12 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                         break;
 
                 case 3:
-                    if (((oButton)MarkingTools.Bt3).Selected)
+                    if (MarkingTools.Bt3.Selected)
                     {
                         this.FindControl(objectTool);
                         this.FindControl(DocobjectTool);
                         this.FindControl(tabPage);
-                        ((oButton)MarkingTools.Bt3).Selected = true;
+                        MarkingTools.Bt3.Selected = true;
                         //墨盒水印模式设定
                         cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
                         StringBuilder sb = new StringBuilder();
@@ -180,12 +180,12 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                     break;
 
                     case 4:
-                        if (((oButton)MarkingTools.Bt4).Selected)
+                        if (MarkingTools.Bt4.Selected)
                         {
                             this.FindControl(objectTool);
                             this.FindControl(DocobjectTool);
                             this.FindControl(tabPage);
-                            ((oButton)MarkingTools.Bt4).Selected = true;
+                            MarkingTools.Bt4.Selected = true;
                             //墨盒水印模式设定
                             cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
                             StringBuilder sb = new StringBuilder();
@@ -209,12 +209,12 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                         break;
 
                     case 5:
-                        if (((oButton)MarkingTools.Bt5).Selected)
+                        if (MarkingTools.Bt5.Selected)
                         {
                             this.FindControl(objectTool);
                             this.FindControl(DocobjectTool);
                             this.FindControl(tabPage);
-                            ((oButton)MarkingTools.Bt5).Selected = true;
+                            MarkingTools.Bt5.Selected = true;
                             //墨盒水印模式设定
                             cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
                             StringBuilder sb = new StringBuilder();
@@ -238,12 +238,12 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                         break;
 
                     case 6:
-                        if (((oButton)MarkingTools.Bt6).Selected)
+                        if (MarkingTools.Bt6.Selected)
                         {
                             this.FindControl(objectTool);
                             this.FindControl(DocobjectTool);
                             this.FindControl(tabPage);
-                            ((oButton)MarkingTools.Bt6).Selected = true;
+                            MarkingTools.Bt6.Selected = true;
                             //墨盒水印模式设定
                             cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
                             StringBuilder sb = new StringBuilder();
@@ -267,12 +267,12 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                         break;
 
                     case 7:
-                        if (((oButton)MarkingTools.Bt7).Selected)
+                        if (MarkingTools.Bt7.Selected)
                         {
                             this.FindControl(objectTool);
                             this.FindControl(DocobjectTool);
                             this.FindControl(tabPage);
-                            ((oButton)MarkingTools.Bt7).Selected = true;
+                            MarkingTools.Bt7.Selected = true;
                             //墨盒水印模式设定
                             cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
                             StringBuilder sb = new StringBuilder();
@@ -296,12 +296,12 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                         break;
 
                     case 8:
-                        if (((oButton)MarkingTools.Bt8).Selected)
+                        if (MarkingTools.Bt8.Selected)
                         {
                             this.FindControl(objectTool);
                             this.FindControl(DocobjectTool);
                             this.FindControl(tabPage);
-                            ((oButton)MarkingTools.Bt8).Selected = true;
+                            MarkingTools.Bt8.Selected = true;
                             //墨盒水印模式设定
                             cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
                             StringBuilder sb = new StringBuilder();
@@ -325,12 +325,12 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                         break;
 
                     case 9:
-                        if (((oButton)MarkingTools.Bt9).Selected)
+                        if (MarkingTools.Bt9.Selected)
                     {
                         this.FindControl(objectTool);
                         this.FindControl(DocobjectTool);
                         this.FindControl(tabPage);
-                        ((oButton)MarkingTools.Bt9).Selected = true;
+                        MarkingTools.Bt9.Selected = true;
                         //墨盒水印模式设定
                         cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
                         StringBuilder sb = new StringBuilder();
@@ -354,12 +354,12 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                     break;
 
                 case 10:
-                    if (((oButton)MarkingTools.Bt10).Selected)
+                    if (MarkingTools.Bt10.Selected)
                     {
                         this.FindControl(objectTool);
                         this.FindControl(DocobjectTool);
                         this.FindControl(tabPage);
-                        ((oButton)MarkingTools.Bt10).Selected = true;
+                        MarkingTools.Bt10.Selected = true;
                         //墨盒水印模式设定
                         cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
                         StringBuilder sb = new StringBuilder();
@@ -383,12 +383,12 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                     break;
 
                 case 11:
-                    if (((oButton)MarkingTools.Bt11).Selected)
+                    if (MarkingTools.Bt11.Selected)
                     {
                         this.FindControl(objectTool);
                         this.FindControl(DocobjectTool);
                         this.FindControl(tabPage);
-                        ((oButton)MarkingTools.Bt11).Selected = true;
+                        MarkingTools.Bt11.Selected = true;
                         //墨盒水印模式设定
                         cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
                         StringBuilder sb = new StringBuilder();
@@ -412,12 +412,12 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                     break;
 
                 case 12:
-                    if (((oButton)MarkingTools.Bt12).Selected)
+                    if (MarkingTools.Bt12.Selected)
                     {
                         this.FindControl(objectTool);
                         this.FindControl(DocobjectTool);
                         this.FindControl(tabPage);
-                        ((oButton)MarkingTools.Bt12).Selected = true;
+                        MarkingTools.Bt12.Selected = true;
                         //墨盒水印模式设定
                         cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
                         StringBuilder sb = new StringBuilder();

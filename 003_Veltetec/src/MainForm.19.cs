@@ -72,7 +72,7 @@ namespace Veltetec
                         //图像色彩及曝光调整工具用户调整视域状态初始化
                         frame.SelectedCam.UserWB_Mode = UserWB_Mode.E_None_WB;
                         frame.SelectedCam.UserExp_WB_Draw_Refish_Mode = UserExp_WB_Draw_Refish_Mode.E_None_NoRefish;
-                        ((oButton)videoParam.btUserWB).Selected = false;
+                        videoParam.btUserWB.Selected = false;
                         frame.SelectedCam.WhiteBalance.Flag = 1;
                         videoParam.TeWb.Visible = false;
                         // The handler is removed around this Checked assignment so that forcing
@@ -112,7 +112,7 @@ namespace Veltetec
                         //图像色彩及曝光调整工具用户调整视域状态初始化
                         frame.SelectedCam.UserWB_Mode = UserWB_Mode.E_None_WB;
                         frame.SelectedCam.UserExp_WB_Draw_Refish_Mode = UserExp_WB_Draw_Refish_Mode.E_None_NoRefish;
-                        ((oButton)videoParam.btUserWB).Selected = false;
+                        videoParam.btUserWB.Selected = false;
                         videoParam.ck_UserWB.Checked = false;
                         // Turning the auto white balance box off, waiting, and turning it back on
                         // makes CkWb_CheckedChanged run for both changes, so the camera receives a

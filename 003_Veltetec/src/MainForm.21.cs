@@ -29,9 +29,9 @@ namespace Veltetec
                 // quit click is harmless.
                 if (cam.ScreenMode == ScreenMode.FullScreen)
                 {
-                    ((Control)frame.openCams).Parent = spEx3.Panel1;
-                    ((Control)frame.openCams).Location = cam.ParentBeforeFullRect.Location;
-                    ((Control)frame.openCams).Size = cam.ParentBeforeFullRect.Size;
+                    frame.openCams.Parent = spEx3.Panel1;
+                    frame.openCams.Location = cam.ParentBeforeFullRect.Location;
+                    frame.openCams.Size = cam.ParentBeforeFullRect.Size;
 
                     // Focus goes back to the video window handle before the screen modes are reset
                     // below.
@@ -84,7 +84,7 @@ namespace Veltetec
                         }
                     }
 
-                    ((Control)frame.openCams).ContextMenuStrip = null;
+                    frame.openCams.ContextMenuStrip = null;
                     // The full-screen context menu was cleared just above; wireeles_top runs after
                     // the panels are back in spEx3.Panel1.
                     wireeles_top();

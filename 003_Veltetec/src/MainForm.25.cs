@@ -287,7 +287,7 @@ namespace Veltetec
                 FindControl(objectTool);
                 FindControl(DocobjectTool);
                 FindControl(tabPage);
-                ((oButton)objectTool.Bt3).Selected = true;
+                objectTool.Bt3.Selected = true;
 
                 // Switches the video window into function mode 6 and routes system messages to the
                 // video window, so the hand cursor can draw the metering region.
@@ -319,7 +319,7 @@ namespace Veltetec
                 // assignment is kept in order, since property setters may act on each change.
                 frame.SelectedCam.EdgeCheckStatus = EdgeCheckStatus.Auto;
                 frame.SelectedCam.EdgeCheckStatus = EdgeCheckStatus.Manual;
-                ((oButton)videoParam.btUserExp).Selected = true;
+                videoParam.btUserExp.Selected = true;
             }
             else
             {
@@ -337,7 +337,7 @@ namespace Veltetec
                     frame.SelectedCam.UserExp_Mode = UserExp_Mode.E_None_Exp;
                     frame.SelectedCam.UserExp_WB_Draw_Refish_Mode = UserExp_WB_Draw_Refish_Mode.E_None_NoRefish;
                 }
-                ((oButton)videoParam.btUserExp).Selected = false;
+                videoParam.btUserExp.Selected = false;
             }
         }
 

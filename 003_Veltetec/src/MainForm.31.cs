@@ -149,7 +149,7 @@ namespace Veltetec
 				// Every tool is reset first so that only the eraser button pressed here stays
 				// selected.
 				ReSetInitAlltools();
-				((oButton)DoctoolEarse.Bt0).Selected = true;
+				DoctoolEarse.Bt0.Selected = true;
 				if (tabBar.SelectedIndex == 0)
 				{
 					toolEarse.SelectedIndex = 0;
@@ -172,7 +172,7 @@ namespace Veltetec
 				break;
 			case 1:
 				ReSetInitAlltools();
-				((oButton)DoctoolEarse.Bt1).Selected = true;
+				DoctoolEarse.Bt1.Selected = true;
 				if (tabBar.SelectedIndex == 0)
 				{
 					toolEarse.SelectedIndex = 1;
@@ -190,7 +190,7 @@ namespace Veltetec
 				break;
 			case 2:
 				ReSetInitAlltools();
-				((oButton)DoctoolEarse.Bt2).Selected = true;
+				DoctoolEarse.Bt2.Selected = true;
 				if (tabBar.SelectedIndex == 0)
 				{
 					toolEarse.SelectedIndex = 2;
@@ -208,7 +208,7 @@ namespace Veltetec
 				break;
 			case 3:
 				ReSetInitAlltools();
-				((oButton)DoctoolEarse.Bt3).Selected = true;
+				DoctoolEarse.Bt3.Selected = true;
 				if (tabBar.SelectedIndex == 0)
 				{
 					toolEarse.SelectedIndex = 3;
@@ -512,7 +512,7 @@ namespace Veltetec
 			switch (Docmeasure.SelectedIndex)
 			{
 			case 0:
-				((oButton)Docmeasure.Bt0).Selected = true;
+				Docmeasure.Bt0.Selected = true;
 				// The calibration form is created only if none exists or the old one was disposed;
 				// a second click reuses the open form. Its settings are loaded before it is shown,
 				// and it is placed at the bottom-right of the main form.
@@ -533,7 +533,7 @@ namespace Veltetec
 					break;
 				}
 			case 1:
-				((oButton)Docmeasure.Bt1).Selected = true;
+				Docmeasure.Bt1.Selected = true;
 				// Shape selections switch TabPicMes to page 1 so measurement results show up;
 				// calibration (case 0) does not switch pages.
 				TabPicMes.SelectedIndex = 1;
@@ -547,7 +547,7 @@ namespace Veltetec
 					break;
 				}
 			case 2:
-				((oButton)Docmeasure.Bt2).Selected = true;
+				Docmeasure.Bt2.Selected = true;
 				TabPicMes.SelectedIndex = 1;
 				{
 					foreach (AxKoDraw koWindow3 in wnds.KoWindows)
@@ -559,7 +559,7 @@ namespace Veltetec
 					break;
 				}
 			case 3:
-				((oButton)Docmeasure.Bt3).Selected = true;
+				Docmeasure.Bt3.Selected = true;
 				TabPicMes.SelectedIndex = 1;
 				{
 					foreach (AxKoDraw koWindow4 in wnds.KoWindows)
@@ -571,7 +571,7 @@ namespace Veltetec
 					break;
 				}
 			case 4:
-				((oButton)Docmeasure.Bt4).Selected = true;
+				Docmeasure.Bt4.Selected = true;
 				TabPicMes.SelectedIndex = 1;
 				{
 					foreach (AxKoDraw koWindow5 in wnds.KoWindows)
@@ -583,7 +583,7 @@ namespace Veltetec
 					break;
 				}
 			case 5:
-				((oButton)Docmeasure.Bt5).Selected = true;
+				Docmeasure.Bt5.Selected = true;
 				TabPicMes.SelectedIndex = 1;
 				{
 					foreach (AxKoDraw koWindow6 in wnds.KoWindows)
@@ -595,7 +595,7 @@ namespace Veltetec
 					break;
 				}
 			case 6:
-				((oButton)Docmeasure.Bt6).Selected = true;
+				Docmeasure.Bt6.Selected = true;
 				TabPicMes.SelectedIndex = 1;
 				{
 					foreach (AxKoDraw koWindow7 in wnds.KoWindows)
@@ -607,7 +607,7 @@ namespace Veltetec
 					break;
 				}
 			case 7:
-				((oButton)Docmeasure.Bt7).Selected = true;
+				Docmeasure.Bt7.Selected = true;
 				TabPicMes.SelectedIndex = 1;
 				{
 					foreach (AxKoDraw koWindow8 in wnds.KoWindows)
@@ -619,7 +619,7 @@ namespace Veltetec
 					break;
 				}
 			case 8:
-				((oButton)Docmeasure.Bt8).Selected = true;
+				Docmeasure.Bt8.Selected = true;
 				TabPicMes.SelectedIndex = 1;
 				{
 					foreach (AxKoDraw koWindow9 in wnds.KoWindows)
@@ -631,7 +631,7 @@ namespace Veltetec
 					break;
 				}
 			case 9:
-				((oButton)Docmeasure.Bt9).Selected = true;
+				Docmeasure.Bt9.Selected = true;
 				TabPicMes.SelectedIndex = 1;
 				{
 					foreach (AxKoDraw koWindow10 in wnds.KoWindows)
@@ -643,7 +643,7 @@ namespace Veltetec
 					break;
 				}
 			case 10:
-				((oButton)Docmeasure.Bt10).Selected = true;
+				Docmeasure.Bt10.Selected = true;
 				TabPicMes.SelectedIndex = 1;
 				{
 					foreach (AxKoDraw koWindow11 in wnds.KoWindows)
@@ -655,7 +655,7 @@ namespace Veltetec
 					break;
 				}
 			case 11:
-				((oButton)Docmeasure.Bt11).Selected = true;
+				Docmeasure.Bt11.Selected = true;
 				TabPicMes.SelectedIndex = 1;
 				{
 					foreach (AxKoDraw koWindow12 in wnds.KoWindows)
@@ -667,7 +667,7 @@ namespace Veltetec
 					break;
 				}
 			case 12:
-				((oButton)Docmeasure.Bt12).Selected = true;
+				Docmeasure.Bt12.Selected = true;
 				TabPicMes.SelectedIndex = 1;
 				{
 					foreach (AxKoDraw koWindow13 in wnds.KoWindows)
@@ -679,7 +679,7 @@ namespace Veltetec
 					break;
 				}
 			case 13:
-				((oButton)Docmeasure.Bt13).Selected = true;
+				Docmeasure.Bt13.Selected = true;
 				TabPicMes.SelectedIndex = 1;
 				{
 					foreach (AxKoDraw koWindow14 in wnds.KoWindows)
@@ -691,7 +691,7 @@ namespace Veltetec
 					break;
 				}
 			case 14:
-				((oButton)Docmeasure.Bt14).Selected = true;
+				Docmeasure.Bt14.Selected = true;
 				TabPicMes.SelectedIndex = 1;
 				{
 					foreach (AxKoDraw koWindow15 in wnds.KoWindows)
@@ -703,7 +703,7 @@ namespace Veltetec
 					break;
 				}
 			case 15:
-				((oButton)Docmeasure.Bt15).Selected = true;
+				Docmeasure.Bt15.Selected = true;
 				TabPicMes.SelectedIndex = 1;
 				{
 					foreach (AxKoDraw koWindow16 in wnds.KoWindows)
@@ -715,7 +715,7 @@ namespace Veltetec
 					break;
 				}
 			case 16:
-				((oButton)Docmeasure.Bt16).Selected = true;
+				Docmeasure.Bt16.Selected = true;
 				TabPicMes.SelectedIndex = 1;
 				{
 					foreach (AxKoDraw koWindow17 in wnds.KoWindows)
@@ -727,7 +727,7 @@ namespace Veltetec
 					break;
 				}
 			case 17:
-				((oButton)Docmeasure.Bt17).Selected = true;
+				Docmeasure.Bt17.Selected = true;
 				TabPicMes.SelectedIndex = 1;
 				{
 					foreach (AxKoDraw koWindow18 in wnds.KoWindows)
@@ -739,7 +739,7 @@ namespace Veltetec
 					break;
 				}
 			case 18:
-				((oButton)Docmeasure.Bt18).Selected = true;
+				Docmeasure.Bt18.Selected = true;
 				TabPicMes.SelectedIndex = 1;
 				{
 					foreach (AxKoDraw koWindow19 in wnds.KoWindows)
@@ -751,7 +751,7 @@ namespace Veltetec
 					break;
 				}
 			case 19:
-				((oButton)Docmeasure.Bt19).Selected = true;
+				Docmeasure.Bt19.Selected = true;
 				TabPicMes.SelectedIndex = 1;
 				{
 					foreach (AxKoDraw koWindow20 in wnds.KoWindows)

@@ -541,7 +541,7 @@ namespace Veltetec
             {
                 case 0:
                     ReSetInitAlltools();
-                    ((oButton)DocobjectTool.Bt0).Selected = true;
+                    DocobjectTool.Bt0.Selected = true;
                     t_selcet.Checked = true;
                     foreach (AxKoDrawLib.AxKoDraw axKoDrawWindow in wnds.KoWindows)
                     {
@@ -562,7 +562,7 @@ namespace Veltetec
                     break;
                 case 3:
                     ReSetInitAlltools();
-                    ((oButton)DocobjectTool.Bt3).Selected = true;
+                    DocobjectTool.Bt3.Selected = true;
                     t_draw.Checked = true;
                     foreach (AxKoDrawLib.AxKoDraw axKoDrawWindow in wnds.KoWindows)
                     {
@@ -602,11 +602,11 @@ namespace Veltetec
             // Bt0 and Bt1 work as toggles. When the other one is also selected, only the view
             // style switches. Otherwise the list fills the area and the splitter layout is saved
             // first.
-            if (((oButton)DoclistThumbnail.Bt0).Selected)
+            if (DoclistThumbnail.Bt0.Selected)
             {
                 spEx3.EnableDragSplitterLine = spEx2.EnableDragSplitterLine = spEx1.EnableDragSplitterLine = false;
 
-                if (((oButton)DoclistThumbnail.Bt1).Selected)
+                if (DoclistThumbnail.Bt1.Selected)
                 {
                     lvDoc.View = View.Details;
                 }
@@ -659,7 +659,7 @@ namespace Veltetec
                 SetToolEnabled_True();
 
             }
-            ((oButton)DoclistThumbnail.Bt1).Selected = false;
+            DoclistThumbnail.Bt1.Selected = false;
         }
         #endregion
 
@@ -673,10 +673,10 @@ namespace Veltetec
                 axKoDrawWindow.KoSetFunctionMode((int)KoFunctionMode.KS_DRAW_STOP);
             }
             // Same as the details view, with the roles of Bt0 and Bt1 swapped.
-            if (((oButton)DoclistThumbnail.Bt1).Selected)
+            if (DoclistThumbnail.Bt1.Selected)
             {
                 spEx3.EnableDragSplitterLine = spEx2.EnableDragSplitterLine = spEx1.EnableDragSplitterLine = false;
-                if (((oButton)DoclistThumbnail.Bt0).Selected)
+                if (DoclistThumbnail.Bt0.Selected)
                 {
                     lvDoc.View = View.LargeIcon;
                 }
@@ -725,7 +725,7 @@ namespace Veltetec
                 SetToolEnabled_True();
 
             }
-            ((oButton)DoclistThumbnail.Bt0).Selected = false;
+            DoclistThumbnail.Bt0.Selected = false;
         }
         #endregion
 
@@ -735,19 +735,19 @@ namespace Veltetec
         {
             // Any list-only view is closed before the slideshow, so the drawing window is visible
             // again.
-            if (((oButton)DoclistThumbnail.Bt1).Selected || ((oButton)DoclistThumbnail.Bt0).Selected)
+            if (DoclistThumbnail.Bt1.Selected || DoclistThumbnail.Bt0.Selected)
             {
                 // Each flag is cleared before calling the view method, so that method takes its
                 // restore branch.
-                if (((oButton)DoclistThumbnail.Bt0).Selected)
+                if (DoclistThumbnail.Bt0.Selected)
                 {
-                    ((oButton)DoclistThumbnail.Bt0).Selected = false;
+                    DoclistThumbnail.Bt0.Selected = false;
                     DoclistViewDetails();
                 }
 
-                if (((oButton)DoclistThumbnail.Bt1).Selected)
+                if (DoclistThumbnail.Bt1.Selected)
                 {
-                    ((oButton)DoclistThumbnail.Bt1).Selected = false;
+                    DoclistThumbnail.Bt1.Selected = false;
                     DoclistViewLargeIcon();
                 }
 

@@ -53,7 +53,7 @@ namespace Veltetec
 				// rectangles, so they only line up with the file when the angle is 0.
 				if (DoctheLowerToolbar.TeRotate.Value != 0)
 				{
-					if (((oButton)DoctheLowerToolbar.ChangeScreen.Bt0).Selected) //当前模式
+					if (DoctheLowerToolbar.ChangeScreen.Bt0.Selected) //当前模式
 					{
 						if (Application.ProductName == "JCAM")
 							wnds.KoWindows[wnds.SelectedWindowIndex].KoSetParam(72, 0, 1);
@@ -66,7 +66,7 @@ namespace Veltetec
 						wnds.KoWindows[wnds.SelectedWindowIndex].KoCanvasZoom(100, -1);
 						wnds.KoWindows[wnds.SelectedWindowIndex].KoCenterCanvas(0);
 					}
-					else if (((oButton)DoctheLowerToolbar.ChangeScreen.Bt1).Selected) //同屏同图模式
+					else if (DoctheLowerToolbar.ChangeScreen.Bt1.Selected) //同屏同图模式
 					{
 						if (Application.ProductName == "JCAM")
 							wnds.KoWindows[wnds.SelectedWindowIndex].KoSetParam(72, 0, 1);
@@ -78,7 +78,7 @@ namespace Veltetec
 
 						wnds.KoWindows[wnds.SelectedWindowIndex].KoCenterCanvas(0);
 					}
-					else if (((oButton)DoctheLowerToolbar.ChangeScreen.Bt2).Selected) //同屏不同图模式
+					else if (DoctheLowerToolbar.ChangeScreen.Bt2.Selected) //同屏不同图模式
 					{
 						if (Application.ProductName == "JCAM")
 							wnds.KoWindows[wnds.SelectedWindowIndex].KoSetParam(72, 0, 1);
@@ -620,10 +620,10 @@ namespace Veltetec
 				AllFontSize_SetValue(fontDialog1);
 				
 				string strRes = "oTool.Resources.Pixit_Pro.InsertFontPic.";
-				    ((oButton)DocinsertFontPic.BtSetFontSize).ImageDefault = Rs.GetEmbeddedResourceImage( strRes + "设置字体.png");
-				    ((oButton)DocinsertFontPic.BtSetFontSize).ImageOver = Rs.GetEmbeddedResourceImage( strRes + "设置字体.png");
+				    DocinsertFontPic.BtSetFontSize.ImageDefault = Rs.GetEmbeddedResourceImage( strRes + "设置字体.png");
+				    DocinsertFontPic.BtSetFontSize.ImageOver = Rs.GetEmbeddedResourceImage( strRes + "设置字体.png");
 				
-				((Control)DocinsertFontPic).Refresh();
+				DocinsertFontPic.Refresh();
 			}
 		}
 		
@@ -662,7 +662,7 @@ namespace Veltetec
 		{
 			ReSetInitAlltools();
 			
-			((oButton)DocinsertFontPic.BtInsertFont).Selected = true;
+			DocinsertFontPic.BtInsertFont.Selected = true;
 			
 			if (tabBar.SelectedIndex == 0)
 				BtInsertFont_Click(insertFontPic.BtInsertFont, null);
