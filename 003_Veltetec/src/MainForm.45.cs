@@ -290,7 +290,7 @@ namespace Veltetec
                 if (File.Exists(Kodraw_tempPath.ToString().Trim()))
                     File.Delete(Kodraw_tempPath.ToString());
                 if (File.Exists(Kodraw_newPath.ToString().Trim()))
-                    olv.LoadDoc2ListView(Kodraw_newPath.ToString(), (IntPtr)0);
+                    olv.LoadDoc2ListView(Kodraw_newPath.ToString(), IntPtr.Zero);
             }
             catch (Exception ee)
             { }
@@ -424,7 +424,7 @@ namespace Veltetec
                     File.Delete(Kodraw_tempPath.ToString());
 
                 if (File.Exists(Kodraw_newPath.ToString().Trim()))
-                    olv.LoadDoc2ListView(Kodraw_newPath.ToString(), (IntPtr)0);
+                    olv.LoadDoc2ListView(Kodraw_newPath.ToString(), IntPtr.Zero);
                 #endregion
 
                 ToolStripButton t_Snapshot1 = this.t_Snapshot;

@@ -21,7 +21,7 @@ private void IPCam_BtHeightMode_Click(object sender, EventArgs e)
 	// opens a new session, so the old session is not left open beside the new one.
 	HHSDK.HHERR_CODE code = HHSDK.CloseChannel(Select_hOpenChannel);
 	// A zero server handle means there is no logged-in session, so there is nothing to log off.
-	if(Select_mServerHandle != (IntPtr)0)
+	if(Select_mServerHandle != IntPtr.Zero)
 	{
 		code = HHSDK.LogoffServer(Select_mServerHandle);
 	}
@@ -53,7 +53,7 @@ private void IPCam_BtSpeedMode_Click(object sender, EventArgs e)
 	if(IPCam_Select_nSubChannel == 1) return;
 	IPCam_Select_nSubChannel = 1;
 	HHSDK.HHERR_CODE code = HHSDK.CloseChannel(Select_hOpenChannel);
-	if(Select_mServerHandle != (IntPtr)0)
+	if(Select_mServerHandle != IntPtr.Zero)
 	{
 		code = HHSDK.LogoffServer(Select_mServerHandle);
     }
@@ -82,7 +82,7 @@ private bool SetVideoParamsAll_To_Defulat(IntPtr mServerHandle, byte isAEC, int 
 {
 	// With no server handle the SDK cannot be called, so the reset reports failure without
 	// touching the sliders.
-	if(mServerHandle == (IntPtr)0)
+	if(mServerHandle == IntPtr.Zero)
 	{
 		return false;
 	}
@@ -287,7 +287,7 @@ private bool SetVideoParamsAll(IntPtr mServerHandle, byte isAEC, int expValue, b
 {
 	// Same read-modify-write as the reset method, but it applies the values passed in and does not
 	// mark backlight or anti-fog as valid.
-	if(mServerHandle == (IntPtr)0)
+	if(mServerHandle == IntPtr.Zero)
 	{
 		return false;
 	}
@@ -342,7 +342,7 @@ private void IPCam_teSaturation_TrackValueChaned(object sender, EventArgs e)
 	else
 	{
 		// With no SDK session, the slider change is ignored.
-		if(Select_mServerHandle == (IntPtr)0) return;
+		if(Select_mServerHandle == IntPtr.Zero) return;
 		TrackEditBarEx tbSaturation = sender as TrackEditBarEx;
 		SetVideoParamsSaturation(Select_mServerHandle, (byte)tbSaturation.Value);
 	}
@@ -387,7 +387,7 @@ private void IPCam_teContrast_TrackValueChaned(object sender, EventArgs e)
 	}
 	else
 	{
-		if(Select_mServerHandle == (IntPtr)0) return;
+		if(Select_mServerHandle == IntPtr.Zero) return;
 		TrackEditBarEx tbContrast = sender as TrackEditBarEx;
 		SetVideoParamsContrast(Select_mServerHandle, (byte)tbContrast.Value);
 	}
@@ -430,7 +430,7 @@ private void IPCam_teBrightness_TrackValueChaned(object sender, EventArgs e)
 	}
 	else
 	{
-		if(Select_mServerHandle == (IntPtr)0) return;
+		if(Select_mServerHandle == IntPtr.Zero) return;
 		TrackEditBarEx tbBrightness = sender as TrackEditBarEx;
 		SetVideoParamsBrightness(Select_mServerHandle, (byte)tbBrightness.Value);
 	}
@@ -440,7 +440,7 @@ private bool SetVideoParamsBrightness(IntPtr mServerHandle, byte Brightness)
 {
 	// Only this setter checks for a zero handle itself; the other single-value setters depend on
 	// their callers.
-	if(mServerHandle == (IntPtr)0) return false;
+	if(mServerHandle == IntPtr.Zero) return false;
 	HHSDK.VIDEO_IN_SENSOR_S struSensorCfg=new HHSDK.VIDEO_IN_SENSOR_S();
 	Int32 nSize=Marshal.SizeOf(struSensorCfg);
 	byte bLimitLen = 0;
