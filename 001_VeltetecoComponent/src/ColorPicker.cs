@@ -76,7 +76,7 @@ namespace Veltetec.oComponent
                     this.colorValue.Color = value;
                     this.colorBox.Color = value;
                     // For example, A=128 sets Opacity to about 0.502.
-                    this.Opacity = ((float)(value.A)) / 255.0f;
+                    this.Opacity = value.A / 255.0f;
                     applyingColor = false;
 
                     if (SelectedColorChanged != null) {

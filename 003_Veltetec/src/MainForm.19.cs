@@ -20,10 +20,10 @@ namespace Veltetec
         /// </summary>
         private void bt_G3_DefaultVideoParm()
         {
-            CamUi c2 = frame.SelectedCam as CamUi;
+            CamUi c2 = frame.SelectedCam;
             if (c2 == null)
                 return;
-            VideoParam param = frame.VideoParam as VideoParam;
+            VideoParam param = frame.VideoParam;
             if (IsWiFiCam)
             {
                 // Aperture.Val is written before Pan is read: the value read back from Pan depends

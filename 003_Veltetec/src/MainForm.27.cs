@@ -264,10 +264,9 @@ namespace Veltetec {
                 frame.SelectedCam.UserExp_WB_Draw_Refish_Mode = UserExp_WB_Draw_Refish_Mode.E_None_NoRefish;
                 // The user-exposure checkbox is cleared with its handler detached, so clearing it
                 // does not run the user-exposure logic. The handler is attached again right after.
-                VideoParam frameVideoParam = frame.VideoParam;
-                (videoParam as VideoParam).Ck_UserExp.CheckedChanged -= new EventHandler(Ck_UserExp_CheckedChanged);
-                (videoParam as VideoParam).Ck_UserExp.Checked = false;
-                (videoParam as VideoParam).Ck_UserExp.CheckedChanged += new EventHandler(Ck_UserExp_CheckedChanged);
+                videoParam.Ck_UserExp.CheckedChanged -= new EventHandler(Ck_UserExp_CheckedChanged);
+                videoParam.Ck_UserExp.Checked = false;
+                videoParam.Ck_UserExp.CheckedChanged += new EventHandler(Ck_UserExp_CheckedChanged);
                 // All four white-balance points, indices 0 to 3, are given the same start position
                 // (-30, -30) before user white balance begins.
                 oDshowEx.oDSEX_SetWBPoint(frame.SelectedCam.DevPtr, 0, -30, -30);
@@ -313,15 +312,14 @@ namespace Veltetec {
             // Nothing happens when no camera is selected.
             if (cam == null) 
                 return;
-            VideoParam frameVideoParam = frame.VideoParam;
             CheckBox ck = sender as CheckBox;
             if (ck.Checked)
             {
                 frame.SelectedCam.UserExp_Mode = UserExp_Mode.E_None_Exp;
 
-                (videoParam as VideoParam).Ck_UserExp.CheckedChanged -= new EventHandler(Ck_UserExp_CheckedChanged);
-                (videoParam as VideoParam).Ck_UserExp.Checked = false;
-                (videoParam as VideoParam).Ck_UserExp.CheckedChanged += new EventHandler(Ck_UserExp_CheckedChanged);
+                videoParam.Ck_UserExp.CheckedChanged -= new EventHandler(Ck_UserExp_CheckedChanged);
+                videoParam.Ck_UserExp.Checked = false;
+                videoParam.Ck_UserExp.CheckedChanged += new EventHandler(Ck_UserExp_CheckedChanged);
                 // The four white-balance points are reset to (-30, -30) before the mode changes,
                 // as in the button handler.
                 oDshowEx.oDSEX_SetWBPoint(frame.SelectedCam.DevPtr, 0, -30, -30);

@@ -34,7 +34,7 @@ namespace Veltetec
                 doc.PageSetup.PageHeight = wordApp.CentimetersToPoints((float)29.7);
                 wordApp.Selection.ParagraphFormat.LineSpacing = (float) 15;
 
-                object count = ((int)14);
+                object count = 14;
                 object wdLine = (Microsoft.Office.Interop.Word.WdUnits.wdLine);
                 wordApp.Selection.MoveDown(ref wdLine, ref count, ref oMissing);
                 wordApp.Selection.TypeParagraph();

@@ -1205,7 +1205,7 @@ namespace Veltetec
                 // applies to responses read after it is set. The camera's reply headers would
                 // otherwise make the request throw. The result is not checked, so the request is
                 // sent either way.
-                bool aa1 = SetAllowUnsafeHeaderParsing20(true);
+                SetAllowUnsafeHeaderParsing20(true);
                 int nTimeout = 5000;
                 string url = "";
 

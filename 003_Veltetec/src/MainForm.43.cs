@@ -92,7 +92,6 @@
               // displayed or stored as is. The ladder below derives expValue from this same value,
               // so the two outputs always agree on the SDK path.
               wExpTimeMax = serverConfig.wExpTimeMax;
-              byte aa = serverConfig.byAutoBlc;
               BLCLEVEL = serverConfig.byBlcLevel;
               // This ladder maps the maximum exposure time onto a 0–255 index, always taking the
               // first band whose upper bound holds. It has three bands of different widths. From

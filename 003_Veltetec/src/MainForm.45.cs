@@ -316,7 +316,6 @@ namespace Veltetec
                 SoundPlayer wav = new SoundPlayer(Application.StartupPath + @"\Res\SnapVoice.wav");
                 wav.PlaySync();
 
-                ToolStripButton t_Snapshot = this.t_Snapshot;
                 this.acquire_capture.Enabled = (this.t_Snapshot.Enabled = false);
                 StringBuilder sb_httpurl = new StringBuilder(260);
                 StringBuilder sb_changeTo = new StringBuilder(260);
@@ -352,14 +351,12 @@ namespace Veltetec
                 #endregion
                 if (!File.Exists(SanpPath.ToString().Trim()))
                 {
-                    ToolStripButton t_Snapshot2 = this.t_Snapshot;
                     this.acquire_capture.Enabled = (this.t_Snapshot.Enabled = true);
                     return;
                 }
 
                 if (!File.Exists(Kodraw_tempPath.ToString().Trim()))
                 {
-                    ToolStripButton t_Snapshot3 = this.t_Snapshot;
                     this.acquire_capture.Enabled = (this.t_Snapshot.Enabled = true);
                     return;
                 }
@@ -427,7 +424,6 @@ namespace Veltetec
                     olv.LoadDoc2ListView(Kodraw_newPath.ToString(), IntPtr.Zero);
                 #endregion
 
-                ToolStripButton t_Snapshot1 = this.t_Snapshot;
                 this.acquire_capture.Enabled = (this.t_Snapshot.Enabled = true);
             }
             catch (Exception ex)

@@ -115,10 +115,10 @@ namespace oPhotoAlbum2
                             Wpx = Wpx + Fs.ReadByte();
                             // Unit 2 means dots per centimetre, which is converted to per inch,
                             // e.g. 100 becomes 254. Units 0 and 1 are returned unchanged.
-                            if (iBit == 2) Wpx = (float)((double)Wpx * 2.54);
+                            if (iBit == 2) Wpx = (float)(Wpx * 2.54);
                             Hpx = Fs.ReadByte() * 256;
                             Hpx = Hpx + Fs.ReadByte();
-                            if (iBit == 2) Hpx = (float)((double)Hpx * 2.54);
+                            if (iBit == 2) Hpx = (float)(Hpx * 2.54);
                             // Sets bit 2 once: 0 becomes 2 and 1 becomes 3.
                             if (iResult != 0x2 && iResult < 3) iResult = iResult + 2;
                             break;
