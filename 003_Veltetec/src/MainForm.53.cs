@@ -42,7 +42,7 @@ namespace Veltetec
             // here.
             mailItem.Display(System.Reflection.Missing.Value);
         }
-        private void Outddd1_Click()
+        private void NewEmailDraft_Click()
         {
             GenerateEmail("");
         }
