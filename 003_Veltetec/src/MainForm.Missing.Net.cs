@@ -9,8 +9,8 @@ using System.Windows.Forms;
 namespace Veltetec
 {
     /// <summary>
-    /// MainForm's own part of the network and Wi-Fi camera path that no other part declares:
-    /// the device search and reconnection, the camera's CGI helpers and the program's messages.
+    /// MainForm's network and Wi-Fi camera path: the device search and reconnection, the
+    /// program's posted messages, and the cameras' CGI and SDK helpers.
     /// </summary>
     public partial class MainForm : KoPaLayoutForm, IMessageFilter
     {

@@ -15,8 +15,8 @@ using Veltetec.oTool;
 namespace Veltetec
 {
     /// <summary>
-    /// The members MainForm uses on itself that no other part declares: its handlers, settings,
-    /// video-parameter, album, tool-window and network-camera logic.
+    /// MainForm's settings and dialog helpers, video-parameter handlers, video and document page
+    /// tools, album, tool windows, stacking window and designer event handlers.
     /// </summary>
     public partial class MainForm : KoPaLayoutForm, IMessageFilter
     {
