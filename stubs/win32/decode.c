@@ -1,5 +1,5 @@
 /* Stands in for the IP-camera stream decoder library (hwDecodeSDK) whose Decode_* functions
- * MainForm declares in MainForm.64.cs. The library and its cameras can't be had here, so the
+ * MainForm declares in MainForm.AboutImageSizeAndDecoderTypes.cs. The library and its cameras can't be had here, so the
  * functions are plain and report failure: no decoder context is created (NULL), starting video
  * fails (-1), and the size, recorder and destroy calls do nothing, so the program takes its own
  * error path. */

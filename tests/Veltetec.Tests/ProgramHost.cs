@@ -14,11 +14,11 @@ using Veltetec;
 // (Application.StartupPath), which in a test is the test host's: the build's copies are put there
 // while the program runs. The program's modal boxes are closed as they appear.
 // The program's own background loops (status bar, network-camera reconnection, Wi-Fi camera
-// search) run until its process ends: its close kills the process (MainForm2.cs). Here the
+// search) run until its process ends: its close kills the process (MainForm.IPCamPlaybackAndClosing.cs). Here the
 // process is the test host, so each start would leave them running beside the next ones, touching
 // disposed controls from their threads, until Mono aborted them all at the end of the run. The
 // host ends them as the program ends such a thread itself (Thread.Abort), while the form is still
-// there. The network-camera search's UDP receive thread (MainForm.54.cs) is kept by nothing and
+// there. The network-camera search's UDP receive thread (MainForm.Shown.cs) is kept by nothing and
 // stays blocked in its receive; its socket is not closed, since that would throw on its thread.
 // The status-bar loop and the Wi-Fi camera search set controls and pump messages from their own
 // threads, and the album is filled from a loading thread: under Mono that runs beside the test's
