@@ -313,7 +313,7 @@ namespace Veltetec
                     {
                         // This runs after the handler has already sent the default. Only the
                         // stored value Val is replaced with 33; the slider keeps the default.
-                        if (cam.Saturation.DefalutVal == VK_SPACE) // [ VK_SPACE ] 空白鍵
+                        if (cam.Saturation.DefalutVal == 32)
                         {
                                 cam.Saturation.Val = 33;
                         }

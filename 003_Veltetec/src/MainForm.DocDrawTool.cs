@@ -581,9 +581,8 @@ namespace Veltetec
                     foreach(AxKoDrawLib.AxKoDraw wind in wnds.KoWindows)
                     {
                         wind.KoSetFunctionMode(0);
-                        // VK_SPACE is used here as an entity type value, not as a key press. Its
-                        // value comes from the constant's definition.
-                        wind.KoSetEntityType(VK_SPACE);
+                        // Erase sends entity type 32.
+                        wind.KoSetEntityType(32);
                     }
                     break;
                 #endregion
@@ -643,7 +642,7 @@ namespace Veltetec
                     {
                         wind.KoSetFunctionMode(0);
                         // Save, capture, print, dictionary, full screen and the shortcut case each
-                        // send only an entity type: 39, 36, 31, 34, VK_ESCAPE and 37 respectively.
+                        // send only an entity type: 39, 36, 31, 34, 27 and 37 respectively.
                         wind.KoSetEntityType(39);
                     }
                     break;
@@ -704,9 +703,8 @@ namespace Veltetec
                         foreach(AxKoDrawLib.AxKoDraw wind in wnds.KoWindows)
                         {
                             wind.KoSetFunctionMode(0);
-                            // VK_ESCAPE is passed as an entity type, as VK_SPACE is for erase, so
-                            // the view receives the constant's value, not a key event.
-                            wind.KoSetEntityType(VK_ESCAPE);
+                            // Entity type 27 is passed, as 32 is for erase.
+                            wind.KoSetEntityType(27);
                         }
 
                     break;
@@ -738,9 +736,9 @@ namespace Veltetec
                     {
                         // The stamp cases set parameters before choosing the entity type, which is
                         // the reverse of the line tools. The image path, its size flags 21 and 22,
-                        // and VK_SPACE set to 2 are all in place before entity type 11 starts the
-                        // placement.
-                        wind.KoSetParam(VK_SPACE, 0, 2);
+                        // and parameter 32 set to 2 are all in place before entity type 11 starts
+                        // the placement.
+                        wind.KoSetParam(32, 0, 2);
                         // A new StringBuilder is created for each view. The path is the same for
                         // every view, since StartupPath does not change while the loop runs.
                         StringBuilder sb = new StringBuilder();
@@ -767,7 +765,7 @@ namespace Veltetec
                     (DocdrawTool.Bt37 as oButton).Selected=true;
                     foreach(AxKoDrawLib.AxKoDraw wind in wnds.KoWindows)
                     {
-                        wind.KoSetParam(VK_SPACE, 0, 2);
+                        wind.KoSetParam(32, 0, 2);
                         StringBuilder sb = new StringBuilder();
                         // This case matches case 36 except for the image file, cuo.png, so the two
                         // stamps differ only in the picture placed.

@@ -404,7 +404,7 @@ namespace Veltetec
                 // it is. Cancel throws the changes away and starts a new page at once. OK saves
                 // first and then falls through to the reset below; a cancelled save dialog ends
                 // the request.
-                switch ((DialogResult)MsgFromIni2(VK_ESCAPE))
+                switch ((DialogResult)MsgFromIni2(27))
                 {
                     case DialogResult.None:
                     case DialogResult.Abort:

@@ -408,8 +408,8 @@ namespace Veltetec
                 pnDoc.KoSetParam(3, 0, 8);
                 pnDoc.KoSetParam(25, 3, 8);
                 pnDoc.KoSetParam(24, 3, 8);
-                // VK_ESCAPE is used here as a parameter id alongside 24 through 28.
-                pnDoc.KoSetParam(VK_ESCAPE, 3, 8);
+                // Parameter 27 is set alongside 24 through 28.
+                pnDoc.KoSetParam(27, 3, 8);
                 pnDoc.KoSetParam(26, 3, 8);
                 pnDoc.KoSetParam(28, 3, 8);
                 pnDoc.KoSetParam(49, 0, 8);
@@ -486,7 +486,7 @@ namespace Veltetec
             pnDoc.KoSetParam(3, 0, 8);
             pnDoc.KoSetParam(25, 3, 8);
             pnDoc.KoSetParam(24, 3, 8);
-            pnDoc.KoSetParam(VK_ESCAPE, 3, 8);
+            pnDoc.KoSetParam(27, 3, 8);
             pnDoc.KoSetParam(26, 3, 8);
             pnDoc.KoSetParam(28, 3, 8);
             pnDoc.KoSetParam(49, 0, 8);

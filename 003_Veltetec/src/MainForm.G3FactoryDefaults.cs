@@ -56,9 +56,9 @@ namespace Veltetec
                     if (frame.SelectedCam.IsDevice("wireless", "cam") && !IsG3_FW)
                     {
                         // On wireless cameras without G3 firmware, Saturation.Val is set to 33
-                        // when the camera's reported saturation default equals VK_SPACE. This is
+                        // when the camera's reported saturation default equals 32. This is
                         // done after the mode default has already been sent.
-                        if (c2.Saturation.DefalutVal == VK_SPACE)
+                        if (c2.Saturation.DefalutVal == 32)
                         {
                             c2.Saturation.Val = 33;
                         }
@@ -275,7 +275,7 @@ namespace Veltetec
                     this.TeSaturation_ValueChaned(param.TeSaturation, null);
                     if (frame.SelectedCam.IsDevice("wireless", "cam") && !IsG3_FW)
                     {
-                        if (c2.Saturation.DefalutVal == VK_SPACE)
+                        if (c2.Saturation.DefalutVal == 32)
                         {
                             c2.Saturation.Val = 33;
                         }
@@ -452,7 +452,7 @@ namespace Veltetec
                     this.TeSaturation_ValueChaned(param.TeSaturation, null);
                     if (frame.SelectedCam.IsDevice("wireless", "cam") && !IsG3_FW)
                     {
-                        if (c2.Saturation.DefalutVal == VK_SPACE)
+                        if (c2.Saturation.DefalutVal == 32)
                         {
                             c2.Saturation.Val = 33;
                         }

@@ -1006,8 +1006,8 @@ namespace Veltetec
             // before the buffer is freed.
             IntPtr lpCRect = Marshal.AllocHGlobal(Marshal.SizeOf(crect));
             Marshal.StructureToPtr(crect, lpCRect, false);
-            c.KoWnd.KoGetParam(CSIDL_COMMON_DOCUMENTS, (int)lpCRect);           
-            int execute = c.KoWnd.KoGetParam(CSIDL_COMMON_DOCUMENTS, (int)lpCRect);//0728
+            c.KoWnd.KoGetParam(46, (int)lpCRect);           
+            int execute = c.KoWnd.KoGetParam(46, (int)lpCRect);//0728
             Marshal.PtrToStructure(lpCRect, crect);
             Marshal.FreeHGlobal(lpCRect);
 

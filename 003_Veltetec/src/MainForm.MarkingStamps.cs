@@ -57,7 +57,7 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                             this.FindControl(tabPage);
                             MarkingTools.Bt0.Selected = true;
                             //墨盒水印模式设定
-                            cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
+                            cam.KoWnd.KoSetParam(32, 0, 2);
                             StringBuilder sb = new StringBuilder();
                             // The path is built from the application's startup folder. Each tool
                             // reads a fixed file under data\Stamp there, so the pictures must ship
@@ -100,7 +100,7 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                             this.FindControl(tabPage);
                             MarkingTools.Bt1.Selected = true;
                             //墨盒水印模式设定
-                            cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
+                            cam.KoWnd.KoSetParam(32, 0, 2);
                             StringBuilder sb = new StringBuilder();
                             // Same sequence as index 0; only the picture file differs.
                             sb.AppendFormat("{0}\\data\\Stamp\\cuo.png", System.Windows.Forms.Application.StartupPath);
@@ -129,7 +129,7 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                             this.FindControl(tabPage);
                             MarkingTools.Bt2.Selected = true;
                             //墨盒水印模式设定
-                            cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
+                            cam.KoWnd.KoSetParam(32, 0, 2);
                             StringBuilder sb = new StringBuilder();
                             // Same sequence as index 0; only the picture file differs.
                             sb.AppendFormat("{0}\\data\\Stamp\\sanjiao.png", System.Windows.Forms.Application.StartupPath);
@@ -158,7 +158,7 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                         this.FindControl(tabPage);
                         MarkingTools.Bt3.Selected = true;
                         //墨盒水印模式设定
-                        cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
+                        cam.KoWnd.KoSetParam(32, 0, 2);
                         StringBuilder sb = new StringBuilder();
                         // Same sequence as index 0; only the picture file differs.
                         sb.AppendFormat("{0}\\data\\Stamp\\yuan.png", System.Windows.Forms.Application.StartupPath);
@@ -187,7 +187,7 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                             this.FindControl(tabPage);
                             MarkingTools.Bt4.Selected = true;
                             //墨盒水印模式设定
-                            cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
+                            cam.KoWnd.KoSetParam(32, 0, 2);
                             StringBuilder sb = new StringBuilder();
                             // Same sequence as index 0; only the picture file differs.
                             sb.AppendFormat("{0}\\data\\Stamp\\wenhao.png", System.Windows.Forms.Application.StartupPath);
@@ -216,7 +216,7 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                             this.FindControl(tabPage);
                             MarkingTools.Bt5.Selected = true;
                             //墨盒水印模式设定
-                            cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
+                            cam.KoWnd.KoSetParam(32, 0, 2);
                             StringBuilder sb = new StringBuilder();
                             // Same sequence as index 0; only the picture file differs.
                             sb.AppendFormat("{0}\\data\\Stamp\\gantan.png", System.Windows.Forms.Application.StartupPath);
@@ -245,7 +245,7 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                             this.FindControl(tabPage);
                             MarkingTools.Bt6.Selected = true;
                             //墨盒水印模式设定
-                            cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
+                            cam.KoWnd.KoSetParam(32, 0, 2);
                             StringBuilder sb = new StringBuilder();
                             // Same sequence as index 0; only the picture file differs.
                             sb.AppendFormat("{0}\\data\\Stamp\\jiahao.png", System.Windows.Forms.Application.StartupPath);
@@ -274,7 +274,7 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                             this.FindControl(tabPage);
                             MarkingTools.Bt7.Selected = true;
                             //墨盒水印模式设定
-                            cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
+                            cam.KoWnd.KoSetParam(32, 0, 2);
                             StringBuilder sb = new StringBuilder();
                             // Same sequence as index 0; only the picture file differs.
                             sb.AppendFormat("{0}\\data\\Stamp\\jianhao.png", System.Windows.Forms.Application.StartupPath);
@@ -303,7 +303,7 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                             this.FindControl(tabPage);
                             MarkingTools.Bt8.Selected = true;
                             //墨盒水印模式设定
-                            cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
+                            cam.KoWnd.KoSetParam(32, 0, 2);
                             StringBuilder sb = new StringBuilder();
                             // Same sequence as index 0; only the picture file differs.
                             sb.AppendFormat("{0}\\data\\Stamp\\you.png", System.Windows.Forms.Application.StartupPath);
@@ -332,7 +332,7 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                         this.FindControl(tabPage);
                         MarkingTools.Bt9.Selected = true;
                         //墨盒水印模式设定
-                        cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
+                        cam.KoWnd.KoSetParam(32, 0, 2);
                         StringBuilder sb = new StringBuilder();
                         // Same sequence as index 0; only the picture file differs.
                         sb.AppendFormat("{0}\\data\\Stamp\\liang.png", System.Windows.Forms.Application.StartupPath);
@@ -361,7 +361,7 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                         this.FindControl(tabPage);
                         MarkingTools.Bt10.Selected = true;
                         //墨盒水印模式设定
-                        cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
+                        cam.KoWnd.KoSetParam(32, 0, 2);
                         StringBuilder sb = new StringBuilder();
                         // Same sequence as index 0; only the picture file differs.
                         sb.AppendFormat("{0}\\data\\Stamp\\cha.png", System.Windows.Forms.Application.StartupPath);
@@ -390,7 +390,7 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                         this.FindControl(tabPage);
                         MarkingTools.Bt11.Selected = true;
                         //墨盒水印模式设定
-                        cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
+                        cam.KoWnd.KoSetParam(32, 0, 2);
                         StringBuilder sb = new StringBuilder();
                         // Same sequence as index 0; only the picture file differs.
                         sb.AppendFormat("{0}\\data\\Stamp\\jige.png", System.Windows.Forms.Application.StartupPath);
@@ -419,7 +419,7 @@ public partial class MainForm : KoPaLayoutForm, IMessageFilter
                         this.FindControl(tabPage);
                         MarkingTools.Bt12.Selected = true;
                         //墨盒水印模式设定
-                        cam.KoWnd.KoSetParam(VK_SPACE, 0, 2);
+                        cam.KoWnd.KoSetParam(32, 0, 2);
                         StringBuilder sb = new StringBuilder();
                         // Same sequence as index 0; only the picture file differs.
                         sb.AppendFormat("{0}\\data\\Stamp\\bujige.png", System.Windows.Forms.Application.StartupPath);

@@ -409,7 +409,7 @@ namespace Veltetec
             // 
             // ToolEdit
             // 
-            this.ToolEdit.Location = new System.Drawing.Point(VK_ESCAPE, -8);
+            this.ToolEdit.Location = new System.Drawing.Point(27, -8);
             this.ToolEdit.Name = "ToolEdit";
             this.ToolEdit.Size = new System.Drawing.Size(577, 33);
             this.ToolEdit.TabIndex = 98;
@@ -650,7 +650,7 @@ namespace Veltetec
             this.btPrePictrue.BackColor = System.Drawing.Color.Transparent;
             this.btPrePictrue.Location = new System.Drawing.Point(3, 272);
             this.btPrePictrue.Name = "btPrePictrue";
-            this.btPrePictrue.Size = new System.Drawing.Size(CSIDL_COMMON_DOCUMENTS, 44);
+            this.btPrePictrue.Size = new System.Drawing.Size(46, 44);
             this.btPrePictrue.TabIndex = 97;
             this.btPrePictrue.Visible = false;
             // 

@@ -614,7 +614,7 @@ namespace Veltetec
                             else
                             {
                                 imgCol = 3;
-                                imgRows = VK_SPACE;
+                                imgRows = 32;
                             }
                             byte[] value2 = File.ReadAllBytes(path);
                             // The bytes are always registered as JPEG, whatever the extension of

@@ -429,9 +429,8 @@ namespace Veltetec
                             }
                         }
                     }
-                    // The delete-image key is compared with CSIDL_COMMON_DOCUMENTS, a constant
-                    // whose name comes from the shell folder IDs.
-                    if ((Int32)m.WParam == CSIDL_COMMON_DOCUMENTS)
+                    // Virtual key 46 is the Delete key, which deletes the image.
+                    if ((Int32)m.WParam == 46)
                     {
                         if (cf != null)
                             if (!cf.IsDisposed)

@@ -113,12 +113,11 @@ namespace Veltetec
                     foreach (AxKoDraw wnd in wnds.KoWindows)
                     {
                         // The same value is pushed to several drawing parameter slots, each with
-                        // the same sub-index; VK_ESCAPE is only the number 27 and is used here as
-                        // one of those slot numbers.
+                        // the same sub-index.
                         wnd.KoSetParam(4, 4, Convert.ToInt32(cblineType));
                         wnd.KoSetParam(25, 4, Convert.ToInt32(cblineType));
                         wnd.KoSetParam(24, 4, Convert.ToInt32(cblineType));
-                        wnd.KoSetParam(VK_ESCAPE, 4, Convert.ToInt32(cblineType));
+                        wnd.KoSetParam(27, 4, Convert.ToInt32(cblineType));
                         wnd.KoSetParam(26, 4, Convert.ToInt32(cblineType));
                         wnd.KoSetParam(28, 4, Convert.ToInt32(cblineType));
                     }
@@ -137,7 +136,7 @@ namespace Veltetec
                         wnd.KoSetParam(3, 3, Convert.ToInt32(teLineWidth));
                         wnd.KoSetParam(25, 3, Convert.ToInt32(teLineWidth));
                         wnd.KoSetParam(24, 3, Convert.ToInt32(teLineWidth));
-                        wnd.KoSetParam(VK_ESCAPE, 3, Convert.ToInt32(teLineWidth));
+                        wnd.KoSetParam(27, 3, Convert.ToInt32(teLineWidth));
                         wnd.KoSetParam(26, 3, Convert.ToInt32(teLineWidth));
                         wnd.KoSetParam(28, 3, Convert.ToInt32(teLineWidth));
                     }
@@ -165,7 +164,7 @@ namespace Veltetec
                         wnd.KoSetParam(2, 2, (int)newvalue);
                         wnd.KoSetParam(25, 2, (int)newvalue);
                         wnd.KoSetParam(24, 2, (int)newvalue);
-                        wnd.KoSetParam(VK_ESCAPE, 2, (int)newvalue);
+                        wnd.KoSetParam(27, 2, (int)newvalue);
                         wnd.KoSetParam(26, 2, (int)newvalue);
                         wnd.KoSetParam(28, 2, (int)newvalue);
                     }				
@@ -205,7 +204,7 @@ namespace Veltetec
                         wnd.KoSetParam(1, 1, (int)GetCustomColor(mDefaultColors[0]));
                         wnd.KoSetParam(25, 1, (int)GetCustomColor(mDefaultColors[0]));
                         wnd.KoSetParam(24, 1, (int)GetCustomColor(mDefaultColors[0]));
-                        wnd.KoSetParam(VK_ESCAPE, 1, (int)GetCustomColor(mDefaultColors[0]));
+                        wnd.KoSetParam(27, 1, (int)GetCustomColor(mDefaultColors[0]));
                         wnd.KoSetParam(26, 1, (int)GetCustomColor(mDefaultColors[0]));
                         wnd.KoSetParam(28, 1, (int)GetCustomColor(mDefaultColors[0]));
                     }

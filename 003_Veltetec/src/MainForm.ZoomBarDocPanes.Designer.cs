@@ -18,7 +18,7 @@ namespace Veltetec
             this.myToolStrip2.Location = new System.Drawing.Point(737, 0);
             this.myToolStrip2.Name = "myToolStrip2";
             this.myToolStrip2.ShowItemToolTips = false;
-            this.myToolStrip2.Size = new System.Drawing.Size(208, VK_SPACE);
+            this.myToolStrip2.Size = new System.Drawing.Size(208, 32);
             this.myToolStrip2.TabIndex = 2;
             this.myToolStrip2.Text = "工具2";
             this.myToolStrip2.ToolStripPanel = this.toolStripPanel1;
@@ -108,7 +108,7 @@ namespace Veltetec
             // toolStripSeparator7
             //
             this.toolStripSeparator7.Name = "toolStripSeparator7";
-            this.toolStripSeparator7.Size = new System.Drawing.Size(6, VK_SPACE);
+            this.toolStripSeparator7.Size = new System.Drawing.Size(6, 32);
             //
             // plcb_image
             //
