@@ -154,13 +154,13 @@ private bool SetVideoParamsAll_To_Defulat(IntPtr mServerHandle, byte isAEC, int 
 private void IPCam_btDefaultPam_Click(object sender, EventArgs e)
 {
 	// Only answer 1 of the confirmation message goes on with the reset; 0, 2 and 3 cancel it.
-	switch (MsgFromIni2(77))
+	switch (MsgFromIni2((int)MsgType.確定要預設亮度調整值))
 	{
-		case 0:
+		case (int)MsgBtn.None:
 			return;
-		case 1:
+		case (int)MsgBtn.OK:
 			break;
-		case 2:
+		case (int)MsgBtn.Cancel:
 			return;
 		case 3:
 			return;
