@@ -260,8 +260,7 @@ namespace Veltetec
 			FolderDlg.Filter = fileExt;
 			FolderDlg.FilterIndex = Path.GetExtension(frame.CurFilePath[wnds.SelectedWindowIndex]) == ".pdf" ? 4 : 1;
 			FolderDlg.FileName = Path.GetFileNameWithoutExtension(frame.CurFilePath[wnds.SelectedWindowIndex]);
-			DialogResult ies = FolderDlg.ShowDialog();
-			if (ies == DialogResult.OK)
+			if (FolderDlg.ShowDialog() == DialogResult.OK)
 			{
 				// A name of only spaces is treated as a cancel and nothing is written.
 				if (FolderDlg.FileName.Trim() == "") return;

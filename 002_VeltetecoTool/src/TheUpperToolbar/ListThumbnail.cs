@@ -69,7 +69,6 @@ namespace Veltetec.oTool.TheUpperToolbar
             }
 
             selectedIndex = index;
-            selectedIndex = index;
 
             if (SelectedIndexChanged != null) { SelectedIndexChanged(this, null); }
         }
