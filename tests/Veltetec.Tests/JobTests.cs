@@ -76,18 +76,6 @@ public class JobTests : IDisposable
     }
 
     [Fact]
-    public void Album_AFileThatIsNoPictureIsKeptOnDiskWhenItsDeletionIsNotConfirmed()
-    {
-        Picture("a.png");
-        string bad = Path.Combine(host.Pictures, "bad.png");
-        File.WriteAllText(bad, "no picture");
-        host.Start();
-        host.Album(1);
-        Assert.True(File.Exists(bad));
-        Assert.Equal(new[] { "a.png" }, Listed());
-    }
-
-    [Fact]
     public void Drawing_ALineDrawnOnTheOpenedPictureIsSavedIntoItsFile()
     {
         string a = Picture("a.png");

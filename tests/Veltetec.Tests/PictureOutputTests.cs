@@ -8,6 +8,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using AxKoDrawLib;
+using NPOI.XSSF.UserModel;
 using NPOI.XWPF.UserModel;
 using Veltetec;
 using Xunit;
@@ -183,6 +184,31 @@ public class PictureOutputTests : IDisposable
             Assert.Equal(row, written.Tables[0].GetRow(1).GetCell(2).GetText());
             // The title's colour is written as hex, as the file format takes it.
             Assert.Equal("FF0000", written.Paragraphs[0].Runs[0].GetColor());
+        }
+    }
+
+    [Fact]
+    public void ExcelReport_ReplacesALargerFileOfTheChosenName()
+    {
+        Picture("a.png", Color.Red);
+        host.Start();
+        host.Open("a.png");
+        ProgramHost.Press(host.Field<Control>("Docmeasure"), 1);
+        Measure(host.Form.wnds.KoWindows[0], 80);
+        string row = host.Field<List<string[]>>("Measured_output1").Single()[4];
+        string xlsx = Path.Combine(host.Dir, "report.xlsx");
+
+        // A larger file of that name is there by the time the report is written.
+        host.FileName = xlsx;
+        host.FileAccepted = () => File.WriteAllBytes(xlsx, new byte[200000]);
+        ProgramHost.Raise(host.Field<Veltetec.oTool.ExportTool>("ExportTool").BtExportExcel, "OnClick", EventArgs.Empty);
+
+        Assert.True(new FileInfo(xlsx).Length < 200000);
+        using (FileStream fs = File.OpenRead(xlsx))
+        {
+            NPOI.SS.UserModel.ISheet sheet = new XSSFWorkbook(fs).GetSheetAt(0);
+            Assert.Contains(Enumerable.Range(0, 10).Select(r => sheet.GetRow(r)).Where(r => r != null)
+                .SelectMany(r => r.Cells), c => c.ToString().Contains(row));
         }
     }
 }

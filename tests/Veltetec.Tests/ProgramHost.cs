@@ -39,6 +39,8 @@ sealed class ProgramHost : IDisposable
     public string Answer;
     /// <summary>The name typed into the next file dialog, which is then accepted.</summary>
     public string FileName;
+    /// <summary>Run once that name is accepted, before the program goes on from its dialog.</summary>
+    public Action FileAccepted;
 
     public ProgramHost()
     {
@@ -66,6 +68,8 @@ sealed class ProgramHost : IDisposable
                 name.Text = FileName;
                 FileName = null;
                 ((Button)box.AcceptButton).PerformClick();
+                if (FileAccepted != null) FileAccepted();
+                FileAccepted = null;
             }
             else if (answer != null) answer.PerformClick();
             else box.Close();
