@@ -46,6 +46,9 @@ sealed class ProgramHost : IDisposable
     {
         Pictures = Path.Combine(Dir, "Picture");
         Directory.CreateDirectory(Pictures);
+        // The program's file dialogs open on the desktop folder. Mono's dialog refuses a folder
+        // that does not exist unless the last folder it remembers (~/.mono/mwf_config) does.
+        Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
         Directory.CreateDirectory(Path.Combine(Dir, "setting", "app"));
         string ini = Path.Combine(Dir, "setting", "app", "Micro Capture.ini");
         File.Copy(Path.Combine(root, "setting", "app", "Micro Capture.ini"), ini);
