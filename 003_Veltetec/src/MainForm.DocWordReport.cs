@@ -481,12 +481,7 @@ namespace Veltetec
                 }
                 finally
                 {
-                    if (wordApplication != null)
-                    {
-                        object doNotSave = WdSaveOptions.wdDoNotSaveChanges;
-                        object missing = Missing.Value;
-                        try { wordApplication.Quit(ref doNotSave, ref missing, ref missing); } catch (Exception) { }
-                    }
+                    QuitWordUnsaved(wordApplication);
                 }
 
             }
@@ -635,12 +630,7 @@ namespace Veltetec
                 }
                 finally
                 {
-                    if (wordApplication != null)
-                    {
-                        object doNotSave = WdSaveOptions.wdDoNotSaveChanges;
-                        object missing = Missing.Value;
-                        try { wordApplication.Quit(ref doNotSave, ref missing, ref missing); } catch (Exception) { }
-                    }
+                    QuitWordUnsaved(wordApplication);
                 }
 
             }

@@ -347,14 +347,21 @@ namespace Veltetec
             }
             finally
             {
-                if (application != null)
-                {
-                    object doNotSave = WdSaveOptions.wdDoNotSaveChanges;
-                    object missing = Missing.Value;
-                    try { application.Quit(ref doNotSave, ref missing, ref missing); } catch (Exception) { }
-                }
+                QuitWordUnsaved(application);
             }
         }
+
+        /// <summary>Quits a Word instance that an export left running, without saving its document.</summary>
+        private static void QuitWordUnsaved(_Application application)
+        {
+            if (application != null)
+            {
+                object doNotSave = WdSaveOptions.wdDoNotSaveChanges;
+                object missing = Missing.Value;
+                try { application.Quit(ref doNotSave, ref missing, ref missing); } catch (Exception) { }
+            }
+        }
+
         /// <summary>
         /// Exports the measurement list of the selected window to an .xls report through ToExcel,
         /// with the window image placed below the rows.

@@ -134,12 +134,7 @@ namespace Veltetec
             }
             finally
             {
-                if (wordApp != null)
-                {
-                    object doNotSave = Microsoft.Office.Interop.Word.WdSaveOptions.wdDoNotSaveChanges;
-                    object missing = System.Reflection.Missing.Value;
-                    try { wordApp.Quit(ref doNotSave, ref missing, ref missing); } catch (Exception) { }
-                }
+                QuitWordUnsaved(wordApp);
             }
 }
  /// <summary>
