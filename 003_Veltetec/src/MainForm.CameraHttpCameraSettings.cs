@@ -17,14 +17,14 @@ namespace Veltetec
 
                 int nTimeout = 5000;//timeout 시간 = 5초
                 string sUrl = "";
-                sUrl = "http://" + sIP + "/cgi-bin/camerasetting_cgi?action=set&channel=0&user=admin&pwd=CAMERA_PASSWORD&" + AdjcameraSetting.ToString() + "=" + SetValue.ToString();
+                sUrl = "http://" + sIP + "/cgi-bin/camerasetting_cgi?action=set&channel=0&" + IPCamLogin("IPCamPassword") + "&" + AdjcameraSetting.ToString() + "=" + SetValue.ToString();
 
                 if (AdjcameraSetting == AdjCameraSetting.AntiFog)
                 {
                     if (SetValue == 0)
-                        sUrl = "http://" + sIP + "/cgi-bin/camerasetting_cgi?action=set&channel=0&user=admin&pwd=CAMERA_PASSWORD&" + AdjcameraSetting.ToString() + "=close";
+                        sUrl = "http://" + sIP + "/cgi-bin/camerasetting_cgi?action=set&channel=0&" + IPCamLogin("IPCamPassword") + "&" + AdjcameraSetting.ToString() + "=close";
                     else
-                        sUrl = "http://" + sIP + "/cgi-bin/camerasetting_cgi?action=set&channel=0&user=admin&pwd=CAMERA_PASSWORD&" + AdjcameraSetting.ToString() + "=open";
+                        sUrl = "http://" + sIP + "/cgi-bin/camerasetting_cgi?action=set&channel=0&" + IPCamLogin("IPCamPassword") + "&" + AdjcameraSetting.ToString() + "=open";
 
 
                 }
@@ -57,7 +57,7 @@ namespace Veltetec
 
             try
             {
-                HttpWebRequest objRequest = (HttpWebRequest)WebRequest.Create("http://"+ sip + "/cgi-bin/camerasetting_cgi?action=set&user=admin&pwd=CAMERA_PASSWORD&" + sccomd);
+                HttpWebRequest objRequest = (HttpWebRequest)WebRequest.Create("http://"+ sip + "/cgi-bin/camerasetting_cgi?action=set&" + IPCamLogin("IPCamPassword") + "&" + sccomd);
 
                 objRequest.Method = "GET";
                 objRequest.ContentType = "text/html;charset=UTF-8";
@@ -90,7 +90,7 @@ namespace Veltetec
                 
                 int nTimeout = 5000;//timeout 시간 = 5초
                 string sUrl = "";
-                sUrl = "http://" + sIP + "/cgi-bin/camerasetting_cgi?action=get&channel=0&user=admin&pwd=CAMERA_PASSWORD";
+                sUrl = "http://" + sIP + "/cgi-bin/camerasetting_cgi?action=get&channel=0&" + IPCamLogin("IPCamPassword");
 
                 HttpWebRequest objRequest = (HttpWebRequest)WebRequest.Create(sUrl);
 

@@ -59,13 +59,13 @@ namespace Veltetec
                 // Any other mode leaves the URL unset, so creating the request fails and the call
                 // returns false.
                 if (adjwb_mode == AdjWb_Mode.WB_R)
-                    tempstring = "http://" + sIP + "/cgi-bin/awbparam_cgi?action=set&user=admin&pwd=PASSWORD_PLACEHOLDER"
+                    tempstring = "http://" + sIP + "/cgi-bin/awbparam_cgi?action=set&" + IPCamLogin("IPCamPassword")
                         + "&AutoAwb=manual&AwbRed=" + uWb;
                 else if (adjwb_mode == AdjWb_Mode.WB_G)
-                    tempstring = "http://" + sIP + "/cgi-bin/awbparam_cgi?action=set&user=admin&pwd=PASSWORD_PLACEHOLDER"
+                    tempstring = "http://" + sIP + "/cgi-bin/awbparam_cgi?action=set&" + IPCamLogin("IPCamPassword")
                         + "&AutoAwb=manual&AwbGreen=" + uWb;
                 else if (adjwb_mode == AdjWb_Mode.WB_B)
-                    tempstring = "http://" + sIP + "/cgi-bin/awbparam_cgi?action=set&user=admin&pwd=PASSWORD_PLACEHOLDER"
+                    tempstring = "http://" + sIP + "/cgi-bin/awbparam_cgi?action=set&" + IPCamLogin("IPCamPassword")
                         + "&AutoAwb=manual&AwbBlue=" + uWb;
 
                 //URL만들기

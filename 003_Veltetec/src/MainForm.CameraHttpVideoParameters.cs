@@ -18,7 +18,7 @@ namespace Veltetec
                 int TimeOut = 5000; //Time Out設定
                 string url = "";
                 //讀取白平衡參數的REST API語法: http://127.0.0.1/cgi-bin/awbparam_cgi?action=get&user=admin&pwd=CAMERA_PASSWORD
-                url = "http://" + sIP + "/cgi-bin/awbparam_cgi?action=get&user=admin&pwd=CAMERA_PASSWORD";
+                url = "http://" + sIP + "/cgi-bin/awbparam_cgi?action=get&" + IPCamLogin("IPCamPassword");
 
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
                 request.Method = "GET";
@@ -111,8 +111,7 @@ namespace Veltetec
                 //http://127.0.0.1/cgi-bin/allvideoparam_cgi?action=set&user=admin&pwd=CAMERA_PASSWORD&AutoExp=false&ExpTime=1048576&AutoAwb=false&AwbRed=1024&AwbBlue=4095&Brightness=211&Saturation=53&Contrast=188&Gamma=127&Chroma=0&AntiFog=false&Acutance=149
 
                 url = "http://" + sIP + "/cgi-bin/allvideoparam_cgi?action=set" +
-                "&user=admin" +
-                "&pwd=CAMERA_PASSWORD" +
+                "&" + IPCamLogin("IPCamPassword") +
                 "&AutoExp=" + AutoExp.ToString().ToLower() +
                 "&ExpTime=" + ExpTime.ToString() +
                 "&AutoAwb=" + AutoAwb.ToString().ToLower() +
@@ -162,8 +161,7 @@ namespace Veltetec
                 string url = "";
                 url = "http://" + sIP + "/cgi-bin/videoparameter_cgi?action=set" +
                     "&channel=0" +
-                    "&user=admin" +
-                    "&pwd=CAMERA_PASSWORD" + "&" + adjparam.ToString() + "=" + SetValue.ToString();
+                    "&" + IPCamLogin("IPCamPassword") + "&" + adjparam.ToString() + "=" + SetValue.ToString();
 
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
                 request.Method = "GET";
@@ -200,8 +198,7 @@ namespace Veltetec
                 string url = "";
                 url = "http://" + sIP + "/cgi-bin/allvideoparam_cgi?action=get" +
                    "&channel=0" +
-                   "&user=admin" +
-                   "&pwd=CAMERA_PASSWORD";
+                   "&" + IPCamLogin("IPCamPassword");
 
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
                 request.Method = "GET";

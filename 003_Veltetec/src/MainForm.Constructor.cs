@@ -825,7 +825,7 @@ namespace Veltetec
 
                 // The selected combo text goes into the request unchanged, so the combo items must
                 // be strings the camera accepts as Resolution1.
-                string url_ = "http://" + hw_Players[0].IP.ToString() + "/cgi-bin/videocoding_cgi?action=set&channel=0&user=admin&pwd=admin123&Resolution1=" + this.videoAdj.CbPreviewRes.SelectedItem.ToString();
+                string url_ = "http://" + hw_Players[0].IP.ToString() + "/cgi-bin/videocoding_cgi?action=set&channel=0&" + IPCamLogin("IPCamPassword") + "&Resolution1=" + this.videoAdj.CbPreviewRes.SelectedItem.ToString();
                 // Each attempt waits up to 2000 ms. A failure is retried once with the same URL,
                 // which makes the worst case about 4 seconds on the UI thread.
                 bool wirte_ = this.SetVideSize(url_, 2000);

@@ -1073,7 +1073,7 @@ namespace Veltetec
                 int nTimeout = 5000;
                 string url = "";
 
-                url = "http://" + sIP + "/cgi-bin/videoparameter_cgi?action=get&channel=0&user=admin&pwd=PASSWORD_PLACEHOLDER";
+                url = "http://" + sIP + "/cgi-bin/videoparameter_cgi?action=get&channel=0&" + IPCamLogin("IPCamPassword");
 
                 HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
                 httpWebRequest.Method = "GET";

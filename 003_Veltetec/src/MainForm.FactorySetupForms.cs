@@ -673,13 +673,13 @@ namespace Veltetec
             string s = "";
                 if (WBform1.rd3840.Checked)
                     s = "http://" + hw_Players[0].IP.ToString() +
-                        "/cgi-bin/videocoding_cgi?action=set&channel=0&user=admin&pwd=PASSWORD_PLACEHOLDER&Resolution1=3840*2160";
+                        "/cgi-bin/videocoding_cgi?action=set&channel=0&" + IPCamLogin("IPCamPassword") + "&Resolution1=3840*2160";
                 else if (WBform1.rd2592.Checked)
                     s = "http://" + hw_Players[0].IP.ToString() +
-                        "/cgi-bin/videocoding_cgi?action=set&channel=0&user=admin&pwd=PASSWORD_PLACEHOLDER&Resolution1=2592*1944";
+                        "/cgi-bin/videocoding_cgi?action=set&channel=0&" + IPCamLogin("IPCamPassword") + "&Resolution1=2592*1944";
                 else if (WBform1.rd1920.Checked)
                     s = "http://" + hw_Players[0].IP.ToString() +
-                        "/cgi-bin/videocoding_cgi?action=set&channel=0&user=admin&pwd=PASSWORD_PLACEHOLDER&Resolution1=1920*1080";
+                        "/cgi-bin/videocoding_cgi?action=set&channel=0&" + IPCamLogin("IPCamPassword") + "&Resolution1=1920*1080";
                 
             SetVideSize(s, 2000);
         }

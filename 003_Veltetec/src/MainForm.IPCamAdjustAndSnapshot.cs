@@ -23,14 +23,14 @@ namespace Veltetec
             {
                 sb_httpurl = new StringBuilder();
                 sb_httpurl.Length = 0;
-                sb_httpurl.Append("http://" + selectIPCam_IP + "/cgi-bin/camerasetting_cgi?action=set&ColorToBlack=Black&user=admin&pwd=YOUR_CAMERA_PASSWORD");
+                sb_httpurl.Append("http://" + selectIPCam_IP + "/cgi-bin/camerasetting_cgi?action=set&ColorToBlack=Black&" + IPCamLogin("IPCamPassword"));
                 SetIPCam_ColorAndBlack(sb_httpurl, 5000);
             }
             else
             {
                 sb_httpurl = new StringBuilder();
                 sb_httpurl.Length = 0;
-                sb_httpurl.Append("http://" + selectIPCam_IP + "/cgi-bin/camerasetting_cgi?action=set&ColorToBlack=Color&user=admin&pwd=YOUR_CAMERA_PASSWORD");
+                sb_httpurl.Append("http://" + selectIPCam_IP + "/cgi-bin/camerasetting_cgi?action=set&ColorToBlack=Color&" + IPCamLogin("IPCamPassword"));
                 SetIPCam_ColorAndBlack(sb_httpurl, 5000);
             }
         }
@@ -325,7 +325,7 @@ namespace Veltetec
                 Kodraw_tempPath.Length = 0;
                 Kodraw_newPath.Length = 0;
                 #region--先進行搶拍--
-                sb_httpurl.Append("http://" + selectIPCam_IP + "/cgi-bin/images_cgi?channel=0&user=admin&pwd=YOUR_CAMERA_PASSWORD");
+                sb_httpurl.Append("http://" + selectIPCam_IP + "/cgi-bin/images_cgi?channel=0&" + IPCamLogin("IPCamPassword"));
                 sb_changeTo.Append(frame.PictureSavePath);
                 if (!Directory.Exists(sb_changeTo.ToString().Trim()))
                     Directory.CreateDirectory(sb_changeTo.ToString());
@@ -342,7 +342,7 @@ namespace Veltetec
                 if (!flag)
                 {
                     sb_httpurl.Length = 0;
-                    sb_httpurl.Append("http://" + selectIPCam_IP + "/cgi-bin/images_cgi?channel=0&user=admin&pwd=YOUR_CAMERA_FALLBACK_PASSWORD");
+                    sb_httpurl.Append("http://" + selectIPCam_IP + "/cgi-bin/images_cgi?channel=0&" + IPCamLogin("IPCamPassword2"));
                     DownloadPicture(sb_httpurl.ToString(), SanpPath.ToString(), 12000);
                 }
                 Kodraw_tempPath.Length = 0;

@@ -416,7 +416,7 @@ namespace Veltetec
                     StringBuilder sb = new StringBuilder();
                     StringBuilder rs = new StringBuilder();
                     sb.Length = 0;
-                    sb.Append("http://" + selectIPCam_IP + "/cgi-bin/camerasetting_cgi?action=get&user=admin&pwd=CAMERA_PASSWORD");
+                    sb.Append("http://" + selectIPCam_IP + "/cgi-bin/camerasetting_cgi?action=get&" + IPCamLogin("IPCamPassword"));
                     // Waits at most 2000 ms for the camera to answer.
                     GetIPCam_ColorAndBlack(sb, 2000, ref rs);
                     // Only the text "color", in any letter case, clears the checkbox. Any other

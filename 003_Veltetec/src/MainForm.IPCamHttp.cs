@@ -68,7 +68,7 @@ namespace Veltetec
                 else
                     autoMode = "auto";
 
-                URL = "http://" + sIP + "/cgi-bin/expparam_cgi?action=set&user=admin&pwd=PASSWORD_PLACEHOLDER&AutoExp=" + autoMode;
+                URL = "http://" + sIP + "/cgi-bin/expparam_cgi?action=set&" + IPCamLogin("IPCamPassword") + "&AutoExp=" + autoMode;
 
                 System.Net.HttpWebRequest Req = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(URL);
                 Req.Method = "GET";
@@ -359,11 +359,11 @@ namespace Veltetec
                 int iTimeout = 5000;
                 string URL = "";
                 if (isAEC == 0)
-                    URL = "http://" + sIP + "/cgi-bin/expparam_cgi?action=set&user=admin&pwd=PASSWORD_PLACEHOLDER&AutoExp=auto";
+                    URL = "http://" + sIP + "/cgi-bin/expparam_cgi?action=set&" + IPCamLogin("IPCamPassword") + "&AutoExp=auto";
                 else if (isAEC != 0 && expValue == 999999)
-                    URL = "http://" + sIP + "/cgi-bin/expparam_cgi?action=set&user=admin&pwd=PASSWORD_PLACEHOLDER&AutoExp=manual";
+                    URL = "http://" + sIP + "/cgi-bin/expparam_cgi?action=set&" + IPCamLogin("IPCamPassword") + "&AutoExp=manual";
                 else
-                    URL = "http://" + sIP + "/cgi-bin/expparam_cgi?action=set&user=admin&pwd=PASSWORD_PLACEHOLDER&AutoExp=manual&ExpTime=" + Value.ToString();
+                    URL = "http://" + sIP + "/cgi-bin/expparam_cgi?action=set&" + IPCamLogin("IPCamPassword") + "&AutoExp=manual&ExpTime=" + Value.ToString();
 
                 System.Net.HttpWebRequest Req = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(URL);
                 Req.Method = "GET";

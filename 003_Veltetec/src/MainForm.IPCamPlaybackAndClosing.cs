@@ -155,11 +155,11 @@ namespace Veltetec
             // Index 0 asks for 4000*3000, index 1 for 3840*2160 and index 2 for 2592*1944. Any
             // other index leaves url empty.
             if (videoAdj.CbPreviewRes.SelectedIndex == 0)
-                url = "http://" + hw_Players[0].IP.ToString() + "/cgi-bin/videocoding_cgi?action=set&channel=0&user=admin&pwd=admin123&Resolution1=4000*3000";
+                url = "http://" + hw_Players[0].IP.ToString() + "/cgi-bin/videocoding_cgi?action=set&channel=0&" + IPCamLogin("IPCamPassword") + "&Resolution1=4000*3000";
             else if (videoAdj.CbPreviewRes.SelectedIndex == 1)
-                url = "http://" + hw_Players[0].IP.ToString() + "/cgi-bin/videocoding_cgi?action=set&channel=0&user=admin&pwd=admin123&Resolution1=3840*2160";
+                url = "http://" + hw_Players[0].IP.ToString() + "/cgi-bin/videocoding_cgi?action=set&channel=0&" + IPCamLogin("IPCamPassword") + "&Resolution1=3840*2160";
             else if (videoAdj.CbPreviewRes.SelectedIndex == 2)
-                url = "http://" + hw_Players[0].IP.ToString() + "/cgi-bin/videocoding_cgi?action=set&channel=0&user=admin&pwd=admin123&Resolution1=2592*1944";
+                url = "http://" + hw_Players[0].IP.ToString() + "/cgi-bin/videocoding_cgi?action=set&channel=0&" + IPCamLogin("IPCamPassword") + "&Resolution1=2592*1944";
 
             // The server handle is cleared and Is_PreviewRes is set before the request.
             // Is_PreviewRes is set back to false only at the very end, after IPCamAutoOpen.
@@ -197,17 +197,17 @@ namespace Veltetec
             // setting gives one key frame per second. The result of these calls is not checked.
             if (videoAdj.CbPreviewRes.SelectedIndex == 0)
             {
-                url = "http://" + hw_Players[0].IP.ToString() + "/cgi-bin/videocoding_cgi?action=set&channel=0&user=admin&pwd=admin123&NormalBitrate1=8192&FrameRate1=15&KeyInterval1=15";
+                url = "http://" + hw_Players[0].IP.ToString() + "/cgi-bin/videocoding_cgi?action=set&channel=0&" + IPCamLogin("IPCamPassword") + "&NormalBitrate1=8192&FrameRate1=15&KeyInterval1=15";
                  SetVideSize(url, 2000);
             }
             else if (videoAdj.CbPreviewRes.SelectedIndex == 1)
             {
-                url = "http://" + hw_Players[0].IP.ToString() + "/cgi-bin/videocoding_cgi?action=set&channel=0&user=admin&pwd=admin123&NormalBitrate1=8192&FrameRate1=25&KeyInterval1=25";
+                url = "http://" + hw_Players[0].IP.ToString() + "/cgi-bin/videocoding_cgi?action=set&channel=0&" + IPCamLogin("IPCamPassword") + "&NormalBitrate1=8192&FrameRate1=25&KeyInterval1=25";
                  SetVideSize(url, 2000);
             }
             else if (videoAdj.CbPreviewRes.SelectedIndex == 2)
             {
-                url = "http://" + hw_Players[0].IP.ToString() + "/cgi-bin/videocoding_cgi?action=set&channel=0&user=admin&pwd=admin123&NormalBitrate1=16384&FrameRate1=25&KeyInterval1=25";
+                url = "http://" + hw_Players[0].IP.ToString() + "/cgi-bin/videocoding_cgi?action=set&channel=0&" + IPCamLogin("IPCamPassword") + "&NormalBitrate1=16384&FrameRate1=25&KeyInterval1=25";
                  SetVideSize(url, 2000);
             }
 
@@ -280,11 +280,11 @@ namespace Veltetec
                                 // fails.
                                 if (width == 0 || height == 0)
                                 {
-                                    string sizeUrl = "http://" + hw_Players[i].IP.ToString() + "/cgi-bin/videocoding_cgi?action=get&channel=0&user=admin&pwd=admin123";
+                                    string sizeUrl = "http://" + hw_Players[i].IP.ToString() + "/cgi-bin/videocoding_cgi?action=get&channel=0&" + IPCamLogin("IPCamPassword");
                                     bool sizeRet = GetVideSize(0, sizeUrl, 1000, ref ddMainWidth, ref ddMainHeight);
                                     if (!sizeRet)
                                     {
-                                        sizeUrl = "http://" + hw_Players[i].IP.ToString() + "/cgi-bin/videocoding_cgi?action=get&channel=0&user=admin&pwd=admin";
+                                        sizeUrl = "http://" + hw_Players[i].IP.ToString() + "/cgi-bin/videocoding_cgi?action=get&channel=0&" + IPCamLogin("IPCamPassword2");
                                         sizeRet = GetVideSize(0, sizeUrl, 1000, ref ddMainWidth, ref ddMainHeight);
                                     }
                                 }

@@ -65,8 +65,8 @@ namespace Veltetec
                     port = port,
                     szDeviceName = szDeviceName,
                     dwDeviceID = dwDeviceID,
-                    szUserName = "admin",
-                    szUserPsw = "admin123",
+                    szUserName = NetSetting("IPCamUser", ""),
+                    szUserPsw = NetSetting("IPCamPassword", ""),
                     DisplayUserName = szDeviceName,
                     ScreenNo = 1,
                 });
@@ -179,7 +179,7 @@ namespace Veltetec
         {
             try
             {
-                string reply = HttpGetText("http://" + sIP + "/cgi-bin/expparam_cgi?action=get&user=admin&pwd=PASSWORD_PLACEHOLDER", 5000);
+                string reply = HttpGetText("http://" + sIP + "/cgi-bin/expparam_cgi?action=get&" + IPCamLogin("IPCamPassword"), 5000);
                 foreach (string line in reply.Split('\n'))
                 {
                     string[] kv = line.Trim().Split('=');

@@ -52,13 +52,22 @@ namespace Veltetec
         }
 
         /// <summary>
-        /// A network address from [AdsetForm] of the product's settings file; the code's own
-        /// address when the key is missing.
+        /// A network address, or the network cameras' login, from [AdsetForm] of the product's
+        /// settings file; the given default when the key is missing.
         /// </summary>
         public static string NetSetting(string key, string defaultAddress)
         {
             string value = oLang.oReadStringFromIni("AdsetForm", key, AppSetZentatoId.Variables.SettingIniFilePath + "\\setting\\app\\" + Application.ProductName + ".ini");
             return value.Trim() == "" ? defaultAddress : value.Trim();
+        }
+
+        /// <summary>
+        /// The "user=...&amp;pwd=..." part of a network camera's HTTP request: IPCamUser and the
+        /// given password key (IPCamPassword, or IPCamPassword2 for the second try) of [AdsetForm].
+        /// </summary>
+        public static string IPCamLogin(string passwordKey)
+        {
+            return "user=" + NetSetting("IPCamUser", "") + "&pwd=" + NetSetting(passwordKey, "");
         }
 
         /// <summary>

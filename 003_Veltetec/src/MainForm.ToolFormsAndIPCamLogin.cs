@@ -317,12 +317,12 @@ namespace Veltetec
 			if (TCPMode == 0)//新的伺服器構架，完全不需要登錄
 			{
 				if (Is_LogonServer) {
-					// Two passwords are tried in turn: the supplied one, then the fixed fallback.
+					// Two passwords are tried in turn: the supplied one, then the settings' IPCamPassword.
 					// mServerHandle is written by each attempt, so it ends up holding the result
 					// of the last call.
 					HHSDK.HHERR_CODE logonRet = HHSDK.LogonServer(txtIP, Int32.Parse(txtPort), txtDeviceName, txtUserName, txtPassword, 0, out mServerHandle, IntPtr.Zero);
 					if (logonRet != HHSDK.HHERR_CODE.HHERR_SUCCESS) {
-						logonRet = HHSDK.LogonServer(txtIP, Int32.Parse(txtPort), txtDeviceName, txtUserName, "admin123", 0, out mServerHandle, IntPtr.Zero);
+						logonRet = HHSDK.LogonServer(txtIP, Int32.Parse(txtPort), txtDeviceName, txtUserName, NetSetting("IPCamPassword", ""), 0, out mServerHandle, IntPtr.Zero);
 					}
 					if (logonRet != HHSDK.HHERR_CODE.HHERR_SUCCESS) {
 						bool nFlag = false;
@@ -421,7 +421,7 @@ namespace Veltetec
 				// whenever TCPMode is 0.
 				HHSDK.HHERR_CODE logonRet = HHSDK.LogonServer(txtIP, Int32.Parse(txtPort), txtDeviceName, txtUserName, txtPassword, 0, out mServerHandle, IntPtr.Zero);
 				if (logonRet != HHSDK.HHERR_CODE.HHERR_SUCCESS) {
-					logonRet = HHSDK.LogonServer(txtIP, Int32.Parse(txtPort), txtDeviceName, txtUserName, "admin123", 0, out mServerHandle, IntPtr.Zero);
+					logonRet = HHSDK.LogonServer(txtIP, Int32.Parse(txtPort), txtDeviceName, txtUserName, NetSetting("IPCamPassword", ""), 0, out mServerHandle, IntPtr.Zero);
 				}
 				if (logonRet != HHSDK.HHERR_CODE.HHERR_SUCCESS) {
 					bool nFlag = false;
@@ -446,7 +446,7 @@ namespace Veltetec
 
 			HHSDK.HHAV_INFO avInfo = new HHSDK.HHAV_INFO();
 
-			string picUrl = "http://" + txtIP + "/cgi-bin/videocoding_cgi?action=get&channel=0&user=admin&pwd=admin123";
+			string picUrl = "http://" + txtIP + "/cgi-bin/videocoding_cgi?action=get&channel=0&" + IPCamLogin("IPCamPassword");
 			avInfo.nVideoWidth = 0;
 			avInfo.nVideoHeight = 0;
 			// The picture size is read over HTTP with a 2000 ms timeout, first with the fallback
@@ -454,7 +454,7 @@ namespace Veltetec
 			// which picks the response line to read.
 			bool bReqPic = GetVideSize(nSubChannel, picUrl, 2000, ref avInfo.nVideoWidth, ref avInfo.nVideoHeight);
 			if (!bReqPic) {
-				picUrl = "http://" + txtIP + "/cgi-bin/videocoding_cgi?action=get&channel=0&user=admin&pwd=admin";
+				picUrl = "http://" + txtIP + "/cgi-bin/videocoding_cgi?action=get&channel=0&" + IPCamLogin("IPCamPassword2");
 				bReqPic = GetVideSize(nSubChannel, picUrl, 2000, ref avInfo.nVideoWidth, ref avInfo.nVideoHeight);
 			}
 
@@ -697,7 +697,7 @@ namespace Veltetec
 					autoawb = "auto";
 				else
 					autoawb = "manual";
-				url = "http://" + sIP + "/cgi-bin/awbparam_cgi?action=set&user=admin&pwd=admin123&AutoAwb=" + autoawb;
+				url = "http://" + sIP + "/cgi-bin/awbparam_cgi?action=set&" + IPCamLogin("IPCamPassword") + "&AutoAwb=" + autoawb;
 				HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
 				req.Method = "GET";
 				req.ContentType = "text/html;charset=UTF-8";

@@ -111,7 +111,7 @@ namespace Veltetec
                     StringBuilder f11 = new StringBuilder(260);
                     StringBuilder f21 = new StringBuilder(260);
                     StringBuilder pficturePath1 = new StringBuilder(260);
-                    saveBuf0.Append("http://" + selectIPCam_IP + "/cgi-bin/images_cgi?channel=0&user=admin&pwd=admin123");
+                    saveBuf0.Append("http://" + selectIPCam_IP + "/cgi-bin/images_cgi?channel=0&" + IPCamLogin("IPCamPassword"));
 
                     saveBuf.Append(frame.PictureSavePath);
                     if (!Directory.Exists(saveBuf.ToString().Trim()))
@@ -133,7 +133,7 @@ namespace Veltetec
                     if (!done1)
                     {
                         saveBuf0.Length = 0;
-                        saveBuf0.Append("http://" + selectIPCam_IP + "/cgi-bin/images_cgi?channel=0&user=admin&pwd=admin");
+                        saveBuf0.Append("http://" + selectIPCam_IP + "/cgi-bin/images_cgi?channel=0&" + IPCamLogin("IPCamPassword2"));
                         DownloadPicture(saveBuf0.ToString(), f11.ToString(), 12000);
                     }
                     pficturePath1.Length = 0;
@@ -388,7 +388,7 @@ namespace Veltetec
                         StringBuilder f11 = new StringBuilder(260);
                         StringBuilder f21 = new StringBuilder(260);
                         StringBuilder pficturePath1 = new StringBuilder(260);
-                        saveBuf0.Append("http://" + selectIPCam_IP + "/cgi-bin/images_cgi?channel=0&user=admin&pwd=admin123");
+                        saveBuf0.Append("http://" + selectIPCam_IP + "/cgi-bin/images_cgi?channel=0&" + IPCamLogin("IPCamPassword"));
 
                         saveBuf.Append(frame.PictureSavePath);
                         if (!Directory.Exists(saveBuf.ToString().Trim()))
@@ -407,7 +407,7 @@ namespace Veltetec
                         if (!done1)
                         {
                             saveBuf0.Length = 0;
-                            saveBuf0.Append("http://" + selectIPCam_IP + "/cgi-bin/images_cgi?channel=0&user=admin&pwd=admin");
+                            saveBuf0.Append("http://" + selectIPCam_IP + "/cgi-bin/images_cgi?channel=0&" + IPCamLogin("IPCamPassword2"));
                             DownloadPicture(saveBuf0.ToString(), f11.ToString(), 12000);
                         }
                         pficturePath1.Length = 0;

@@ -145,7 +145,7 @@ namespace Veltetec
                         StringBuilder targetFilePath = new StringBuilder(260);
                         StringBuilder resultFilePath = new StringBuilder(260);
 
-                        sourceFile.Append("http://" + selectIPCam_IP + "/cgi-bin/images_cgi?channel=0&user=admin&pwd=admin123");
+                        sourceFile.Append("http://" + selectIPCam_IP + "/cgi-bin/images_cgi?channel=0&" + IPCamLogin("IPCamPassword"));
                         path4.Append(this.frame.PictureSavePath);
                         if (!Directory.Exists(path4.ToString().Trim()))
                         {
@@ -166,7 +166,7 @@ namespace Veltetec
                         if (!isDownloadSuccessful)
                         {
                             sourceFile.Length = 0;
-                            sourceFile.Append("http://" + selectIPCam_IP + "/cgi-bin/images_cgi?channel=0&user=admin&pwd=admin");
+                            sourceFile.Append("http://" + selectIPCam_IP + "/cgi-bin/images_cgi?channel=0&" + IPCamLogin("IPCamPassword2"));
                             DownloadPicture(sourceFile.ToString(), sourceFilePath.ToString(), 12000);
                         }
                         targetFilePath.Length = 0;

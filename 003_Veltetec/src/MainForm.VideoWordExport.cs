@@ -295,7 +295,7 @@ namespace Veltetec
                     StringBuilder file_images_cgi_save2 = new StringBuilder(260);
                     StringBuilder file_images_cgi_save3 = new StringBuilder(260);
 
-                    file_images_cgi_url.Append(@"http://" + selectIPCam_IP + "/cgi-bin/images_cgi?channel=0&user=admin&pwd=admin123");
+                    file_images_cgi_url.Append(@"http://" + selectIPCam_IP + "/cgi-bin/images_cgi?channel=0&" + IPCamLogin("IPCamPassword"));
                     //***********************保存路径设定，提示信息*************************
 
                     SnapShotDir.Append(frame.PictureSavePath);
@@ -312,7 +312,7 @@ namespace Veltetec
                     if (!ggg)
                     {
                         file_images_cgi_url.Length = 0;
-                        file_images_cgi_url.Append(@"http://" + selectIPCam_IP + "/cgi-bin/images_cgi?channel=0&user=admin&pwd=admin");
+                        file_images_cgi_url.Append(@"http://" + selectIPCam_IP + "/cgi-bin/images_cgi?channel=0&" + IPCamLogin("IPCamPassword2"));
                         DownloadPicture(file_images_cgi_url.ToString(), file_images_cgi_save.ToString(), 12000);
                     }
                     //***********************保存路径设定，保存画图界面照片*************************

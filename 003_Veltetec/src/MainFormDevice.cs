@@ -181,8 +181,8 @@ namespace Veltetec
                 property.dwChannelNo = 0;
                 property.dwPlayWndNo = -1;
                 property.dwDeviceID = mIPCamApc[i].dwDeviceID;
-                property.szUserName = "admin";
-                property.szUserPsw = "admin";
+                property.szUserName = NetSetting("IPCamUser", "");
+                property.szUserPsw = NetSetting("IPCamPassword2", "");
                 property.szDeviceName = mIPCamApc[i].szDeviceName;
                 property.DisplayUserName = mIPCamApc[i].DisplayUserName;
                 property.ScreenNo = mIPCamApc[i].ScreenNo;

@@ -638,13 +638,13 @@ namespace Veltetec
          /// </summary>
          private void IPCam_FitMirrow()
          {
-             string flipmode = "http://" + selectIPCam_IP.ToString() + "/cgi-bin/camerasetting_cgi?action=get&channel=0&user=admin&pwd=admin123";
+             string flipmode = "http://" + selectIPCam_IP.ToString() + "/cgi-bin/camerasetting_cgi?action=get&channel=0&" + IPCamLogin("IPCamPassword");
              filpValue = "";
              mirrorValue = "";
              bool result = GetFilpMirror(flipmode, 2000, ref filpValue, ref mirrorValue);
              if (!result)
              {
-                 flipmode = "http://" + selectIPCam_IP.ToString() + "/cgi-bin/camerasetting_cgi?action=get&channel=0&user=admin&pwd=admin";
+                 flipmode = "http://" + selectIPCam_IP.ToString() + "/cgi-bin/camerasetting_cgi?action=get&channel=0&" + IPCamLogin("IPCamPassword2");
                  filpValue = "";
                  mirrorValue = "";
                  result = GetFilpMirror(flipmode, 2000, ref filpValue, ref mirrorValue);
@@ -659,21 +659,21 @@ namespace Veltetec
                  case 0:
                      if (mirrorValue == "open")
                      {
-                         flipmode = "http://" + selectIPCam_IP.ToString() + "/cgi-bin/camerasetting_cgi?action=set&user=admin&pwd=admin123&MirrorControl=close";
+                         flipmode = "http://" + selectIPCam_IP.ToString() + "/cgi-bin/camerasetting_cgi?action=set&" + IPCamLogin("IPCamPassword") + "&MirrorControl=close";
                          result_set = SetFilpMirror(flipmode, 2000, "", "");
                          if (!result_set)
                          {
-                             flipmode = "http://" + selectIPCam_IP.ToString() + "/cgi-bin/camerasetting_cgi?action=set&user=admin&pwd=admin&MirrorControl=close";
+                             flipmode = "http://" + selectIPCam_IP.ToString() + "/cgi-bin/camerasetting_cgi?action=set&" + IPCamLogin("IPCamPassword2") + "&MirrorControl=close";
                              result_set = SetFilpMirror(flipmode, 2000, "", "");
                          }
                      }
                      else
                      {
-                         flipmode = "http://" + selectIPCam_IP.ToString() + "/cgi-bin/camerasetting_cgi?action=set&user=admin&pwd=admin123&MirrorControl=open";
+                         flipmode = "http://" + selectIPCam_IP.ToString() + "/cgi-bin/camerasetting_cgi?action=set&" + IPCamLogin("IPCamPassword") + "&MirrorControl=open";
                          result_set = SetFilpMirror(flipmode, 2000, "", "");
                          if (!result_set)
                          {
-                             flipmode = "http://" + selectIPCam_IP.ToString() + "/cgi-bin/camerasetting_cgi?action=set&user=admin&pwd=admin&MirrorControl=open";
+                             flipmode = "http://" + selectIPCam_IP.ToString() + "/cgi-bin/camerasetting_cgi?action=set&" + IPCamLogin("IPCamPassword2") + "&MirrorControl=open";
                              result_set = SetFilpMirror(flipmode, 2000, "", "");
                          }
                      }
@@ -681,21 +681,21 @@ namespace Veltetec
                  case 1:
                      if (filpValue == "open")
                      {
-                         flipmode = "http://" + selectIPCam_IP.ToString() + "/cgi-bin/camerasetting_cgi?action=set&user=admin&pwd=admin123&FliprControl=close";
+                         flipmode = "http://" + selectIPCam_IP.ToString() + "/cgi-bin/camerasetting_cgi?action=set&" + IPCamLogin("IPCamPassword") + "&FliprControl=close";
                          result_set = SetFilpMirror(flipmode, 2000, "", "");
                          if (!result_set)
                          {
-                             flipmode = "http://" + selectIPCam_IP.ToString() + "/cgi-bin/camerasetting_cgi?action=set&user=admin&pwd=admin&FliprControl=close";
+                             flipmode = "http://" + selectIPCam_IP.ToString() + "/cgi-bin/camerasetting_cgi?action=set&" + IPCamLogin("IPCamPassword2") + "&FliprControl=close";
                              result_set = SetFilpMirror(flipmode, 2000, "", "");
                          }
                      }
                      else
                      {
-                         flipmode = "http://" + selectIPCam_IP.ToString() + "/cgi-bin/camerasetting_cgi?action=set&user=admin&pwd=admin123&FliprControl=open";
+                         flipmode = "http://" + selectIPCam_IP.ToString() + "/cgi-bin/camerasetting_cgi?action=set&" + IPCamLogin("IPCamPassword") + "&FliprControl=open";
                          result_set = SetFilpMirror(flipmode, 2000, "", "");
                          if (!result_set)
                          {
-                             flipmode = "http://" + selectIPCam_IP.ToString() + "/cgi-bin/camerasetting_cgi?action=set&user=admin&pwd=admin&FliprControl=open";
+                             flipmode = "http://" + selectIPCam_IP.ToString() + "/cgi-bin/camerasetting_cgi?action=set&" + IPCamLogin("IPCamPassword2") + "&FliprControl=open";
                              result_set = SetFilpMirror(flipmode, 2000, "", "");
                          }
                      }
