@@ -70,8 +70,6 @@ namespace Veltetec
                         foreach(AxKoDrawLib.AxKoDraw wind in wnds.KoWindows)
                         {
                             wind.KoSetFunctionMode(0);
-                            // Tools 1 and 2 send the same entity type, 14, to the views, so on
-                            // these tabs the two buttons produce the same result.
                             wind.KoSetEntityType(14);
                         }
                         return;
@@ -91,7 +89,7 @@ namespace Veltetec
                         foreach(AxKoDrawLib.AxKoDraw wind in wnds.KoWindows)
                         {
                             wind.KoSetFunctionMode(0);
-                            wind.KoSetEntityType(14);
+                            wind.KoSetEntityType(15);
                         }
                         return;
                     }
@@ -110,7 +108,7 @@ namespace Veltetec
                         foreach(AxKoDrawLib.AxKoDraw wind in wnds.KoWindows)
                         {
                             wind.KoSetFunctionMode(0);
-                            wind.KoSetEntityType(15);
+                            wind.KoSetEntityType(14);
                         }
                         return;
                     }
