@@ -151,14 +151,16 @@ namespace Veltetec
             // A short pause after sending, before waiting for the reply. Receive still blocks on
             // its own, so this delay is not what guarantees the reply has arrived.
             Thread.Sleep(100);
-            // Receive blocks until a datagram arrives, because no receive timeout is set on this
-            // client. So IsWifiMsgChcekOK turns true only after some reply is received. If the
-            // camera never answers, this thread stays here and the flag stays false.
-            byte[] data = client.Receive(ref ipEndPoint);
-            IsWifiMsgChcekOK = true;
-            string dm = System.Text.ASCIIEncoding.ASCII.GetString(data);
-            // The client is closed only on the success path. An exception thrown by Send or
-            // Receive leaves this method before this line runs.
+            // A reply is waited for up to 400 ms, inside the 500 ms the caller gives this check,
+            // so IsWifiMsgChcekOK turns true only after some reply is received. If the camera
+            // does not answer, the flag stays false and the thread ends.
+            if (client.Client.Poll(400000, SelectMode.SelectRead))
+            {
+                byte[] data = client.Receive(ref ipEndPoint);
+                IsWifiMsgChcekOK = true;
+                string dm = System.Text.ASCIIEncoding.ASCII.GetString(data);
+            }
+            // An exception thrown by Send or Receive leaves this method before this line runs.
             client.Close();
         }
 

@@ -75,4 +75,17 @@ public class StartTests : IDisposable
         form.iss.TxHH.Text = "50";
         Assert.Equal("50", form.iss.TxVV.Text);
     }
+
+    [Fact]
+    public void WifiCameraCheck_EndsWithTheCameraOfflineWhenNoneAnswers()
+    {
+        host.Start();
+        // StartPreview runs this check on its own thread for a Wi-Fi camera; nothing answers at
+        // the settings' camera address.
+        System.Threading.Thread check = new System.Threading.Thread(host.Form.Tread_WifiMsgChcek) { IsBackground = true };
+        check.Start();
+
+        Assert.True(check.Join(3000));
+        Assert.False(host.Form.IsWifiMsgChcekOK);
+    }
 }
