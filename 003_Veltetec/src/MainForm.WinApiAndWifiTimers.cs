@@ -660,8 +660,9 @@ namespace Veltetec
             int CamWith = 0;
             int CamHigth = 0;
             ReadResToInt(mUc.PreviewRes, ref CamWith, ref CamHigth);
-            // Sleeps 10 s for preview sizes of 1280 or more and 5 s otherwise on the calling
-            // thread, marking focus flag 1 before and 2 after.
+            // Sleeps 10 s for preview sizes of 1280 or more and 5 s otherwise on its own thread
+            // (StartPreview starts it), marking focus flag 1 before and 2 after; the controls are
+            // then set on the window's thread.
             if (CamHigth >= 1280 || CamWith >= 1280)
             {
                 Thread.Sleep(10000);
@@ -671,11 +672,14 @@ namespace Veltetec
                 Thread.Sleep(5000);
             }
             mUc.Focus.Flag = 2;
-            videoParam.Ckautoaf.CheckedChanged -= new EventHandler(Ckautoaf_CheckedChanged);
-            videoParam.Ckautoaf.Checked = false;
-            videoParam.Ckautoaf.CheckedChanged += new EventHandler(Ckautoaf_CheckedChanged);
+            BeginInvoke(new MethodInvoker(delegate
+            {
+                videoParam.Ckautoaf.CheckedChanged -= new EventHandler(Ckautoaf_CheckedChanged);
+                videoParam.Ckautoaf.Checked = false;
+                videoParam.Ckautoaf.CheckedChanged += new EventHandler(Ckautoaf_CheckedChanged);
 
-            theLowerToolbar.BtTraf.Enabled = true;
+                theLowerToolbar.BtTraf.Enabled = true;
+            }));
         }
         /// <summary>
         /// Polls the LED level once a second without end; the loop leaves only through an
@@ -732,8 +736,8 @@ namespace Veltetec
         }
         /// <summary>
         /// Asks the wireless camera for its LED level over UDP port 8196 and mirrors it in the
-        /// slider and the on/off box; 0 means off. Receive has no timeout, so the tick waits until
-        /// a reply arrives.
+        /// slider and the on/off box; 0 means off. The tick waits up to the timer's 200 ms for the
+        /// reply, and each tick's socket is closed.
         /// </summary>
         private void WifiLedTimer_Tick(object sender, EventArgs e)
         {
@@ -742,9 +746,11 @@ namespace Veltetec
                 return;
             if (mUc.IsDevice("wireless", "cam"))
             {
+                UdpClient udpClient = null;
                 try
                 {
-                    UdpClient udpClient = new UdpClient();
+                    udpClient = new UdpClient();
+                    udpClient.Client.ReceiveTimeout = 200;
                     //设置要发送的主机的Ip和端口
                     IPAddress hostip = IPAddress.Parse(WifiCameraIP_selcet);
                     IPEndPoint ipEndPoint = new IPEndPoint(hostip, 8196);
@@ -773,6 +779,10 @@ namespace Veltetec
                 }
                 catch (Exception)
                 {
+                }
+                finally
+                {
+                    if (udpClient != null) udpClient.Close();
                 }
             }
         }
