@@ -136,11 +136,11 @@ namespace Veltetec
         {
             frame.camUiCtl.cbUvcEnum.DataSource = null;
             frame.camUiCtl.cbUvcEnum.Items.Clear();
-            cams.Clear();
             foreach (CamUi tmp in cams)
             {
                 tmp.Dispose();
             }
+            cams.Clear();
         }
 
         /// <summary>
