@@ -301,7 +301,7 @@ namespace Veltetec
                     return;
                 }
                 // int.Parse throws if the pixel text holds a number that is not an integer or that
-                // overflows. In the add handler the catch swallows this silently.
+                // overflows. In the add handler the catch then reports that the add failed.
                 if (int.Parse(this.cf.cfPix.Text.ToString()) == 0)
                 {
                     MsgFromIni2(58);
@@ -321,7 +321,7 @@ namespace Veltetec
                 {
                     // Only the last row is read, so the new number follows the last row's number
                     // even if earlier rows have larger numbers. Its text must parse as an integer,
-                    // or the catch below ends the add silently.
+                    // or the catch below ends the add with message 55.
                     no = Convert.ToInt32(cf.dataGV.Items[cf.dataGV.Items.Count - 1].Text);//取标定编号（加二）
                     no++;
                 }
@@ -435,6 +435,7 @@ namespace Veltetec
             }
             catch (Exception)
             {
+                MsgFromIni2(55);
             }
         }
         private void BtcfEdit_Click(object sender, EventArgs e)
