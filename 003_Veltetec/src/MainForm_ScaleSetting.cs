@@ -400,9 +400,10 @@ namespace Veltetec
                 // PDF output is refused here as in the ID-card dialog.
                 System.Threading.Thread.Sleep(300);
 
-                // Unlike the ID-card path, this reads the selected resolution without a null
-                // check, so a resolution must already be selected.
-                frame.SelectedCam.SnapRes = videoAdj.CbSnapRes.SelectedItem.ToString();
+                // As on the ID-card path, the snap resolution is copied only when an item is
+                // selected. Otherwise the camera keeps its current value.
+                if (videoAdj.CbSnapRes.SelectedItem != null)
+                    frame.SelectedCam.SnapRes = videoAdj.CbSnapRes.SelectedItem.ToString();
 
                 // The top-bottom full region is set for the first side only. The second click
                 // keeps it.
@@ -424,7 +425,8 @@ namespace Veltetec
 
         private void camFullopBottomOK2_Click(object sender, EventArgs e)
         {
-            frame.SelectedCam.SnapRes = videoAdj.CbSnapRes.SelectedItem.ToString();
+            if (videoAdj.CbSnapRes.SelectedItem != null)
+                frame.SelectedCam.SnapRes = videoAdj.CbSnapRes.SelectedItem.ToString();
             if (System.IO.File.Exists(".\\Res\\SnapVoice.wav".Trim()))
             {
                 System.Media.SoundPlayer sp = new System.Media.SoundPlayer(Application.StartupPath + "\\Res\\SnapVoice.wav");
