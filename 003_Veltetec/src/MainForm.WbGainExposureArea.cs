@@ -45,12 +45,10 @@ namespace Veltetec
             {
                 if (IsG3_FW && is_wx32)
                 {
-                    // On the non-1200 paths Aperture is overwritten with this value, replacing the
-                    // 40 set above before any gain is saved.
+                    // On the non-1200 paths Aperture is then set to 327770, which makes the camera
+                    // answer Pan with its colour mode (0, 1 or 2), as the auto white-balance
+                    // handler reads it; the gain is saved under that mode's key.
                     frame.SelectedCam.Aperture.Val = 327770;
-                    // The key is chosen from Pan.Val, which was just assigned the slider value, so
-                    // only values 0, 1 and 2 get saved; any other value updates the camera but is
-                    // not persisted.
                     if (frame.SelectedCam.Pan.Val == 0)
                     {
                         // The ini file path is the settings folder plus the product name. For a
@@ -122,9 +120,8 @@ namespace Veltetec
                 if (IsG3_FW && is_wx32)
                 {
                     frame.SelectedCam.Aperture.Val = 327770;
-                    // Blue values are filed by Pan.Val, the same selector the red handler uses, so
-                    // a red and a blue gain saved in the same state land under the same colour
-                    // mode.
+                    // Blue values are filed by the colour mode that Pan answers after 327770, as
+                    // in the red handler.
                     if (frame.SelectedCam.Pan.Val == 0)
                     {
                         oLang.WritePrivateProfileString("xw32", "xw32_GongYe_B_Val", videoParam.TeB.Value.ToString(), Variables.SettingIniFilePath + ".\\setting\\app\\" + frame.AppProductName + ".ini");
